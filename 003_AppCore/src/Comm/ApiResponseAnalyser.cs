@@ -1,0 +1,76 @@
+using App.Core.Model;
+using RestSharp;
+using System;
+using System.Collections.Generic;
+
+namespace App.Core.Comm
+{
+
+    public class ApiResponseAnalyser
+    {
+        public ApiResponseAnalyser() { }
+
+        /// <summary>
+        /// Order matters: auth codes first, then 500, then transport failures, then 400; any other
+        /// status passes without throwing.
+        /// </summary>
+        public static void Validate(IRestResponse response)
+        {
+            if ((int)response.StatusCode == 401 || (int)response.StatusCode == 403)
+                throw new ApiAuthorisationException(response);
+
+            if ((int)response.StatusCode == 500)
+                throw new ApiException(response) { NeedsUserNotification = true };
+
+            if (response.ResponseStatus == ResponseStatus.Error ||
+                response.ResponseStatus == ResponseStatus.TimedOut ||
+                response.ResponseStatus == ResponseStatus.Aborted)
+            {
+                // The underlying exception is kept when present, so a WebException becomes a
+                // connection error.
+                var exception = response.ErrorException != null ? ApiException.Factory(response, response.ErrorException) : new ApiException(response);
+                exception.NeedsUserNotification = true;
+                throw exception;
+            }
+
+            if ((int)response.StatusCode == 400)
+            {
+                // A 400 body must be a flat string-to-string JSON object; a facebook_access_token
+                // key marks a Facebook login failure.
+                var content = RestSharp.SimpleJson.DeserializeObject<Dictionary<String, String>>(response.Content);
+                if (content.ContainsKey("facebook_access_token")) throw new ApiFacebookAuthorisationException(response);
+                throw new ApiValidationException(response);
+            }
+        }
+
+        public static void ValidateOAuth(IRestResponse response)
+        {
+            if (response.ResponseStatus == ResponseStatus.Error ||
+                response.ResponseStatus == ResponseStatus.TimedOut ||
+                response.ResponseStatus == ResponseStatus.Aborted)
+            {
+                var exception = response.ErrorException != null ? ApiException.Factory(response, response.ErrorException) : new ApiException(response);
+                exception.NeedsUserNotification = true;
+                throw exception;
+            }
+
+            // Only 200 and 201 count as success for OAuth calls.
+            if ((int)response.StatusCode != 200 && (int)response.StatusCode != 201)
+            {
+                throw new ApiOAuthException(response);
+            }
+        }
+
+        public static void ValidateEmailStatus(User user)
+        {
+            if (user.EmailIsInvalid)
+                throw new EmailInvalidException();
+        }
+
+        public static void ValidateAccountStatus(User user)
+        {
+            if (user.IsIncompleteFacebookRegistration)
+                throw new AccountIncompleteException();
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+
+namespace App.Core.ViewModel
+{
+    public class AppViewModel : ViewModelBase
+    {
+        #region Data items
+        int currentChallengeCount;
+        #endregion
+        public AppViewModel()
+        {
+        }
+
+        public int CurrentChallengedCount {
+            get { return currentChallengeCount;}
+            set { currentChallengeCount = value;
+                RaisePropertyChanged(() => CurrentChallengedCount);}
+        }
+
+        /// <summary>
+        /// Built once, then the same command is returned on every access.
+        /// </summary>
+        public override GalaSoft.MvvmLight.Command.RelayCommand LoadDataCommand {
+            get {
+                return _loadDataCommand ?? (_loadDataCommand = new GalaSoft.MvvmLight.Command.RelayCommand(async () => await ExecuteLoadUser()));
+            }
+        }
+
+        protected async System.Threading.Tasks.Task ExecuteLoadUser()
+        {
+            await LoadBattleModeAsync ();
+        }
+
+        async System.Threading.Tasks.Task LoadBattleModeAsync()
+        {
+            // Counts battles that have started among those open for the cached logged-in player.
+            Model.User loggedPlayer = await User.GetCached();
+
+            System.Collections.Generic.List<Model.Battle> openedBattles = await Battle.FindLoggedPlayerOpenedAsync(loggedPlayer);
+
+            // The count is never reset here, so running the load again adds to the previous total.
+            foreach (var openedBattle in openedBattles) {
+                if (openedBattle.IsBattleStarted) {
+                    // Each increment goes through the setter and raises its own property change.
+                    CurrentChallengedCount++;
+                }
+            }
+        }
+
+
+    }
+}

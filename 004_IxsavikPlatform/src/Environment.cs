@@ -1,0 +1,19 @@
+using System;
+
+namespace Ixsavik.Platform
+{
+	public static class Environment
+	{
+		/// <summary>
+		/// Recomputed on every read; the folder path is never cached.
+		/// </summary>
+		public static string SpecialFolder {
+			get {
+				string specialFolderPath = string.Empty;
+				// Personal gives the per-user documents folder for files.
+				specialFolderPath = System.Environment.GetFolderPath (System.Environment.SpecialFolder.Personal);
+				return specialFolderPath;
+			}
+		}
+	}
+}

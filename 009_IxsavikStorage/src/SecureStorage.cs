@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Android.Content;
+using GalaSoft.MvvmLight.Ioc;
+
+namespace Ixsavik.Storage
+{
+    public class SecureStorage : ISecureStorage
+    {
+        private ISharedPreferences _preferences;
+
+        public SecureStorage()
+        {
+            // Needs a Context registered in SimpleIoc first; values go to the private "Settings"
+            // preferences file.
+            var currentActivity = SimpleIoc.Default.GetInstance<Context>();
+            _preferences = currentActivity.GetSharedPreferences("Settings", FileCreationMode.Private);
+        }
+
+        public bool Exists(string key)
+        {
+            var result = _preferences.Contains(key);
+            return result;
+        }
+
+        public string Get(string key)
+        {
+            // A missing key reads as an empty string, so use Exists to tell it apart from a stored
+            // empty value.
+            var result = _preferences.GetString(key, string.Empty);
+            return result;
+        }
+
+        public void Remove(string key)
+        {
+            var editor = _preferences.Edit();
+            if (editor != null)
+            {
+                  editor.Remove(key);
+                  editor.Commit();
+            }
+        }
+
+        public void Add(string key, string value)
+        {
+            // The old value is committed away before the new one is written.
+            if (Exists(key))
+                Remove(key);
+                
+            var editor = _preferences.Edit();
+            if (editor != null)
+            {
+                editor.PutString(key, value);
+                editor.Commit();
+            } 
+        }
+    }
+}
