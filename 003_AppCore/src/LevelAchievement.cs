@@ -1,4 +1,3 @@
-using App.Core.Helpers;
 using App.Core.Model;
 using App.Core.ViewModel;
 using GalaSoft.MvvmLight;

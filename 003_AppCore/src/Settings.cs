@@ -117,8 +117,9 @@ namespace App.Core
             {
                 // This ends with a slash, and the relative URIs below end with one but have none
                 // at the start. Joining BaseUrl with ApiUri therefore gives a single slash at the
-                // joint.
-                return "https://www.quizserver.example/";
+                // joint. QUIZ_SERVER_URL, when set, points it at another server, e.g.
+                // "http://127.0.0.1:8000/" for the stand-in.
+                return System.Environment.GetEnvironmentVariable ("QUIZ_SERVER_URL") ?? "https://www.quizserver.example/";
             }
         }
 

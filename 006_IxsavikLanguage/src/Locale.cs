@@ -26,7 +26,7 @@ namespace Ixsavik.Language
 
         private Locale()
         {
-			_config = Config.Instance<IConfigLanguage>();
+			_config = (IConfigLanguage)Config.Instance<IConfigLanguage>();
 		 	_storage = new PreferenceStorage();
 	        _defaultLanguage = _config.DefaultLanguage;
 

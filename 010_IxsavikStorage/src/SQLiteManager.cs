@@ -51,13 +51,13 @@ namespace Ixsavik.Storage
 
 		protected void CreateSyncConnection ()
 		{
-			IConfigSQLiteManager cssqlm = Config.Instance<IConfigSQLiteManager> ();
+			IConfigSQLiteManager cssqlm = (IConfigSQLiteManager)Config.Instance<IConfigSQLiteManager> ();
 			_connectionSync = new SQLiteNet (cssqlm.DatabasePath, cssqlm.StoreDateTimeAsTicks);
 		}
 
 		protected void CreateAsyncConnection ()
 		{
-			IConfigSQLiteManager cssqlm = Config.Instance<IConfigSQLiteManager> ();
+			IConfigSQLiteManager cssqlm = (IConfigSQLiteManager)Config.Instance<IConfigSQLiteManager> ();
 			_connectionAsync = new SQLiteNetAsync (cssqlm.DatabasePath, cssqlm.StoreDateTimeAsTicks);
 		}
 	}

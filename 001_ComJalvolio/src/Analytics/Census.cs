@@ -77,5 +77,28 @@ namespace Com.Jalvolio.Analytics {
 #pragma warning restore 0169
 
 		static IntPtr id_notifyStart_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalvolio.analytics']/class[@name='Census']/method[@name='notifyStart' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
+		[global::Android.Runtime.RegisterAttribute ("notifyStart", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", "GetNotifyStart_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void NotifyStart (global::Android.Content.Context p0, string p1, string p2)
+		{
+			if (id_notifyStart_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_notifyStart_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "notifyStart", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_notifyStart_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "notifyStart", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
 	}
 }

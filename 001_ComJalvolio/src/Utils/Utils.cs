@@ -3,87 +3,87 @@ using Android.Runtime;
 
 namespace Com.Jalvolio.Utils {
     /// <summary>
-    /// Binds the existing Java class com.comscore.utils.Constants. DoNotGenerateAcw is true because
+    /// Binds the existing Java class com.jalvolio.utils.Constants. DoNotGenerateAcw is true because
     /// the Java type already ships in the library and no wrapper class may be generated over it.
     /// The const members are C# constants, so their values are compiled into every caller and do
     /// not follow the Java library until this file is changed and rebuilt. Only Debug, LabelsOrder
     /// and RsaPublicKey read the live Java field.
     /// </summary>
-    [global::Android.Runtime.RegisterAttribute ("com/comscore/utils/Constants", DoNotGenerateAcw=true)]
+    [global::Android.Runtime.RegisterAttribute ("com/jalvolio/utils/Constants", DoNotGenerateAcw=true)]
     public class Constants : global::Java.Lang.Object {
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ACCUMULATED_ACTIVE_USER_SESSION_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ACCUMULATED_ACTIVE_USER_SESSION_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("ACCUMULATED_ACTIVE_USER_SESSION_TIME_KEY")]
         public const string AccumulatedActiveUserSessionTimeKey = (string) "accumulatedActiveUserSessionTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ACCUMULATED_APPLICATION_SESSION_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ACCUMULATED_APPLICATION_SESSION_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("ACCUMULATED_APPLICATION_SESSION_TIME_KEY")]
         public const string AccumulatedApplicationSessionTimeKey = (string) "accumulatedApplicationSessionTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ACCUMULATED_BACKGROUND_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ACCUMULATED_BACKGROUND_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("ACCUMULATED_BACKGROUND_TIME_KEY")]
         public const string AccumulatedBackgroundTimeKey = (string) "accumulatedBackgroundTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ACCUMULATED_FOREGROUND_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ACCUMULATED_FOREGROUND_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("ACCUMULATED_FOREGROUND_TIME_KEY")]
         public const string AccumulatedForegroundTimeKey = (string) "accumulatedForegroundTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ACCUMULATED_INACTIVE_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ACCUMULATED_INACTIVE_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("ACCUMULATED_INACTIVE_TIME_KEY")]
         public const string AccumulatedInactiveTimeKey = (string) "accumulatedInactiveTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ACCUMULATED_USER_SESSION_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ACCUMULATED_USER_SESSION_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("ACCUMULATED_USER_SESSION_TIME_KEY")]
         public const string AccumulatedUserSessionTimeKey = (string) "accumulatedUserSessionTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ACTIVE_USER_SESSION_COUNT_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ACTIVE_USER_SESSION_COUNT_KEY']"
         [global::Android.Runtime.RegisterAttribute ("ACTIVE_USER_SESSION_COUNT_KEY")]
         public const string ActiveUserSessionCountKey = (string) "activeUserSessionCount";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ANDROID_AD_ID_SUFFIX']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ANDROID_AD_ID_SUFFIX']"
         [global::Android.Runtime.RegisterAttribute ("ANDROID_AD_ID_SUFFIX")]
         public const string AndroidAdIdSuffix = (string) "-cs23";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='ANDROID_ID_SUFFIX']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='ANDROID_ID_SUFFIX']"
         [global::Android.Runtime.RegisterAttribute ("ANDROID_ID_SUFFIX")]
         public const string AndroidIdSuffix = (string) "-cs32";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='APPLICATION_SESSION_COUNT_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='APPLICATION_SESSION_COUNT_KEY']"
         [global::Android.Runtime.RegisterAttribute ("APPLICATION_SESSION_COUNT_KEY")]
         public const string ApplicationSessionCountKey = (string) "applicationSessionCountKey";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_DROPPED_MEASUREMENTS']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_DROPPED_MEASUREMENTS']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_DROPPED_MEASUREMENTS")]
         public const string CacheDroppedMeasurements = (string) "CACHE_DROPPED_MEASUREMENTS";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_EXPIRY_DAYS']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_EXPIRY_DAYS']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_EXPIRY_DAYS")]
         public const int CacheExpiryDays = (int) 31;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_FILENAME']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_FILENAME']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_FILENAME")]
         public const string CacheFilename = (string) "cs_cache_";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_FLUSHING_INTERVAL']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_FLUSHING_INTERVAL']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_FLUSHING_INTERVAL")]
         public const long CacheFlushingInterval = (long) 0;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_MAX_BATCH_SIZE']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_MAX_BATCH_SIZE']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_MAX_BATCH_SIZE")]
         public const int CacheMaxBatchSize = (int) 100;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_MAX_FLUSHES_INAROW']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_MAX_FLUSHES_INAROW']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_MAX_FLUSHES_INAROW")]
         public const int CacheMaxFlushesInarow = (int) 10;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_MAX_SIZE']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_MAX_SIZE']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_MAX_SIZE")]
         public const int CacheMaxSize = (int) 2000;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_MIN_SECS_ONLINE']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_MIN_SECS_ONLINE']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_MIN_SECS_ONLINE")]
         public const int CacheMinSecsOnline = (int) 30;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CACHE_WAIT_MINUTES']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CACHE_WAIT_MINUTES']"
         [global::Android.Runtime.RegisterAttribute ("CACHE_WAIT_MINUTES")]
         public const int CacheWaitMinutes = (int) 30;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CENSUS_URL']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CENSUS_URL']"
         [global::Android.Runtime.RegisterAttribute ("CENSUS_URL")]
         public const string CensusUrl = (string) "http://b.scorecardresearch.com/p2?";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CENSUS_URL_SECURE']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CENSUS_URL_SECURE']"
         [global::Android.Runtime.RegisterAttribute ("CENSUS_URL_SECURE")]
         public const string CensusUrlSecure = (string) "https://sb.scorecardresearch.com/p2?";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='COLD_START_COUNT_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='COLD_START_COUNT_KEY']"
         [global::Android.Runtime.RegisterAttribute ("COLD_START_COUNT_KEY")]
         public const string ColdStartCountKey = (string) "coldStartCount";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CONNECTIVITY_MOBILE_MARKER']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CONNECTIVITY_MOBILE_MARKER']"
         [global::Android.Runtime.RegisterAttribute ("CONNECTIVITY_MOBILE_MARKER")]
         public const string ConnectivityMobileMarker = (string) "|||cs_3g|||";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CROSS_PUBLISHER_ID_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CROSS_PUBLISHER_ID_KEY']"
         [global::Android.Runtime.RegisterAttribute ("CROSS_PUBLISHER_ID_KEY")]
         public const string CrossPublisherIdKey = (string) "crossPublisherId";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='CURRENT_VERSION_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='CURRENT_VERSION_KEY']"
         [global::Android.Runtime.RegisterAttribute ("CURRENT_VERSION_KEY")]
         public const string CurrentVersionKey = (string) "currentVersion";
         /// <summary>
@@ -92,7 +92,7 @@ namespace Com.Jalvolio.Utils {
         /// </summary>
         static IntPtr DEBUG_jfieldId;
 
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='DEBUG']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='DEBUG']"
         [global::Android.Runtime.RegisterAttribute ("DEBUG")]
         public static bool Debug {
             // "Z" is the JNI signature for boolean. The signature must match the Java field's
@@ -116,55 +116,55 @@ namespace Com.Jalvolio.Utils {
             }
         }
 
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='DEFAULT_AUTOUPDATE_INTERVAL_IN_SECONDS']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='DEFAULT_AUTOUPDATE_INTERVAL_IN_SECONDS']"
         [global::Android.Runtime.RegisterAttribute ("DEFAULT_AUTOUPDATE_INTERVAL_IN_SECONDS")]
         public const int DefaultAutoupdateIntervalInSeconds = (int) 60;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='DEFAULT_BACKGROUND_PAGE_NAME']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='DEFAULT_BACKGROUND_PAGE_NAME']"
         [global::Android.Runtime.RegisterAttribute ("DEFAULT_BACKGROUND_PAGE_NAME")]
         public const string DefaultBackgroundPageName = (string) "background";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='DEFAULT_FOREGROUND_PAGE_NAME']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='DEFAULT_FOREGROUND_PAGE_NAME']"
         [global::Android.Runtime.RegisterAttribute ("DEFAULT_FOREGROUND_PAGE_NAME")]
         public const string DefaultForegroundPageName = (string) "foreground";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='DEFAULT_START_PAGE_NAME']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='DEFAULT_START_PAGE_NAME']"
         [global::Android.Runtime.RegisterAttribute ("DEFAULT_START_PAGE_NAME")]
         public const string DefaultStartPageName = (string) "start";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='EVENTS_LIMIT_PER_DAY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='EVENTS_LIMIT_PER_DAY']"
         [global::Android.Runtime.RegisterAttribute ("EVENTS_LIMIT_PER_DAY")]
         public const int EventsLimitPerDay = (int) 6000;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='EVENTS_LIMIT_PER_SECOND']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='EVENTS_LIMIT_PER_SECOND']"
         [global::Android.Runtime.RegisterAttribute ("EVENTS_LIMIT_PER_SECOND")]
         public const int EventsLimitPerSecond = (int) 20;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='EXCEPTION_OCURRENCES_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='EXCEPTION_OCURRENCES_KEY']"
         [global::Android.Runtime.RegisterAttribute ("EXCEPTION_OCURRENCES_KEY")]
         public const string ExceptionOcurrencesKey = (string) "exception_ocurrences";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='FIRST_INSTALL_ID_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='FIRST_INSTALL_ID_KEY']"
         [global::Android.Runtime.RegisterAttribute ("FIRST_INSTALL_ID_KEY")]
         public const string FirstInstallIdKey = (string) "firstInstallId";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='FLAG_INSTRUMENTED_ACTIVITY_IMPLEMENTED']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='FLAG_INSTRUMENTED_ACTIVITY_IMPLEMENTED']"
         [global::Android.Runtime.RegisterAttribute ("FLAG_INSTRUMENTED_ACTIVITY_IMPLEMENTED")]
         public const string FlagInstrumentedActivityImplemented = (string) "instrumented_activity";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='FOREGROUND_TRANSITION_COUNT_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='FOREGROUND_TRANSITION_COUNT_KEY']"
         [global::Android.Runtime.RegisterAttribute ("FOREGROUND_TRANSITION_COUNT_KEY")]
         public const string ForegroundTransitionCountKey = (string) "foregroundTransitionsCount";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='GENERATED_ID_SUFFIX']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='GENERATED_ID_SUFFIX']"
         [global::Android.Runtime.RegisterAttribute ("GENERATED_ID_SUFFIX")]
         public const string GeneratedIdSuffix = (string) "-cs72";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='GENESIS_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='GENESIS_KEY']"
         [global::Android.Runtime.RegisterAttribute ("GENESIS_KEY")]
         public const string GenesisKey = (string) "genesis";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='HAS_GOOGLE_PLAY_STORE_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='HAS_GOOGLE_PLAY_STORE_KEY']"
         [global::Android.Runtime.RegisterAttribute ("HAS_GOOGLE_PLAY_STORE_KEY")]
         public const string HasGooglePlayStoreKey = (string) "hasGooglePlayStore";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='INSTALL_ID_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='INSTALL_ID_KEY']"
         [global::Android.Runtime.RegisterAttribute ("INSTALL_ID_KEY")]
         public const string InstallIdKey = (string) "installId";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='KEEPALIVE_INACCURACY_MS']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='KEEPALIVE_INACCURACY_MS']"
         [global::Android.Runtime.RegisterAttribute ("KEEPALIVE_INACCURACY_MS")]
         public const int KeepaliveInaccuracyMs = (int) 1000;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='KEEPALIVE_INTERVAL_MS']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='KEEPALIVE_INTERVAL_MS']"
         [global::Android.Runtime.RegisterAttribute ("KEEPALIVE_INTERVAL_MS")]
         public const int KeepaliveIntervalMs = (int) 86400000;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='KEEPALIVE_INTERVAL_MS_AFTER_FOREGROUND']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='KEEPALIVE_INTERVAL_MS_AFTER_FOREGROUND']"
         [global::Android.Runtime.RegisterAttribute ("KEEPALIVE_INTERVAL_MS_AFTER_FOREGROUND")]
         public const int KeepaliveIntervalMsAfterForeground = (int) 3000;
         /// <summary>
@@ -172,7 +172,7 @@ namespace Com.Jalvolio.Utils {
         /// </summary>
         static IntPtr LABELS_ORDER_jfieldId;
 
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='LABELS_ORDER']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='LABELS_ORDER']"
         [global::Android.Runtime.RegisterAttribute ("LABELS_ORDER")]
         public static global::System.Collections.Generic.IList<string> LabelsOrder {
             get {
@@ -187,52 +187,52 @@ namespace Com.Jalvolio.Utils {
             }
         }
 
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='LAST_ACTIVE_USER_SESSION_TIMESTAMP_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='LAST_ACTIVE_USER_SESSION_TIMESTAMP_KEY']"
         [global::Android.Runtime.RegisterAttribute ("LAST_ACTIVE_USER_SESSION_TIMESTAMP_KEY")]
         public const string LastActiveUserSessionTimestampKey = (string) "lastActiveUserSessionTimestamp";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='LAST_APPLICATION_ACCUMULATION_TIMESTAMP_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='LAST_APPLICATION_ACCUMULATION_TIMESTAMP_KEY']"
         [global::Android.Runtime.RegisterAttribute ("LAST_APPLICATION_ACCUMULATION_TIMESTAMP_KEY")]
         public const string LastApplicationAccumulationTimestampKey = (string) "lastApplicationAccumulationTimestamp";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='LAST_APPLICATION_SESSION_TIMESTAMP_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='LAST_APPLICATION_SESSION_TIMESTAMP_KEY']"
         [global::Android.Runtime.RegisterAttribute ("LAST_APPLICATION_SESSION_TIMESTAMP_KEY")]
         public const string LastApplicationSessionTimestampKey = (string) "lastApplicationSessionTimestamp";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='LAST_SESSION_ACCUMULATION_TIMESTAMP_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='LAST_SESSION_ACCUMULATION_TIMESTAMP_KEY']"
         [global::Android.Runtime.RegisterAttribute ("LAST_SESSION_ACCUMULATION_TIMESTAMP_KEY")]
         public const string LastSessionAccumulationTimestampKey = (string) "lastSessionAccumulationTimestamp";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='LAST_TRANSMISSION_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='LAST_TRANSMISSION_KEY']"
         [global::Android.Runtime.RegisterAttribute ("LAST_TRANSMISSION_KEY")]
         public const string LastTransmissionKey = (string) "lastTransmission";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='LAST_USER_INTERACTION_TIMESTAMP_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='LAST_USER_INTERACTION_TIMESTAMP_KEY']"
         [global::Android.Runtime.RegisterAttribute ("LAST_USER_INTERACTION_TIMESTAMP_KEY")]
         public const string LastUserInteractionTimestampKey = (string) "lastUserInteractionTimestamp";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='LAST_USER_SESSION_TIMESTAMP_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='LAST_USER_SESSION_TIMESTAMP_KEY']"
         [global::Android.Runtime.RegisterAttribute ("LAST_USER_SESSION_TIMESTAMP_KEY")]
         public const string LastUserSessionTimestampKey = (string) "lastUserSessionTimestamp";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='MD5_RAW_CROSSPUBLISHER_ID_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='MD5_RAW_CROSSPUBLISHER_ID_KEY']"
         [global::Android.Runtime.RegisterAttribute ("MD5_RAW_CROSSPUBLISHER_ID_KEY")]
         public const string Md5RawCrosspublisherIdKey = (string) "md5RawCrossPublisherId";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='MINIMAL_AUTOUPDATE_INTERVAL']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='MINIMAL_AUTOUPDATE_INTERVAL']"
         [global::Android.Runtime.RegisterAttribute ("MINIMAL_AUTOUPDATE_INTERVAL")]
         public const int MinimalAutoupdateInterval = (int) 60000;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='NETWORK_TYPE_LABEL_NAME']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='NETWORK_TYPE_LABEL_NAME']"
         [global::Android.Runtime.RegisterAttribute ("NETWORK_TYPE_LABEL_NAME")]
         public const string NetworkTypeLabelName = (string) "ns_radio";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='OFFLINE_RECEIVER_URL']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='OFFLINE_RECEIVER_URL']"
         [global::Android.Runtime.RegisterAttribute ("OFFLINE_RECEIVER_URL")]
         public const string OfflineReceiverUrl = (string) "http://udm.scorecardresearch.com/offline";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='OFFLINE_RECEIVER_URL_SECURE']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='OFFLINE_RECEIVER_URL_SECURE']"
         [global::Android.Runtime.RegisterAttribute ("OFFLINE_RECEIVER_URL_SECURE")]
         public const string OfflineReceiverUrlSecure = (string) "https://udm.scorecardresearch.com/offline";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='PAGE_NAME_LABEL']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='PAGE_NAME_LABEL']"
         [global::Android.Runtime.RegisterAttribute ("PAGE_NAME_LABEL")]
         public const string PageNameLabel = (string) "name";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='PREVIOUS_GENESIS_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='PREVIOUS_GENESIS_KEY']"
         [global::Android.Runtime.RegisterAttribute ("PREVIOUS_GENESIS_KEY")]
         public const string PreviousGenesisKey = (string) "previousGenesis";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='PREVIOUS_VERSION_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='PREVIOUS_VERSION_KEY']"
         [global::Android.Runtime.RegisterAttribute ("PREVIOUS_VERSION_KEY")]
         public const string PreviousVersionKey = (string) "previousVersion";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='RESPONSE_MASK']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='RESPONSE_MASK']"
         [global::Android.Runtime.RegisterAttribute ("RESPONSE_MASK")]
         public const string ResponseMask = (string) "OK";
         /// <summary>
@@ -240,7 +240,7 @@ namespace Com.Jalvolio.Utils {
         /// </summary>
         static IntPtr RSA_PUBLIC_KEY_jfieldId;
 
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='RSA_PUBLIC_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='RSA_PUBLIC_KEY']"
         [global::Android.Runtime.RegisterAttribute ("RSA_PUBLIC_KEY")]
         public static global::System.Collections.Generic.IList<byte> RsaPublicKey {
             get {
@@ -254,40 +254,40 @@ namespace Com.Jalvolio.Utils {
             }
         }
 
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='RUNS_COUNT_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='RUNS_COUNT_KEY']"
         [global::Android.Runtime.RegisterAttribute ("RUNS_COUNT_KEY")]
         public const string RunsCountKey = (string) "runs";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='SDK_VERSION']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='SDK_VERSION']"
         [global::Android.Runtime.RegisterAttribute ("SDK_VERSION")]
         public const string SdkVersion = (string) "3.1412.08";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='SERIAL_NUMBER_SUFFIX']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='SERIAL_NUMBER_SUFFIX']"
         [global::Android.Runtime.RegisterAttribute ("SERIAL_NUMBER_SUFFIX")]
         public const string SerialNumberSuffix = (string) "-cs31";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='SESSION_INACTIVE_PERIOD']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='SESSION_INACTIVE_PERIOD']"
         [global::Android.Runtime.RegisterAttribute ("SESSION_INACTIVE_PERIOD")]
         public const long SessionInactivePeriod = (long) 1800000;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='TOTAL_BACKGROUND_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='TOTAL_BACKGROUND_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("TOTAL_BACKGROUND_TIME_KEY")]
         public const string TotalBackgroundTimeKey = (string) "totalBackgroundTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='TOTAL_FOREGROUND_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='TOTAL_FOREGROUND_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("TOTAL_FOREGROUND_TIME_KEY")]
         public const string TotalForegroundTimeKey = (string) "totalForegroundTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='TOTAL_INACTIVE_TIME_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='TOTAL_INACTIVE_TIME_KEY']"
         [global::Android.Runtime.RegisterAttribute ("TOTAL_INACTIVE_TIME_KEY")]
         public const string TotalInactiveTimeKey = (string) "totalInactiveTime";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='URL_LENGTH_LIMIT']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='URL_LENGTH_LIMIT']"
         [global::Android.Runtime.RegisterAttribute ("URL_LENGTH_LIMIT")]
         public const int UrlLengthLimit = (int) 4096;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='USER_INTERACTION_COUNT_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='USER_INTERACTION_COUNT_KEY']"
         [global::Android.Runtime.RegisterAttribute ("USER_INTERACTION_COUNT_KEY")]
         public const string UserInteractionCountKey = (string) "userInteractionCount";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='USER_SESSION_COUNT_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='USER_SESSION_COUNT_KEY']"
         [global::Android.Runtime.RegisterAttribute ("USER_SESSION_COUNT_KEY")]
         public const string UserSessionCountKey = (string) "userSessionCount";
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='USER_SESSION_INACTIVE_PERIOD']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='USER_SESSION_INACTIVE_PERIOD']"
         [global::Android.Runtime.RegisterAttribute ("USER_SESSION_INACTIVE_PERIOD")]
         public const long UserSessionInactivePeriod = (long) 300000;
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.comscore.utils']/class[@name='Constants']/field[@name='VID_KEY']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='Constants']/field[@name='VID_KEY']"
         [global::Android.Runtime.RegisterAttribute ("VID_KEY")]
         public const string VidKey = (string) "vid";
 
@@ -348,7 +348,7 @@ namespace Com.Jalvolio.Utils {
                 // Resolves the Java class once and caches it in java_class_handle. Every static
                 // lookup in this class goes through this property, so the class name here must
                 // stay in step with the Register attribute.
-                return global::Android.Runtime.JNIEnv.FindClass ("com/comscore/utils/Constants", ref java_class_handle);
+                return global::Android.Runtime.JNIEnv.FindClass ("com/jalvolio/utils/Constants", ref java_class_handle);
             }
         }
         /// <summary>
@@ -366,10 +366,10 @@ namespace Com.Jalvolio.Utils {
             get { return typeof (Constants); }
         }
     }
-    [global::Android.Runtime.RegisterAttribute ("com/comscore/utils/CustomExceptionHandler", DoNotGenerateAcw=true)]
+    [global::Android.Runtime.RegisterAttribute ("com/jalvolio/utils/CustomExceptionHandler", DoNotGenerateAcw=true)]
     public partial class CustomExceptionHandler : global::Java.Lang.Object, global::Java.Lang.Thread.IUncaughtExceptionHandler {
         internal static IntPtr java_class_handle;
-        static IntPtr id_ctor_Lcom_comscore_analytics_Core_;
+        static IntPtr id_ctor_Lcom_jalvolio_analytics_Core_;
         /// <summary>
         /// Static so the delegate returned by the handler getter outlives every call from Java.
         /// </summary>
@@ -382,7 +382,7 @@ namespace Com.Jalvolio.Utils {
         /// </summary>
         internal static IntPtr class_ref {
             get {
-                return global::Android.Runtime.JNIEnv.FindClass ("com/comscore/utils/CustomExceptionHandler", ref java_class_handle);
+                return global::Android.Runtime.JNIEnv.FindClass ("com/jalvolio/utils/CustomExceptionHandler", ref java_class_handle);
             }
         }
         protected override IntPtr ThresholdClass {
@@ -422,13 +422,32 @@ namespace Com.Jalvolio.Utils {
             __this.UncaughtException (p0, p1);
         }
 
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.jalvolio.utils']/class[@name='CustomExceptionHandler']/method[@name='uncaughtException' and count(parameter)=2 and parameter[1][@type='java.lang.Thread'] and parameter[2][@type='java.lang.Throwable']]"
+        [global::Android.Runtime.RegisterAttribute ("uncaughtException", "(Ljava/lang/Thread;Ljava/lang/Throwable;)V", "GetUncaughtException_Ljava_lang_Thread_Ljava_lang_Throwable_Handler")]
+        public virtual unsafe void UncaughtException (global::Java.Lang.Thread p0, global::Java.Lang.Throwable p1)
+        {
+            if (id_uncaughtException_Ljava_lang_Thread_Ljava_lang_Throwable_ == IntPtr.Zero)
+                id_uncaughtException_Ljava_lang_Thread_Ljava_lang_Throwable_ = global::Android.Runtime.JNIEnv.GetMethodID (class_ref, "uncaughtException", "(Ljava/lang/Thread;Ljava/lang/Throwable;)V");
+            try {
+                JValue* __args = stackalloc JValue [2];
+                __args [0] = new JValue (p0);
+                __args [1] = new JValue (p1);
+
+                if (GetType () == ThresholdType)
+                    global::Android.Runtime.JNIEnv.CallVoidMethod (Handle, id_uncaughtException_Ljava_lang_Thread_Ljava_lang_Throwable_, __args);
+                else
+                    global::Android.Runtime.JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, global::Android.Runtime.JNIEnv.GetMethodID (ThresholdClass, "uncaughtException", "(Ljava/lang/Thread;Ljava/lang/Throwable;)V"), __args);
+            } finally {
+            }
+        }
+
     }
 
     /// <summary>
-    /// Binds the Java class com.comscore.utils.Date, with no generated wrapper; the static UnixTime
+    /// Binds the Java class com.jalvolio.utils.Date, with no generated wrapper; the static UnixTime
     /// call needs no instance.
     /// </summary>
-    [global::Android.Runtime.RegisterAttribute ("com/comscore/utils/Date", DoNotGenerateAcw=true)]
+    [global::Android.Runtime.RegisterAttribute ("com/jalvolio/utils/Date", DoNotGenerateAcw=true)]
     public class Date : global::Java.Lang.Object {
         internal static IntPtr java_class_handle;
         static IntPtr id_ctor;
@@ -475,7 +494,7 @@ namespace Com.Jalvolio.Utils {
         /// </summary>
         internal static IntPtr class_ref {
             get {
-                return global::Android.Runtime.JNIEnv.FindClass ("com/comscore/utils/Date", ref java_class_handle);
+                return global::Android.Runtime.JNIEnv.FindClass ("com/jalvolio/utils/Date", ref java_class_handle);
             }
         }
         protected override IntPtr ThresholdClass {

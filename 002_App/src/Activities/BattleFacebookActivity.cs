@@ -1,23 +1,18 @@
 using System;
 using App.Core;
 using App.Fragments;
-using App.Core.ObjectModel;
 using App.Core.ViewModel;
-using App.Core.Ads;
 using App.Core.Debug;
 using Android.Support.V4.App;
 using Android.Content;
 using System.Net.NetworkInformation;
-using App.Core.Caching;
 using Android.OS;
 using Android.App;
 using Android.Content.PM;
 using Android.Views;
 using Android.Widget;
 using Ixsavik.Toolkit;
-using Affiliate;
 using Android.Util;
-using Election.Android.Static;
 
 namespace App.Activities
 {

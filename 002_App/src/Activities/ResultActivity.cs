@@ -15,28 +15,12 @@ using Android.Support.V4.App;
 using Ixsavik.Threading;
 
 using App.Core;
-using App.Core.DAL;
-using App.Core.DAL.Cache;
-using App.Core.DAL.Services;
 using App.Core.Debug;
-using App.Core.HTTP;
 using App.Core.Model;
-using App.Core.Service;
-using App.Core.Service.Facebook;
 using App.Core.ViewModel;
-using App.Core.ViewModel.Data;
-using App.Core.ViewModel.Listener;
-using App.Modules;
 using App.Views;
-using App.Core.Model.Enum;
-using App.Core.Service.Social;
-using Com.Facebook;
 using GalaSoft.MvvmLight.Messaging;
-using App.Core.WebServices.Response;
-using App.Core.Model.AffiliationProgram;
-using Android.Provider;
 
-using App.Android.ViewModel;
 
 namespace App.Activities
 {

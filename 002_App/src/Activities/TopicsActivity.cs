@@ -4,15 +4,11 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Support.V4.App;
 
-using Android.Support.V4.Widget;
 
 using Android.Support.V7.App;
-using Android.Support.V7.Widget;
 
-using Android.Support.V7.Widget.Helper;
 using Android.Views;
 using Android.Widget;
-using Android.Support.V4.Media;
 using Android.Content;
 
 using App.Fragments;
@@ -51,7 +47,7 @@ namespace App.Activities
         {
             ActionBarTitle = Core.ElectionStrings.Localize ("TopicsTitle");
 
-			var frag = TopicsFragment.NewInstance (TopicsViewModel.TopicsMode.QUIZ);
+			var frag = TopicsFragment.NewInstance (TopicsViewModel.TopicsMode.Quiz);
 
 			var transaction = SupportFragmentManager.BeginTransaction ();
 			transaction.Replace (Resource.Id.content_frame, frag);

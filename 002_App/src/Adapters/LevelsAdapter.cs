@@ -17,7 +17,6 @@ using App.Core.Styles;
 
 using App.Views;
 
-using Election.Android;
 
 namespace App.Adapters
 {
@@ -84,7 +83,7 @@ namespace App.Adapters
 			else
 			{
 				layoutView.Background = buttonLocked;
-				imageTextView.SetTextColor (_context.Resources.GetColor (Election.Android.Resource.Color.LightGray));
+				imageTextView.SetTextColor (_context.Resources.GetColor (Resource.Color.LightGray));
 				tokenTextView.Visibility = ViewStates.Gone;
 				LinearLayout.LayoutParams imageTextLayoutParams = (LinearLayout.LayoutParams) imageTextView.LayoutParameters;
 				int margin = (int) TypedValue.ApplyDimension (ComplexUnitType.Dip, 15, _context.Resources.DisplayMetrics);

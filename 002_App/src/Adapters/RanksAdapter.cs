@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Graphics.Drawables;
 using App.Core.Styles;
 using System.Linq;
-using App.Core.Messages;
 using App.Views;
 using GalaSoft.MvvmLight.Messaging;
 

@@ -50,7 +50,7 @@ namespace App.Adapters
 			Android.Views.View view = null;
 			// The mode is fixed per adapter, so a recycled convertView always comes from the same
 			// layout as a fresh one.
-			if (_mode == App.Core.ViewModel.TopicsViewModel.TopicsMode.QUIZ) {
+			if (_mode == App.Core.ViewModel.TopicsViewModel.TopicsMode.Quiz) {
 				view = (convertView ?? _context.LayoutInflater.Inflate (Resource.Layout.TopicCell, parent, false));
 			} else {
 				view = (convertView ?? _context.LayoutInflater.Inflate (Resource.Layout.TopicItemView, parent, false));
@@ -70,7 +70,7 @@ namespace App.Adapters
             topicTitleTextView.Text = topic.Model.Name != null ? topic.Model.Name.ToUpperInvariant() : string.Empty;
 			topicTitleTextView.SetTextColor(topic.Model.GetSchema().ColorText.GetValue());
 
-			if (_mode == App.Core.ViewModel.TopicsViewModel.TopicsMode.RANKING) {
+			if (_mode == App.Core.ViewModel.TopicsViewModel.TopicsMode.Ranking) {
 				var topicImageView = view.FindViewById<ImageView> (Resource.Id.IllustrationImage);
 				// The arrow variant follows the text brightness so that it matches the title
 				// colour on the topic background.

@@ -10,12 +10,8 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 
 using App.Core;
-using App.Core.Load;
 using App.Core.ViewModel;
 using App.Core.Styles;
-using App.Core.Logic;
-using App.Core.Event;
-using App.Core.Theme;
 using App.Core.Model;
 
 using App.Views;
@@ -27,7 +23,6 @@ using Xamarin.Facebook;
 using Xamarin.Facebook.Login;
 using Xamarin.Facebook.Login.Widget;
 using GalaSoft.MvvmLight.Views;
-using Xamarin.Facebook.FriendsInvite;
 using Xamarin.Facebook.Share.Model;
 using Xamarin.Facebook.Share.Widget;
 using Console = System.Console;
@@ -223,8 +218,8 @@ namespace App.Fragments
 			// User needs to be logged out of facebook
 			if (_viewModelBase.ErrorMessage != null) {
 				if (_viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.Login ||
-				    _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.LoginNoSession ||
-				    _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.RefreshNoPermission) {
+				    _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.LoginWithNewAccount ||
+				    _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.Facebook) {
 					LoginManager.Instance.LogOut ();
 				}
 			}
@@ -257,7 +252,7 @@ namespace App.Fragments
 		{
 			// Login and profile actions leave the panel showing; failures in their dialogs are
 			// reported and do not crash.
-			if (_viewModelBase.ErrorMessage != null && _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.LoginNoSession) {
+			if (_viewModelBase.ErrorMessage != null && _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.LoginWithNewAccount) {
 				
 				try {
 									
@@ -275,7 +270,7 @@ namespace App.Fragments
 					
 					Log.Report (dialogException);
 				}	
-			} else if (_viewModelBase.ErrorMessage != null && _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.ProfileEditing) {
+			} else if (_viewModelBase.ErrorMessage != null && _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.Profile) {
 				
 				try {
 					
@@ -289,7 +284,7 @@ namespace App.Fragments
 				
 				HideErrorMessage ();
 				HandleErrorButtonRetry ();
-			} else if (_viewModelBase.ErrorMessage != null && _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.ReloadPage) {
+			} else if (_viewModelBase.ErrorMessage != null && _viewModelBase.ErrorMessage.ActionType == StatusMessage.Type.None) {
 				
 				HideErrorMessage ();
 			} else {

@@ -10,7 +10,6 @@ using Android.Widget;
 using App.Activities;
 using App.Core;
 using App.Core.Debug;
-using App.Core.Maintenance;
 using App.Core.ViewModel;
 using App.Views;
 using SQLite;
@@ -18,11 +17,7 @@ using Java.IO;
 using Android.Support.V4.App;
 using Ixsavik.Toolkit;
 using Java.Lang;
-using Android.Media;
 using Android.Net;
-using Android.Support.V4.Content;
-using Android.Provider;
-using Android.Database;
 
 namespace App.Fragments
 {

@@ -96,9 +96,9 @@ namespace App.Fragments
 
         protected override int LayoutResource {
             get {
-                // The Complete step has its own layout, which lacks the social button, the email
-                // and the password views; OnCreateView only looks them up on the Facebook step.
-                if (Step == CreateAccountViewModel.Step.Complete)
+                // The MissingInformations step has its own layout, which lacks the social button, the email
+                // and the password views; OnCreateView only looks them up on the Registration step.
+                if (Step == CreateAccountViewModel.Step.MissingInformations)
                 {
                     return Resource.Layout.CreateAccountCompleteLayout;
                 }
@@ -120,7 +120,7 @@ namespace App.Fragments
 
             // Only this step looks up the email, password and social login views, so on any other
             // step those fields stay null and every later use of them is null-checked.
-            if (Step == CreateAccountViewModel.Step.Facebook)
+            if (Step == CreateAccountViewModel.Step.Registration)
             {
                 _registrationHintTitle.Text = ElectionStrings.Localize("RegistrationHintTitle");
                 _registrationHintDescription.Text = ElectionStrings.Localize("RegistrationHintDescription");
@@ -149,7 +149,7 @@ namespace App.Fragments
                 _passwordTextField = ret.FindViewById<BaseEditText>(Resource.Id.input_password_title);
 
             }
-            else if (Step == CreateAccountViewModel.Step.Complete)
+            else if (Step == CreateAccountViewModel.Step.MissingInformations)
             {
 
                 _registrationHintTitle.Text = ElectionStrings.Localize("RegistrationFacebookTitle");
@@ -159,13 +159,13 @@ namespace App.Fragments
             // field validation
             _validationError = ret.FindViewById<BaseTextView>(Resource.Id.validation_error);
             // The invalid-email message takes precedence; the incomplete-account message is shown
-            // only when the email is valid and the step is Facebook.
+            // only when the email is valid and the step is Registration.
             if (CreateAccountViewModel.CurrentUserEmailIsInvalid)
             {
                 _validationError.Visibility = ViewStates.Visible;
                 _validationError.Text = ElectionStrings.Localize("EmailInvalidAlertText");
             }
-            else if (Step == CreateAccountViewModel.Step.Facebook && CreateAccountViewModel.CurrentUserAccountIsIncomplete)
+            else if (Step == CreateAccountViewModel.Step.Registration && CreateAccountViewModel.CurrentUserAccountIsIncomplete)
             {
                 _validationError.Visibility = ViewStates.Visible;
                 _validationError.Text = ElectionStrings.Localize("AccountIncompleteAlertText");
@@ -211,7 +211,7 @@ namespace App.Fragments
         {
             base.OnActivityResult(requestCode, resultCode, data);
 
-            // On the Complete step no callback manager is created, so this call relies on no login
+            // On the MissingInformations step no callback manager is created, so this call relies on no login
             // result coming back to a fragment on that step.
             _callbackManager.OnActivityResult(requestCode, resultCode, data);
         }
@@ -226,7 +226,7 @@ namespace App.Fragments
 
             _usernameTextField.FocusChange += HandleUserNameTextChanged;
 
-            // Email and password exist only on the Facebook step, hence the null checks here and
+            // Email and password exist only on the Registration step, hence the null checks here and
             // in the matching unregister.
             if (_emailTextField != null)
             {

@@ -29,8 +29,8 @@ namespace App.Fragments
         public CreateAccountMainFragment()
         {
 			_createAccountOptionsFragment = new CreateAccountOptionsFragment();
-			_createAccountFragment = CreateAccountFragment.NewInstance (CreateAccountViewModel.Step.Account);
-			_createAccountMissingInfosFragment = CreateAccountFragment.NewInstance (CreateAccountViewModel.Step.MissingInfos);
+			_createAccountFragment = CreateAccountFragment.NewInstance (CreateAccountViewModel.Step.Registration);
+			_createAccountMissingInfosFragment = CreateAccountFragment.NewInstance (CreateAccountViewModel.Step.MissingInformations);
             _createAccountFinished = new CreateAccountFinishedFragment();
         }
 

@@ -43,7 +43,7 @@ namespace App.Fragments
             _viewModelBase = new CreateAccountViewModel();
             // Marks the shared registration state as the options step as soon as the fragment is
             // built, before any view exists.
-            CreateAccountViewModel.CurrentStep = CreateAccountViewModel.Step.Options;
+            CreateAccountViewModel.CurrentStep = CreateAccountViewModel.Step.OptionalInformation;
 			_baseStyles = App.Core.Styles.BaseStyles.GetSchema("green", "blue");
         }
 

@@ -166,10 +166,10 @@ namespace App.Fragments
 
 		private struct IconViewParameters
 		{
-			public Color BackgroundColor;
+			public Android.Graphics.Color BackgroundColor;
 			public string ImageFilename;
 
-			public IconViewParameters (Color backgroundColor, string imageFilename)
+			public IconViewParameters (Android.Graphics.Color backgroundColor, string imageFilename)
 			{
 				BackgroundColor = backgroundColor;
 				ImageFilename = imageFilename;

@@ -2,10 +2,8 @@ using System;
 using Android.Content;
 using Android.OS;
 using Android.Views;
-using App.Controller;
 using App.Core.Model;
 using Ixsavik.Toolkit;
-using App.Models;
 using Android.Widget;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,13 +15,9 @@ using Android.Graphics.Drawables;
 using Android.Graphics;
 using Android.Util;
 using GalaSoft.MvvmLight.Views;
-using Ixsavik.Toolkit.Behaviours;
-using Ixsavik.Configuration;
 using App.Core.Styles;
-using App.Core.Constants;
 using App.Views;
 using Ixsavik.Language;
-using Android.Support.V4.Content;
 using Android.Support.V4.App;
 
 namespace App.Fragments {
@@ -229,7 +223,7 @@ namespace App.Fragments {
 			{
 				return;
 			}
-			if (QuestionViewModel.Model.QuestionTypeHelper == Core.Model.QuestionTypeEnum.Range)
+			if (QuestionViewModel.Model.QuestionTypeHelper == Core.Model.QuestionTypeEnum.RANGE)
 			{
 				DrawRangeAnswer();
 			}

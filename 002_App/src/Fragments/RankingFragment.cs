@@ -21,7 +21,6 @@ namespace App.Fragments
 	using Android.Views;
 	using Android.Widget;
 	using Views;
-	using Toolkit.Platform;
 
 	/// <summary>
 	/// Ranking screen. The filter buttons set the view model's filter and reload, and property

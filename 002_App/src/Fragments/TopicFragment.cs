@@ -14,7 +14,6 @@ using App.Core.Styles;
 using App.Core.ViewModel;
 using App.Views;
 using Ixsavik.Toolkit;
-using Milestone = App.Core.Model.Milestone;
 
 namespace App.Fragments
 {
@@ -227,7 +226,7 @@ namespace App.Fragments
 
 			// The click position indexes the view model's Levels directly, which relies on the
 			// adapter having been built from that same list.
-			Level level = TopicViewModel.Levels [e.Position];
+			QuizViewModel level = TopicViewModel.Levels [e.Position];
 
 			TopicViewModel.SelectLevelCommand.Execute (level);
 		}

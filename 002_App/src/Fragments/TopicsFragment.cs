@@ -6,15 +6,8 @@ using App.Core;
 using App.Adapters;
 using App.Core.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
-using App.Core.ViewModel.Message;
 using System.ComponentModel;
 using App.Core.Model;
-using App.Core.DAL;
-using App.Core.ViewModel.Listener;
-using App.Core.WebServices.Response;
-using App.Core.Service.Facebook;
-using App.Modules;
-using App.Android.ViewModel;
 using App.Core.Styles;
 
 namespace App.Fragments

@@ -6,7 +6,6 @@ using Android.Util;
 using Android.Widget;
 using Android.Graphics;
 using Android.Views;
-using PreferenceStorage;
 using System.Timers;
 
 using Ixsavik.Threading;

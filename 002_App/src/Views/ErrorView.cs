@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Util;
 using Android.Widget;
 using Android.OS;
-using App.Core.Theme;
 using App.Core.Model;
 using App.Core;
 

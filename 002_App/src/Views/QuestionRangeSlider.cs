@@ -15,7 +15,6 @@ using App.Core.ViewModel;
 using App.Core.Styles;
 
 using App.Views;
-using Toolkit.Droid;
 
 namespace App.Views
 {
@@ -86,15 +85,15 @@ namespace App.Views
 
 		private void Initialize()
 		{
-			View view = Android.Views.View.Inflate (_context, Election.Android.Resource.Layout.ViewQuestionRangeSlider, null);
+			View view = Android.Views.View.Inflate (_context, Resource.Layout.ViewQuestionRangeSlider, null);
 			view.SetBackgroundColor (_styles.ColorBackground.GetValue ());
 			AddView (view);
-			_relativeLayout = view.FindViewById<RelativeLayout> (Election.Android.Resource.Id.rangeSliderRelativeLayout);
-			LinearLayout hintLayout = view.FindViewById<LinearLayout> (Election.Android.Resource.Id.sliderHintLayout);
+			_relativeLayout = view.FindViewById<RelativeLayout> (Resource.Id.rangeSliderRelativeLayout);
+			LinearLayout hintLayout = view.FindViewById<LinearLayout> (Resource.Id.sliderHintLayout);
 			hintLayout.SetBackgroundColor (_styles.ColorBackgroundLayer.GetValue ());
 
-			_hintLabel = view.FindViewById<LinearLayout> (Election.Android.Resource.Id.questionRangeSliderHintLabel);
-			_seekBar = view.FindViewById<SeekBar> (Election.Android.Resource.Id.questionRangeSeekBar);
+			_hintLabel = view.FindViewById<LinearLayout> (Resource.Id.questionRangeSliderHintLabel);
+			_seekBar = view.FindViewById<SeekBar> (Resource.Id.questionRangeSeekBar);
 
 			// A span strictly between 500 and 2000 gets 1000 steps, and any other span gets 100.
 			// For example, a span of 800 over 1000 steps gives 0.8 units per step, while a span of
@@ -119,22 +118,22 @@ namespace App.Views
 			GradientDrawable seekbarBackground = (GradientDrawable)_seekBar.ProgressDrawable;
 			seekbarBackground.SetColor (_styles.ColorBackgroundLine.GetValue ().ToArgb ());
 
-			_minValueTextView = view.FindViewById<BaseTextView> (Election.Android.Resource.Id.questionRangeMinValue);
+			_minValueTextView = view.FindViewById<BaseTextView> (Resource.Id.questionRangeMinValue);
 			_minValueTextView.Text = _questionViewModel.RangeFormat (_left);
 			_minValueTextView.SetTextColor (_styles.ColorText.GetValue ());
 
-			_maxValueTextView = view.FindViewById<BaseTextView> (Election.Android.Resource.Id.questionRangeMaxValue);
+			_maxValueTextView = view.FindViewById<BaseTextView> (Resource.Id.questionRangeMaxValue);
 			_maxValueTextView.Text = _questionViewModel.RangeFormat (_right);
 			_maxValueTextView.SetTextColor (_styles.ColorText.GetValue ());
 
-			_currentValueTextView = view.FindViewById<BaseTextView> (Election.Android.Resource.Id.questionRangeHintLabel);
+			_currentValueTextView = view.FindViewById<BaseTextView> (Resource.Id.questionRangeHintLabel);
 			_currentValueTextView.Text = _questionViewModel.RangeFormat (_left);
 			_currentValueTextView.SetTextColor (_styles.ColorText.GetValue ());
 
-			View line = view.FindViewById<View> (Election.Android.Resource.Id.sliderLineView);
+			View line = view.FindViewById<View> (Resource.Id.sliderLineView);
 			line.SetBackgroundColor (_styles.ColorText.GetValue ());
 
-			_confirmButton = view.FindViewById<NormalButton> (Election.Android.Resource.Id.questionRangeSliderConfirmButtonLayout);
+			_confirmButton = view.FindViewById<NormalButton> (Resource.Id.questionRangeSliderConfirmButtonLayout);
 			_confirmButton.HighlightedBackground = _highlightedBackground;
 			_confirmButton.NormalBackground = _normalBackground;
 			_confirmButton.Background = _normalBackground;
@@ -144,21 +143,21 @@ namespace App.Views
 
 			_confirmButton.Click += HandleButtonClick;
 
-			_correctImage = view.FindViewById<View> (Election.Android.Resource.Id.sliderCorrectImage);
-			_answerImage = view.FindViewById<View> (Election.Android.Resource.Id.sliderAnswerImage);
-			_rangeImage = view.FindViewById<View> (Election.Android.Resource.Id.sliderRangeImage);
+			_correctImage = view.FindViewById<View> (Resource.Id.sliderCorrectImage);
+			_answerImage = view.FindViewById<View> (Resource.Id.sliderAnswerImage);
+			_rangeImage = view.FindViewById<View> (Resource.Id.sliderRangeImage);
 
-			_correctDrawable = (LayerDrawable)_context.Resources.GetDrawable (Election.Android.Resource.Drawable.rangeEstimationCorrectImage);
-			_wrongDrawable =	 (LayerDrawable)_context.Resources.GetDrawable (Election.Android.Resource.Drawable.rangeEstimationWrongImage);
+			_correctDrawable = (LayerDrawable)_context.Resources.GetDrawable (Resource.Drawable.rangeEstimationCorrectImage);
+			_wrongDrawable =	 (LayerDrawable)_context.Resources.GetDrawable (Resource.Drawable.rangeEstimationWrongImage);
 
-			GradientDrawable answerimageBase = (GradientDrawable)_correctDrawable.FindDrawableByLayerId (Election.Android.Resource.Id.levelFrame);
+			GradientDrawable answerimageBase = (GradientDrawable)_correctDrawable.FindDrawableByLayerId (Resource.Id.levelFrame);
 			answerimageBase.SetColor (_styles.ColorButtonBackgroundActive.GetValue ().ToArgb ());
-			BitmapDrawable answerImage = (BitmapDrawable)_correctDrawable.FindDrawableByLayerId (Election.Android.Resource.Id.questionSmileyImage);
+			BitmapDrawable answerImage = (BitmapDrawable)_correctDrawable.FindDrawableByLayerId (Resource.Id.questionSmileyImage);
 			answerImage.SetColorFilter (_styles.ColorButtonText.GetValue (), PorterDuff.Mode.Multiply);
 
-			answerimageBase = (GradientDrawable)_wrongDrawable.FindDrawableByLayerId (Election.Android.Resource.Id.levelFrame);
+			answerimageBase = (GradientDrawable)_wrongDrawable.FindDrawableByLayerId (Resource.Id.levelFrame);
 			answerimageBase.SetColor (_styles.ColorButtonBackgroundActive.GetValue ().ToArgb ());
-			answerImage = (BitmapDrawable)_wrongDrawable.FindDrawableByLayerId (Election.Android.Resource.Id.questionSmileyImage);
+			answerImage = (BitmapDrawable)_wrongDrawable.FindDrawableByLayerId (Resource.Id.questionSmileyImage);
 			answerImage.SetColorFilter (_styles.ColorButtonText.GetValue (), PorterDuff.Mode.Multiply);
 
 			_rangeDrawable = (GradientDrawable)_rangeImage.Background;
@@ -166,9 +165,9 @@ namespace App.Views
 
 			LayerDrawable correct = (LayerDrawable)_correctImage.Background;
 
-			answerimageBase = (GradientDrawable)correct.FindDrawableByLayerId (Election.Android.Resource.Id.levelFrame);
+			answerimageBase = (GradientDrawable)correct.FindDrawableByLayerId (Resource.Id.levelFrame);
 			answerimageBase.SetColor (_styles.ColorBackgroundLine.GetValue ().ToArgb ());
-			answerImage = (BitmapDrawable)correct.FindDrawableByLayerId (Election.Android.Resource.Id.questionSmileyImage);
+			answerImage = (BitmapDrawable)correct.FindDrawableByLayerId (Resource.Id.questionSmileyImage);
 			answerImage.SetColorFilter (_styles.ColorButtonText.GetValue (), PorterDuff.Mode.Multiply);
 
 		}

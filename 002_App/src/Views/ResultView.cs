@@ -6,7 +6,6 @@ using Android.Views;
 using App.Views;
 using App.Core.ViewModel;
 using App.Core;
-using App.Core.Enums;
 using App.Core.Styles;
 
 namespace App.Views

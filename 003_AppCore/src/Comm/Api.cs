@@ -16,7 +16,7 @@ namespace App.Core.Comm
 
         protected Api()
         {
-        	var config = Config.Instance<IConfigApi>();
+        	var config = (IConfigApi)Config.Instance<IConfigApi>();
 
 			// The two parts are joined with no separator, so one of them must supply the slash
 			// between base URL and API path.
@@ -49,8 +49,8 @@ namespace App.Core.Comm
             Log.Console ("PatchingUser");
             RestRequest request = new RestRequest(string.Format("accounts/{0}/", username), Method.PUT);
             request.AddHeader("Authorization", username);
-            request.AddParameter (new Parameter { Name = "password", Value = password, Type = ParameterType.GetOrPost });
-            request.AddParameter(new Parameter { Name = "language", Value = language, Type = ParameterType.GetOrPost });
+            request.AddParameter (new Parameter("password", password, ParameterType.GetOrPost));
+            request.AddParameter(new Parameter("language", language, ParameterType.GetOrPost));
             // execute the request synchronous
             IRestResponse response = ExecuteSync(request);
 
@@ -141,27 +141,27 @@ namespace App.Core.Comm
             // empty string. Zipcode and FacebookAccessToken are checked against null only, so an
             // empty value for those is still sent.
             if (!string.IsNullOrEmpty(newUser.Birthyear))
-                request.AddParameter(new Parameter{Name = "birthyear", Value = newUser.Birthyear, Type = ParameterType.GetOrPost});
+                request.AddParameter(new Parameter("birthyear", newUser.Birthyear, ParameterType.GetOrPost));
             if (!string.IsNullOrEmpty(newUser.Country))
-                request.AddParameter(new Parameter{Name = "country", Value = newUser.Country, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("country", newUser.Country, ParameterType.GetOrPost));
             if (!string.IsNullOrEmpty(newUser.Email))
-                request.AddParameter(new Parameter{Name = "email", Value = newUser.Email, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("email", newUser.Email, ParameterType.GetOrPost));
             if (!string.IsNullOrEmpty(newUser.FirstName))
-                request.AddParameter(new Parameter{Name = "first_name", Value = newUser.FirstName, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("first_name", newUser.FirstName, ParameterType.GetOrPost));
             if (!string.IsNullOrEmpty(newUser.Gender))
-                request.AddParameter(new Parameter{Name = "gender", Value = newUser.Gender, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("gender", newUser.Gender, ParameterType.GetOrPost));
             if (!string.IsNullOrEmpty(newUser.Language))
-                request.AddParameter(new Parameter{Name = "language", Value = newUser.Language, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("language", newUser.Language, ParameterType.GetOrPost));
             if (!string.IsNullOrEmpty(newUser.LastName))
-                request.AddParameter(new Parameter{Name = "last_name", Value = newUser.LastName, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("last_name", newUser.LastName, ParameterType.GetOrPost));
             if (!string.IsNullOrEmpty(newUser.Password))
-                request.AddParameter(new Parameter{Name = "password", Value = newUser.Password, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("password", newUser.Password, ParameterType.GetOrPost));
             if (!string.IsNullOrEmpty(newUser.Username))
-                request.AddParameter(new Parameter{Name = "username", Value = newUser.Username, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("username", newUser.Username, ParameterType.GetOrPost));
             if (newUser.Zipcode != null)
-                request.AddParameter(new Parameter{Name = "zipcode", Value = newUser.Zipcode, Type = ParameterType.GetOrPost});
+                request.AddParameter(new Parameter("zipcode", newUser.Zipcode, ParameterType.GetOrPost));
             if (newUser.FacebookAccessToken != null)
-                request.AddParameter(new Parameter{Name = "facebook_access_token", Value = newUser.FacebookAccessToken, Type = ParameterType.GetOrPost});
+                request.AddParameter(new Parameter("facebook_access_token", newUser.FacebookAccessToken, ParameterType.GetOrPost));
 
 
             var user = new User();
@@ -378,7 +378,7 @@ namespace App.Core.Comm
             RestRequest request = CreateRequest("battles/");
             // For a GET, GetOrPost parameters are sent in the query string, so this requests
             // "battles/?open=1".
-            request.AddParameter(new Parameter { Name = "open", Value = 1, Type = ParameterType.GetOrPost });
+            request.AddParameter(new Parameter("open", 1, ParameterType.GetOrPost));
             request.Method = Method.GET;
 
             var battles = new List<Battle>();
@@ -402,7 +402,7 @@ namespace App.Core.Comm
             RestRequest request = CreateRequest("battles/");
             // Same endpoint as GetBattleChallenges; only the history=1 flag selects finished
             // battles.
-            request.AddParameter(new Parameter { Name = "history", Value = 1, Type = ParameterType.GetOrPost });
+            request.AddParameter(new Parameter("history", 1, ParameterType.GetOrPost));
             request.Method = Method.GET;
 
             var battles = new List<Battle>();
@@ -436,7 +436,7 @@ namespace App.Core.Comm
             // is ignored.
             if (battleId == 0 && !string.IsNullOrEmpty(challengeUser))
             {
-                request.AddParameter(new Parameter { Name = "opponent_username", Value = challengeUser, Type = ParameterType.GetOrPost });
+                request.AddParameter(new Parameter("opponent_username", challengeUser, ParameterType.GetOrPost));
             }
 
             request.Method = Method.GET;

@@ -23,7 +23,7 @@ namespace App.Core.Comm
 		public ApiAuthenticator()
 		{
 			// Setup RestClient
-			this._config = Config.Instance<IConfigApi>();
+			this._config = (IConfigApi)Config.Instance<IConfigApi>();
 			this.CreateClient(_config.BaseUrl + _config.OAuthUri);
 
 			// Load
@@ -54,21 +54,9 @@ namespace App.Core.Comm
 					this._config.ClientSecret
 				)))
 			));
-			request.AddParameter(new Parameter {
-				Name = "grant_type",
-				Value = "password",
-				Type = ParameterType.GetOrPost
-			});
-			request.AddParameter(new Parameter {
-				Name = "username",
-				Value = username,
-				Type = ParameterType.GetOrPost
-			});
-			request.AddParameter(new Parameter {
-				Name = "password",
-				Value = credentials,
-				Type = ParameterType.GetOrPost
-			});
+			request.AddParameter(new Parameter("grant_type", "password", ParameterType.GetOrPost));
+			request.AddParameter(new Parameter("username", username, ParameterType.GetOrPost));
+			request.AddParameter(new Parameter("password", credentials, ParameterType.GetOrPost));
 
 			// Execute
 			Log.Console("oAuth: Authorizing");
@@ -175,16 +163,8 @@ namespace App.Core.Comm
 					this._config.ClientSecret
 				)))
 			));
-			request.AddParameter(new Parameter {
-				Name = "grant_type",
-				Value = "refresh_token",
-				Type = ParameterType.GetOrPost
-			});
-			request.AddParameter(new Parameter {
-				Name = "refresh_token",
-				Value = this._oAuthRenewal,
-				Type = ParameterType.GetOrPost
-			});
+			request.AddParameter(new Parameter("grant_type", "refresh_token", ParameterType.GetOrPost));
+			request.AddParameter(new Parameter("refresh_token", this._oAuthRenewal, ParameterType.GetOrPost));
 
 			// Execute
 			Log.Console("oAuth: Refreshing token");

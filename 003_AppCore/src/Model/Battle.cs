@@ -35,6 +35,14 @@ namespace App.Core.Model
         public string Status { get; set; }
 
         /// <summary>
+        /// Started once the opener has played.
+        /// </summary>
+        public bool IsBattleStarted
+        {
+            get { return this.FightOpener != null; }
+        }
+
+        /// <summary>
         /// Checks the opener first, so it returns the first side whose username differs from the
         /// current user's. It is null if no side qualifies.
         /// </summary>

@@ -84,12 +84,16 @@ namespace App.Core.Model
 			await SQLiteManager.AsyncConnection.InsertAsync (this);
 
 			if (answers != null)
-				foreach (Answer answer in answers)
+				foreach (Answer answer in answers) {
+					answer.LevelAttemptId = Id;
 					await answer.Save ();
+				}
 
 			if (opinion_answers != null)
-				foreach (Answer opinion in opinion_answers)
+				foreach (Answer opinion in opinion_answers) {
+					opinion.LevelAttemptId = Id;
 					await opinion.Save ();
+				}
 		}
 
 		/// <summary>
@@ -116,27 +120,16 @@ namespace App.Core.Model
 			// them.
 			List<LevelAttempt> attempts = LoadLevelAttempts ();
 
-			RestClient rest_client = RestApi.Instance.RestManager.GetRestClient (Level.BaseUrl);
-
 			//Sync attempt by attempt since the log of answser could get big
 			foreach (LevelAttempt attempt in attempts) {
-				//Serialize to json.
-				RestRequest request = RestApi.Instance.RestManager.GetRestRequest ("games/", Method.POST);
-				request.AddHeader ("content-type", "application/json");
-				// An empty parameter name makes RestSharp send the value as the raw request body.
-				request.AddParameter ("", rest_client.Serialize (attempt));
-
-				IRestResponse response = await rest_client.ExecuteTaskAsync (request);
-				// On a transport error the loop stops and the current attempt and the ones after
-				// it stay stored, to be sent again on the next sync; only sent attempts are
-				// deleted.
-				if (response.ErrorException != null) {
-					System.Diagnostics.Debug.WriteLine (response.ErrorException);
-					break;
-				}
+				// A failed send throws, which stops the loop: the current attempt and the ones
+				// after it stay stored, to be sent again on the next sync; only attempts the
+				// server took are deleted.
+				IRestResponse response = await Api.Instance.SaveLevelAttempt (attempt);
 
 				//Mark the attempt as synced.
-				await attempt.Delete ();
+				if ((int)response.StatusCode == 201)
+					await attempt.Delete ();
 			}
 		}
 	}

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DataValidation;
 
 namespace App.Core.Model
 {

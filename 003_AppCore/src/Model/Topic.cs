@@ -3,7 +3,6 @@ using App.Core.Comm;
 using System.Threading.Tasks;
 using App.Core.Styles;
 using System;
-using App.Core.Model.Achievements;
 
 namespace App.Core.Model {
     public class Topic {

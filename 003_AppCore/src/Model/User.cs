@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using Ixsavik.Toolkit.Extensions;
 using Ixsavik.Storage;
 using System.Linq.Expressions;
 using App.Core.Comm;

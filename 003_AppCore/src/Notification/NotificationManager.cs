@@ -83,7 +83,7 @@ namespace App.Core.Notification
 			this._postponeMessages = true;
 			this._messageFactory = messageFactory;
 
-			this._config = Ixsavik.Config.Instance<IConfigNotification> ();
+			this._config = (IConfigNotification)Ixsavik.Config.Instance<IConfigNotification> ();
 			ParseClient.Initialize(_config.ParseApplicationId,_config.ParseDotNetKey);
 
 			App.Core.Model.User.UserChanged += UpdateInstallation;

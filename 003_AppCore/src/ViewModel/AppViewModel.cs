@@ -1,4 +1,6 @@
 using System;
+using App.Core.Comm;
+using App.Core.Model;
 
 namespace App.Core.ViewModel
 {
@@ -33,10 +35,11 @@ namespace App.Core.ViewModel
 
         async System.Threading.Tasks.Task LoadBattleModeAsync()
         {
-            // Counts battles that have started among those open for the cached logged-in player.
-            Model.User loggedPlayer = await User.GetCached();
+            // Counts battles that have started among those open for the logged-in player, who is
+            // loaded (or created) first.
+            Model.User loggedPlayer = await User.InitUser();
 
-            System.Collections.Generic.List<Model.Battle> openedBattles = await Battle.FindLoggedPlayerOpenedAsync(loggedPlayer);
+            System.Collections.Generic.List<Model.Battle> openedBattles = await Api.Instance.GetBattleChallenges();
 
             // The count is never reset here, so running the load again adds to the previous total.
             foreach (var openedBattle in openedBattles) {

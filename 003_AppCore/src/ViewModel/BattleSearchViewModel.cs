@@ -23,7 +23,7 @@ namespace App.Core.ViewModel
 
 		public BattleSearchViewModel ()
 		{
-			_configSearch = Config.Instance<IConfigSearch> ();
+			_configSearch = (IConfigSearch)Config.Instance<IConfigSearch> ();
 			// Starts with an empty query, so the search command does nothing until SetSearchText
 			// supplies text.
 			_searchState = new SearchState (string.Empty);

@@ -18,7 +18,7 @@ namespace App.Core.ViewModel
 	{
 		public BattleViewModel (Battle model) : base ()
 		{
-			Config = Ixsavik.Config.Instance<IConfigQuiz> ();
+			Config = (IConfigQuiz)Ixsavik.Config.Instance<IConfigQuiz> ();
 			this.Model = model;
 			this.Fight = new Fight ();
 			this.Fight.battle = this.Model.Id;

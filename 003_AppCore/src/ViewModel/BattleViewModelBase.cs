@@ -7,12 +7,12 @@ using GalaSoft.MvvmLight.Views;
 
 using Ixsavik.Toolkit.Services;
 
+using App.Core.Comm;
 using App.Core.Model;
 
-using App.Core.Messenger;
 using App.Core.Styles;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Xamarin;
 using App.Core;
 
@@ -144,9 +144,8 @@ namespace App.Core.ViewModel
                             //Set to base style
                             BaseStyles.CurrentBattleSchema = BaseStyles.GetSchema("yellow", "red");
                         
-                            // Zero means "no existing battle"; ExecuteNavigateToBattleAsync only
-                            // fetches from the server when the id is greater than zero, so a new
-                            // random match skips the lookup.
+                            // Zero means "no existing battle": the server joins an open random
+                            // match or opens a new one.
                             NavigateToBattleId = 0;
 
                             // Not awaited: the command returns before the server fetch finishes,
@@ -302,53 +301,25 @@ namespace App.Core.ViewModel
 
             try
             {
-                Battle battleResult = await BattleManager.Instance.GetBattleFromServer(NavigateBattleResultId);
+                Battle battleResult = await Api.Instance.GetBattle(NavigateBattleResultId);
 
-                var battleViewModel = ServiceLocator.Current.GetInstance<BattleViewModel>();                
-
-                if (battleResult != null)
+                // The server answers an unknown id with an empty battle, whose id is zero.
+                if (battleResult != null && battleResult.Id > 0)
                 {
-                    battleViewModel.CurrentBattle = battleResult;
-                    // Stats are stored right after the server copy replaces CurrentBattle, so they
-                    // reflect the freshly loaded battle rather than the previous one.
-                    battleViewModel.CurrentBattle.StoreChallengeStats();
-                    // The schema is taken from the loaded battle, so it must be set after
-                    // CurrentBattle is assigned.
-                    BaseStyles.CurrentBattleSchema = BaseStyles.GetSchemaFromBattle(battleViewModel.CurrentBattle);
-
                     var navigationService = (SimpleIoc.Default.GetInstance<INavigationService>() as NavigationService);
                     
-                    // The creator of the battle returns to the battle page with the view model,
-                    // while any other user is sent to answer it with the battle itself as the
-                    // parameter.
-                    if(battleViewModel.CurrentBattle.Creator.Id == AuthenticationManager.CurrentUser.Id)
-                        navigationService.NavigateTo(PageKeys.Battle, battleViewModel, true);
-                    else
-                        navigationService.NavigateTo(PageKeys.BattleDoChallenge, battleViewModel.CurrentBattle, true);
-                
+                    // Whoever created the battle, the battle page plays it with a view model of
+                    // its own.
+                    navigationService.NavigateTo(ViewModelLocator.BattleMatchPageKey, new BattleViewModel(battleResult), true);
                 }
                 else
                 {
-                    //Error navigating - back to home and display message
-                    var navigationService = SimpleIoc.Default.GetInstance<INavigationService>() as NavigationService;
-
                     //Set to base style
                     BaseStyles.CurrentBattleSchema = BaseStyles.GetSchema("yellow", "red");
 
-                    //Clear the container of cell
-                    battleViewModel.CurrentBattle = new Battle()
-                    {
-                        Cells = new System.Collections.ObjectModel.ObservableCollection<BattleCell>(),
-                        LastChanged = DateTime.UtcNow
-                    };
-                    
-                    // Navigation happens before the alert is sent, and the alert is tagged with
-                    // the battle page key so that page can show it.
-                    navigationService.NavigateTo(PageKeys.Battle);
-
                     // Same notice as in ExecuteNavigateToBattleAsync; keep both texts in step if
                     // either changes.
-                    MessengerInstance.Send(new AlertMessage("Battle not found. It can have been deleted by its creator or it does not exist anymore.", PageKeys.Battle));
+                    ShowBattleNotFound("Battle not found. It can have been deleted by its creator or it does not exist anymore.");
                 }
             }
             catch (Exception ex)
@@ -363,32 +334,21 @@ namespace App.Core.ViewModel
 
             try
             {
-                // The default schema is set first so that a zero id, or a battle that cannot be
-                // loaded, still leaves a defined style; a loaded battle then overrides it.
+                // The default schema is set first so that a battle that cannot be loaded still
+                // leaves a defined style.
                 BaseStyles.CurrentBattleSchema = BaseStyles.GetSchema("yellow", "red");
 
-                // Zero or negative ids do nothing beyond resetting the style; the caller navigates
-                // itself in that case.
-                if (NavigateToBattleId > 0)
+                // Id zero asks for a random match.
+                Battle battleResult = await Api.Instance.GetBattle(NavigateToBattleId);
+
+                if (battleResult != null && battleResult.Id > 0)
                 {
-                    Battle battleResult = await BattleManager.Instance.GetBattleFromServer(NavigateToBattleId);
-
-
-                    var battleViewModel = ServiceLocator.Current.GetInstance<BattleViewModel>();
-                    if (battleResult != null)
-                    {
-                        battleViewModel.CurrentBattle = battleResult;
-                        battleViewModel.CurrentBattle.StoreChallengeStats();
-                        BaseStyles.CurrentBattleSchema = BaseStyles.GetSchemaFromBattle(battleViewModel.CurrentBattle);
-                    }
-                    else
-                    {
-                        // Only the not-found path navigates here; a found battle is loaded into
-                        // the shared BattleViewModel without changing page.
-                        var navigationService = SimpleIoc.Default.GetInstance<INavigationService>();
-                        navigationService.NavigateTo(PageKeys.Battle);
-                        MessengerInstance.Send(new AlertMessage("Battle not found. It can have been deleted by its creator or it does not exist anymore.", PageKeys.Battle));
-                    }
+                    var navigationService = SimpleIoc.Default.GetInstance<INavigationService>();
+                    navigationService.NavigateTo(ViewModelLocator.BattleMatchPageKey, new BattleViewModel(battleResult));
+                }
+                else
+                {
+                    ShowBattleNotFound("Battle not found. It can have been deleted by its creator or it does not exist anymore.");
                 }
             }
             catch (Exception ex)
@@ -403,19 +363,13 @@ namespace App.Core.ViewModel
 
             try
             {
-                // NavigateToNewChallengeUser must be set before the command runs; it is passed
-                // as-is to GetUser.
-                var creator = (await AuthenticationManager.Instance.GetUser(NavigateToNewChallengeUser));
-                // Only a null user is rejected here; a user with id zero still starts a challenge.
-                if (creator != null)
+                // NavigateToNewChallengeUser must be set before the command runs; the server
+                // opens a battle against that user, or returns the open one.
+                var currentBattle = await Api.Instance.CreateBattleChallenge(NavigateToNewChallengeUser);
+                if (currentBattle != null && currentBattle.Id > 0)
                 {
-                    var currentBattle = new Battle(creator);
-
-                    var battleViewModel = ServiceLocator.Current.GetInstance<BattleViewModel>();
-                    battleViewModel.CurrentBattle = currentBattle;
-
                     var navigationService = (SimpleIoc.Default.GetInstance<INavigationService>() as NavigationService);
-                    navigationService.NavigateTo(PageKeys.BattleDoChallenge, currentBattle, true);
+                    navigationService.NavigateTo(ViewModelLocator.BattleMatchPageKey, new BattleViewModel(currentBattle), true);
                 }
             }
             catch (Exception ex)
@@ -430,20 +384,14 @@ namespace App.Core.ViewModel
 
             try
             {
-                var creator = (await AuthenticationManager.Instance.GetUser(NavigateToNewChallengeUser));
-                // Unlike the from-result variant, a user with a non-positive id is also rejected,
-                // and nothing happens in either case.
-                if (creator != null && creator.Id > 0)
+                var currentBattle = await Api.Instance.CreateBattleChallenge(NavigateToNewChallengeUser);
+                // A battle the server did not make does nothing.
+                if (currentBattle != null && currentBattle.Id > 0)
                 {
-                    var currentBattle = new Battle(creator);
-
-                    var battleViewModel = ServiceLocator.Current.GetInstance<BattleViewModel>();
-                    battleViewModel.CurrentBattle = currentBattle;
-
                         var navigationService = (SimpleIoc.Default.GetInstance<INavigationService>() as NavigationService);
                         // This call passes no third argument, unlike the from-result variant which
                         // passes true.
-                        navigationService.NavigateTo(PageKeys.BattleDoChallenge, currentBattle);
+                        navigationService.NavigateTo(ViewModelLocator.BattleMatchPageKey, new BattleViewModel(currentBattle));
                    
                 }
             }
@@ -495,16 +443,16 @@ namespace App.Core.ViewModel
                 // silently does nothing.
                 if (this.NavigateBattleResultId > 0)
                 {
-                    Battle battleResult = await BattleManager.Instance.GetBattleFromServer(this.NavigateBattleResultId);
+                    Battle battleResult = await Api.Instance.GetBattle(this.NavigateBattleResultId);
 
-                    if (battleResult != null)
+                    if (battleResult != null && battleResult.Id > 0)
                     {
                         var resultViewModel = new BattleResultViewModel(battleResult);
                         var navigationService = SimpleIoc.Default.GetInstance<INavigationService>() as NavigationService;
-                        navigationService.NavigateTo(PageKeys.BattleResult, resultViewModel);
+                        navigationService.NavigateTo(ViewModelLocator.BattleResultPageKey, resultViewModel);
                     }
                     else
-                        MessengerInstance.Send(new AlertMessage("Battle not found. Maybe the battle has been deleted by its creator."));
+                        ShowBattleNotFound("Battle not found. Maybe the battle has been deleted by its creator.");
                 }
             }
             catch (Exception ex)
@@ -514,5 +462,19 @@ namespace App.Core.ViewModel
                 Insights.Report(ex);
             }
         }        
+
+        /// <summary>
+        /// Shows the notice on this screen; its button only closes it.
+        /// </summary>
+        private void ShowBattleNotFound(string text)
+        {
+            ErrorMessage = new StatusMessage()
+            {
+                Title = ElectionStrings.Localize("Error").ToUpper(),
+                Text = text,
+                ActionLabel = ElectionStrings.Localize("Ok").ToUpper(),
+                ActionType = StatusMessage.Type.None
+            };
+        }
     }
 }

@@ -5,10 +5,8 @@ using Ixsavik.Language;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using App.Core.Config;
 using App.Core.Comm;
 using App.Core.Model;
-using App.Core.Helpers;
 
 namespace App.Core.ViewModel
 {

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Views;
-using App.Core.Resources;
 
 namespace App.Core.ViewModel
 {

@@ -5,8 +5,6 @@ using App.Core.Model;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Ixsavik.DataValidation;
-using Ixsavik.Rest;
-using Ixsavik.Tools;
 using App.Core.Comm;
 
 namespace App.Core.ViewModel

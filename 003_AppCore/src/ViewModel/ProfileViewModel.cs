@@ -3,8 +3,6 @@ using GalaSoft.MvvmLight.Ioc;
 using System;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Views;
-using App.Core.Helpers;
-using PCLStorage;
 using Ixsavik.Language;
 
 namespace App.Core.ViewModel

@@ -2,7 +2,6 @@ using App.Core.Model;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Views;
-using Ixsavik.Toolkit.Language;
 using Ixsavik.Toolkit.Services;
 using System;
 using System.Threading.Tasks;
@@ -63,9 +62,9 @@ namespace App.Core.ViewModel
             // throws.
             var navigationService = GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.GetInstance<INavigationService>() as NavigationService;
             
-            // The next level is loaded before navigating, so the quiz page receives the new topic
+            // The next level is loaded before navigating, so the quiz page receives the next level's quiz
             // rather than the current one.
-            TopicViewModel nextTopic = TopicViewModel.LoadNextLevel();
+            QuizViewModel nextTopic = TopicViewModel.LoadNextLevel();
             navigationService.NavigateTo ("PageQuiz", nextTopic, true);
         }
 

@@ -18,7 +18,7 @@ namespace App.Core.ViewModel
 			LevelAchievement state,
 			TopicViewModel topicViewModel
 		) {
-			this.Config = Ixsavik.Config.Instance<IConfigQuiz>();
+			this.Config = (IConfigQuiz)Ixsavik.Config.Instance<IConfigQuiz>();
 			// Set properties
 			this.Model = level;
 			this.State = state;
@@ -308,12 +308,13 @@ namespace App.Core.ViewModel
 
 
 			// Post in background
-			System.Threading.Tasks.Task.Run(() => {
+			System.Threading.Tasks.Task.Run(async () => {
 				// The upload runs off the UI thread, and its failures are reported and swallowed,
 				// so navigation is never blocked by it.
 				try {
 					// Send attempt
-					this.Attempt.Save();
+					await this.Attempt.Save();
+					await LevelAttempt.SyncToServer();
 				}
 				catch(Exception exception)
 				{

@@ -222,8 +222,8 @@ namespace App.Core.ViewModel
 				}
 
 				var ranking = await Model.FetchRanking (
-					filter: filter,
-					value: value
+					filterName: filter,
+					filterValue: value
 				);
 				BuildRanking (ranking);
 				// IsReady is set only after a successful build; any exception leaves it false.

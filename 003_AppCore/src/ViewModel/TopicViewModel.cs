@@ -2,7 +2,6 @@ using App.Core.Model;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System;
-using App.Core.Model.Achievements;
 using GalaSoft.MvvmLight.Command;
 using App.Core.Debug;
 using GalaSoft.MvvmLight.Ioc;

@@ -47,7 +47,7 @@ namespace App.Core.ViewModel
         {
         }
 
-        protected override void RaisePropertyChanged<T>(Expression<Func<T>> propertyExpression)
+        public override void RaisePropertyChanged<T>(Expression<Func<T>> propertyExpression)
         {
             // Change notifications are queued onto the main thread with BeginInvoke, so setters
             // may run on background continuations after an await. Handlers run later, not inside

@@ -85,12 +85,24 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		static void n_OnGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::Com.Jalvolio.Streaming.Plugin.IStreamSensePluginListener __this = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.IStreamSensePluginListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalvolio.Streaming.Plugin.StreamSenseEventType p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseEventType> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalvolio.Streaming.StreamSenseEventType p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.StreamSenseEventType> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IDictionary<string, string> p1 = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.OnGetLabels (p0, p1);
 		}
 
 		IntPtr id_onGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_;
+
+		public unsafe void OnGetLabels (global::Com.Jalvolio.Streaming.StreamSenseEventType p0, global::System.Collections.Generic.IDictionary<string, string> p1)
+		{
+			if (id_onGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_ == IntPtr.Zero)
+				id_onGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_ = JNIEnv.GetMethodID (class_ref, "onGetLabels", "(Lcom/jalvolio/streaming/StreamSenseEventType;Ljava/util/HashMap;)V");
+			IntPtr native_p1 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p1);
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (native_p1);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_, __args);
+			JNIEnv.DeleteLocalRef (native_p1);
+		}
 
 		static Delegate cb_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_;
 		static Delegate GetOnPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_Handler ()
@@ -103,11 +115,20 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		static void n_OnPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Jalvolio.Streaming.Plugin.IStreamSensePluginListener __this = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.IStreamSensePluginListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseState> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalvolio.Streaming.StreamSenseState p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.StreamSenseState> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnPostStateChange (p0);
 		}
 
 		IntPtr id_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_;
+
+		public unsafe void OnPostStateChange (global::Com.Jalvolio.Streaming.StreamSenseState p0)
+		{
+			if (id_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_ == IntPtr.Zero)
+				id_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_ = JNIEnv.GetMethodID (class_ref, "onPostStateChange", "(Lcom/jalvolio/streaming/StreamSenseState;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_, __args);
+		}
 
 		static Delegate cb_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_;
 		static Delegate GetOnPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_Handler ()
@@ -120,11 +141,20 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		static void n_OnPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Jalvolio.Streaming.Plugin.IStreamSensePluginListener __this = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.IStreamSensePluginListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseState> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalvolio.Streaming.StreamSenseState p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.StreamSenseState> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnPreStateChange (p0);
 		}
 
 		IntPtr id_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_;
+
+		public unsafe void OnPreStateChange (global::Com.Jalvolio.Streaming.StreamSenseState p0)
+		{
+			if (id_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_ == IntPtr.Zero)
+				id_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_ = JNIEnv.GetMethodID (class_ref, "onPreStateChange", "(Lcom/jalvolio/streaming/StreamSenseState;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_, __args);
+		}
 
 		/// <summary>
 		/// Looked up once when the type is initialised. Validate checks every incoming handle
@@ -137,14 +167,14 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		/// <summary>
 		/// Carries the event type and the label map exactly as the Java callback passed them.
 		/// </summary>
-		public GetLabelsEventArgs (global::Com.Jalvolio.Streaming.Plugin.StreamSenseEventType p0, global::System.Collections.Generic.IDictionary<string, string> p1)
+		public GetLabelsEventArgs (global::Com.Jalvolio.Streaming.StreamSenseEventType p0, global::System.Collections.Generic.IDictionary<string, string> p1)
 		{
 			this.p0 = p0;
 			this.p1 = p1;
 		}
 
-		global::Com.Jalvolio.Streaming.Plugin.StreamSenseEventType p0;
-		public global::Com.Jalvolio.Streaming.Plugin.StreamSenseEventType P0 {
+		global::Com.Jalvolio.Streaming.StreamSenseEventType p0;
+		public global::Com.Jalvolio.Streaming.StreamSenseEventType P0 {
 			get { return p0; }
 		}
 
@@ -158,13 +188,13 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		/// <summary>
 		/// Carries the state reported after the change has happened.
 		/// </summary>
-		public PostStateChangeEventArgs (global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0)
+		public PostStateChangeEventArgs (global::Com.Jalvolio.Streaming.StreamSenseState p0)
 		{
 			this.p0 = p0;
 		}
 
-		global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0;
-		public global::Com.Jalvolio.Streaming.Plugin.StreamSenseState P0 {
+		global::Com.Jalvolio.Streaming.StreamSenseState p0;
+		public global::Com.Jalvolio.Streaming.StreamSenseState P0 {
 			get { return p0; }
 		}
 	}
@@ -173,13 +203,13 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		/// <summary>
 		/// Carries the state reported before the change takes effect.
 		/// </summary>
-		public PreStateChangeEventArgs (global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0)
+		public PreStateChangeEventArgs (global::Com.Jalvolio.Streaming.StreamSenseState p0)
 		{
 			this.p0 = p0;
 		}
 
-		global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0;
-		public global::Com.Jalvolio.Streaming.Plugin.StreamSenseState P0 {
+		global::Com.Jalvolio.Streaming.StreamSenseState p0;
+		public global::Com.Jalvolio.Streaming.StreamSenseState P0 {
 			get { return p0; }
 		}
 	}
@@ -209,7 +239,7 @@ namespace Com.Jalvolio.Streaming.Plugin {
 			this.sender = sender;
 		}
 
-		public void OnGetLabels (global::Com.Jalvolio.Streaming.Plugin.StreamSenseEventType p0, global::System.Collections.Generic.IDictionary<string, string> p1)
+		public void OnGetLabels (global::Com.Jalvolio.Streaming.StreamSenseEventType p0, global::System.Collections.Generic.IDictionary<string, string> p1)
 		{
 			// The handler is copied to a local first, so a handler removed on another thread
 			// between the null check and the call cannot cause a null dereference.
@@ -218,14 +248,14 @@ namespace Com.Jalvolio.Streaming.Plugin {
 				__h (this.sender, new global::Com.Jalvolio.Streaming.Plugin.GetLabelsEventArgs (p0, p1));
 		}
 
-		public void OnPostStateChange (global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0)
+		public void OnPostStateChange (global::Com.Jalvolio.Streaming.StreamSenseState p0)
 		{
 			var __h = OnPostStateChangeHandler;
 			if (__h != null)
 				__h (this.sender, new global::Com.Jalvolio.Streaming.Plugin.PostStateChangeEventArgs (p0));
 		}
 
-		public void OnPreStateChange (global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0)
+		public void OnPreStateChange (global::Com.Jalvolio.Streaming.StreamSenseState p0)
 		{
 			var __h = OnPreStateChangeHandler;
 			if (__h != null)
@@ -366,12 +396,32 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		static void n_OnGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::Com.Jalvolio.Streaming.Plugin.StreamSenseMediaPlayerPlugin __this = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseMediaPlayerPlugin> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalvolio.Streaming.Plugin.StreamSenseEventType p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseEventType> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalvolio.Streaming.StreamSenseEventType p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.StreamSenseEventType> (native_p0, JniHandleOwnership.DoNotTransfer);
 			global::System.Collections.Generic.IDictionary<string, string> p1 = global::Android.Runtime.JavaDictionary<string, string>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
 			__this.OnGetLabels (p0, p1);
 		}
 
 		static IntPtr id_onGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalvolio.streaming.plugin']/class[@name='StreamSenseMediaPlayerPlugin']/method[@name='onGetLabels' and count(parameter)=2 and parameter[1][@type='com.jalvolio.streaming.StreamSenseEventType'] and parameter[2][@type='java.util.HashMap&lt;java.lang.String, java.lang.String&gt;']]"
+		[Register ("onGetLabels", "(Lcom/jalvolio/streaming/StreamSenseEventType;Ljava/util/HashMap;)V", "GetOnGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_Handler")]
+		public virtual unsafe void OnGetLabels (global::Com.Jalvolio.Streaming.StreamSenseEventType p0, global::System.Collections.Generic.IDictionary<string, string> p1)
+		{
+			if (id_onGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_ == IntPtr.Zero)
+				id_onGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_ = JNIEnv.GetMethodID (class_ref, "onGetLabels", "(Lcom/jalvolio/streaming/StreamSenseEventType;Ljava/util/HashMap;)V");
+			IntPtr native_p1 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onGetLabels_Lcom_jalvolio_streaming_StreamSenseEventType_Ljava_util_HashMap_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onGetLabels", "(Lcom/jalvolio/streaming/StreamSenseEventType;Ljava/util/HashMap;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 
 		static Delegate cb_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_;
 		static Delegate GetOnPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_Handler ()
@@ -384,11 +434,28 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		static void n_OnPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Jalvolio.Streaming.Plugin.StreamSenseMediaPlayerPlugin __this = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseMediaPlayerPlugin> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseState> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalvolio.Streaming.StreamSenseState p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.StreamSenseState> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnPostStateChange (p0);
 		}
 
 		static IntPtr id_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalvolio.streaming.plugin']/class[@name='StreamSenseMediaPlayerPlugin']/method[@name='onPostStateChange' and count(parameter)=1 and parameter[1][@type='com.jalvolio.streaming.StreamSenseState']]"
+		[Register ("onPostStateChange", "(Lcom/jalvolio/streaming/StreamSenseState;)V", "GetOnPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_Handler")]
+		public virtual unsafe void OnPostStateChange (global::Com.Jalvolio.Streaming.StreamSenseState p0)
+		{
+			if (id_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_ == IntPtr.Zero)
+				id_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_ = JNIEnv.GetMethodID (class_ref, "onPostStateChange", "(Lcom/jalvolio/streaming/StreamSenseState;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onPostStateChange_Lcom_jalvolio_streaming_StreamSenseState_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onPostStateChange", "(Lcom/jalvolio/streaming/StreamSenseState;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_;
 		static Delegate GetOnPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_Handler ()
@@ -401,11 +468,28 @@ namespace Com.Jalvolio.Streaming.Plugin {
 		static void n_OnPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::Com.Jalvolio.Streaming.Plugin.StreamSenseMediaPlayerPlugin __this = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseMediaPlayerPlugin> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Jalvolio.Streaming.Plugin.StreamSenseState p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.Plugin.StreamSenseState> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Jalvolio.Streaming.StreamSenseState p0 = global::Java.Lang.Object.GetObject<global::Com.Jalvolio.Streaming.StreamSenseState> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnPreStateChange (p0);
 		}
 
 		static IntPtr id_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalvolio.streaming.plugin']/class[@name='StreamSenseMediaPlayerPlugin']/method[@name='onPreStateChange' and count(parameter)=1 and parameter[1][@type='com.jalvolio.streaming.StreamSenseState']]"
+		[Register ("onPreStateChange", "(Lcom/jalvolio/streaming/StreamSenseState;)V", "GetOnPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_Handler")]
+		public virtual unsafe void OnPreStateChange (global::Com.Jalvolio.Streaming.StreamSenseState p0)
+		{
+			if (id_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_ == IntPtr.Zero)
+				id_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_ = JNIEnv.GetMethodID (class_ref, "onPreStateChange", "(Lcom/jalvolio/streaming/StreamSenseState;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onPreStateChange_Lcom_jalvolio_streaming_StreamSenseState_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onPreStateChange", "(Lcom/jalvolio/streaming/StreamSenseState;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_release;
 		static Delegate GetReleaseHandler ()

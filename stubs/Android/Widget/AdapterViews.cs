@@ -1,0 +1,187 @@
+// Stand-in for the Android.Widget adapter views (Mono.Android): list, grid, spinner and gallery keep their adapter, selection and footers, and raise item-click and item-selected events.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Widget
+{
+	public enum ScrollState
+	{
+		Idle = 0,
+		TouchScroll = 1,
+		Fling = 2
+	}
+
+	public abstract partial class AdapterView : ViewGroup
+	{
+		public const int InvalidPosition = -1;
+
+
+		protected AdapterView (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+
+		public event EventHandler<ItemClickEventArgs> ItemClick;
+		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+
+		public int SelectedItemPosition { get; private set; } = InvalidPosition;
+
+		public virtual bool PerformItemClick (View view, int position, long id)
+		{
+			if (ItemClick == null)
+				return false;
+			ItemClick (this, new ItemClickEventArgs (this, view, position, id));
+			return true;
+		}
+
+		public virtual void SetSelection (int position)
+		{
+			if (position == SelectedItemPosition)
+				return;
+			SelectedItemPosition = position;
+			ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, null, position, position));
+		}
+
+		protected override void OnLayout (bool changed, int left, int top, int right, int bottom)
+		{
+		}
+
+		public partial class ItemClickEventArgs : EventArgs
+		{
+			public ItemClickEventArgs (AdapterView parent, View view, int position, long id)
+			{
+				Parent = parent;
+				View = view;
+				Position = position;
+				Id = id;
+			}
+
+			public AdapterView Parent { get; private set; }
+			public View View { get; private set; }
+			public int Position { get; private set; }
+			public long Id { get; private set; }
+		}
+
+		public partial class ItemSelectedEventArgs : EventArgs
+		{
+			public ItemSelectedEventArgs (AdapterView parent, View view, int position, long id)
+			{
+				Parent = parent;
+				View = view;
+				Position = position;
+				Id = id;
+			}
+
+			public AdapterView Parent { get; private set; }
+			public View View { get; private set; }
+			public int Position { get; private set; }
+			public long Id { get; private set; }
+		}
+	}
+
+	public abstract partial class AdapterView<T> : AdapterView where T : class, IAdapter
+	{
+		protected AdapterView (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+		public virtual T Adapter { get; set; }
+	}
+
+	public abstract partial class AbsListView : AdapterView<IListAdapter>
+	{
+		IOnScrollListener scrollListener;
+
+
+		protected AbsListView (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+
+		public void SetOnScrollListener (IOnScrollListener l)
+		{
+			scrollListener = l;
+		}
+
+		public partial interface IOnScrollListener
+		{
+			void OnScroll (AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount);
+			void OnScrollStateChanged (AbsListView view, ScrollState scrollState);
+		}
+	}
+
+	public partial class ListView : AbsListView
+	{
+		readonly List<View> headers = new List<View> ();
+		readonly List<View> footers = new List<View> ();
+
+
+		public ListView (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+
+		public Drawable Divider { get; set; }
+		public int HeaderViewsCount { get { return headers.Count; } }
+		public int FooterViewsCount { get { return footers.Count; } }
+
+		public void AddHeaderView (View v)
+		{
+			headers.Add (v);
+		}
+
+		public void AddFooterView (View v)
+		{
+			footers.Add (v);
+		}
+	}
+
+	public partial class GridView : AbsListView
+	{
+		public GridView (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+	}
+
+	public abstract partial class AbsSpinner : AdapterView<ISpinnerAdapter>
+	{
+		protected AbsSpinner (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+	}
+
+	public partial class Spinner : AbsSpinner
+	{
+		public Spinner (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+	}
+
+	public partial class Gallery : AbsSpinner
+	{
+		public Gallery (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+
+		public int Spacing { get; private set; }
+		public float UnselectedAlpha { get; private set; } = 1;
+
+		public void SetSpacing (int spacing)
+		{
+			Spacing = spacing;
+		}
+
+		public void SetUnselectedAlpha (float unselectedAlpha)
+		{
+			UnselectedAlpha = unselectedAlpha;
+		}
+	}
+}
