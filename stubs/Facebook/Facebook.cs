@@ -84,7 +84,7 @@ namespace Xamarin.Facebook
 
 namespace Xamarin.Facebook.FriendsInvite
 {
-	internal sealed class AppInviteDialog
+	internal static class Anchor
 	{
 	}
 }

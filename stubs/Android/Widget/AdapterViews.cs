@@ -171,17 +171,17 @@ namespace Android.Widget
 		}
 
 
-		public int Spacing { get; private set; }
-		public float UnselectedAlpha { get; private set; } = 1;
+		int spacing;
+		float unselectedAlpha = 1;
 
 		public void SetSpacing (int spacing)
 		{
-			Spacing = spacing;
+			this.spacing = spacing;
 		}
 
 		public void SetUnselectedAlpha (float unselectedAlpha)
 		{
-			UnselectedAlpha = unselectedAlpha;
+			this.unselectedAlpha = unselectedAlpha;
 		}
 	}
 }

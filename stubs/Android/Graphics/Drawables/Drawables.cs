@@ -8,7 +8,7 @@ namespace Android.Graphics.Drawables
 		public virtual int Alpha { get; set; } = 255;
 		public virtual int IntrinsicWidth { get { return -1; } }
 		public Rect Bounds { get; } = new Rect ();
-		public Color ColorFilter { get; private set; }
+		Color colorFilter;
 
 		public virtual Drawable Mutate ()
 		{
@@ -27,7 +27,7 @@ namespace Android.Graphics.Drawables
 
 		public void SetColorFilter (Color color, PorterDuff.Mode mode)
 		{
-			ColorFilter = color;
+			colorFilter = color;
 		}
 	}
 

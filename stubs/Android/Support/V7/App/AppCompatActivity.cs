@@ -18,18 +18,19 @@ namespace Android.Support.V7.App
 		{
 		}
 
+		bool displayHomeAsUp;
+		bool homeButtonEnabled;
+
 		public string Title { get; set; }
-		public bool DisplayHomeAsUpEnabled { get; private set; }
-		public bool HomeButtonEnabled { get; private set; }
 
 		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp)
 		{
-			DisplayHomeAsUpEnabled = showHomeAsUp;
+			displayHomeAsUp = showHomeAsUp;
 		}
 
 		public void SetHomeButtonEnabled (bool enabled)
 		{
-			HomeButtonEnabled = enabled;
+			homeButtonEnabled = enabled;
 		}
 	}
 }
