@@ -21,11 +21,11 @@ namespace Tests
 	/// <summary>
 	/// The start order of AppController.Init: the Context in SimpleIoc, then Settings.
 	/// </summary>
-	static class CoreSetup
+	static class Core
 	{
 		public static void Init ()
 		{
-			lock (typeof (CoreSetup)) {
+			lock (typeof (Core)) {
 				if (!SimpleIoc.Default.IsRegistered<Context> ())
 					SimpleIoc.Default.Register<Context> (() => new ContextWrapper (null));
 				if (!SimpleIoc.Default.IsRegistered<IPreferenceStorage> ())
@@ -87,7 +87,7 @@ namespace Tests
 	{
 		public CoreLanguageTests ()
 		{
-			CoreSetup.Init ();
+			Core.Init ();
 		}
 
 		// Puts back the language that the other tests run with.
@@ -168,7 +168,7 @@ namespace Tests
 	{
 		public CoreStorageTests ()
 		{
-			CoreSetup.Init ();
+			Core.Init ();
 		}
 
 		[Fact]

@@ -317,7 +317,7 @@ namespace App.Fragments
 			// Marks the next Facebook success as an invite result, not a login.
 			_isInvitingFriends = true;
 
-			var url = Ixsavik.Config.Instance<Core.Comm.IConfigApi> ();
+			var url = (Core.Comm.IConfigApi)Ixsavik.Config.Instance<Core.Comm.IConfigApi> ();
 
 			var content = new AppInviteContent.Builder ()
 				.SetApplinkUrl (url.BaseUrl) 

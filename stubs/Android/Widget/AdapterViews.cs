@@ -19,11 +19,9 @@ namespace Android.Widget
 	{
 		public const int InvalidPosition = -1;
 
-
 		protected AdapterView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 
 		public event EventHandler<ItemClickEventArgs> ItemClick;
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
@@ -96,11 +94,9 @@ namespace Android.Widget
 	{
 		IOnScrollListener scrollListener;
 
-
 		protected AbsListView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 
 		public void SetOnScrollListener (IOnScrollListener l)
 		{
@@ -119,11 +115,9 @@ namespace Android.Widget
 		readonly List<View> headers = new List<View> ();
 		readonly List<View> footers = new List<View> ();
 
-
 		public ListView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 
 		public Drawable Divider { get; set; }
 		public int HeaderViewsCount { get { return headers.Count; } }
@@ -145,7 +139,6 @@ namespace Android.Widget
 		public GridView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 	}
 
 	public abstract partial class AbsSpinner : AdapterView<ISpinnerAdapter>
@@ -153,7 +146,6 @@ namespace Android.Widget
 		protected AbsSpinner (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 	}
 
 	public partial class Spinner : AbsSpinner
@@ -161,7 +153,6 @@ namespace Android.Widget
 		public Spinner (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 	}
 
 	public partial class Gallery : AbsSpinner
@@ -169,7 +160,6 @@ namespace Android.Widget
 		public Gallery (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 
 		int spacing;
 		float unselectedAlpha = 1;

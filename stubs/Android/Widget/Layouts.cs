@@ -23,7 +23,6 @@ namespace Android.Widget
 		{
 		}
 
-
 		protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams ()
 		{
 			return new LayoutParams (LayoutParams.MatchParent, LayoutParams.MatchParent);
@@ -46,7 +45,6 @@ namespace Android.Widget
 		public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 
 		public int ScrollY { get; private set; }
 

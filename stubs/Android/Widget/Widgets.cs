@@ -13,7 +13,6 @@ namespace Android.Widget
 		{
 		}
 
-
 		public Drawable Drawable { get; private set; }
 
 		public void SetImageDrawable (Drawable drawable)
@@ -36,11 +35,9 @@ namespace Android.Widget
 	{
 		int progress;
 
-
 		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 
 		public virtual int Max { get; set; } = 100;
 		public Drawable ProgressDrawable { get; set; }
@@ -57,7 +54,6 @@ namespace Android.Widget
 		{
 		}
 
-
 		public Drawable Thumb { get; set; }
 		public int ThumbOffset { get; set; }
 	}
@@ -66,11 +62,9 @@ namespace Android.Widget
 	{
 		bool fromUser;
 
-
 		public SeekBar (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
-
 
 		public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
 		public event EventHandler<StopTrackingTouchEventArgs> StopTrackingTouch;

@@ -108,11 +108,6 @@ namespace Android.Support.V4.App
 			return new FragmentTransaction (this);
 		}
 
-		public Fragment FindFragmentById (int id)
-		{
-			return fragments.FindLast (fragment => fragment.Id == id);
-		}
-
 		internal void Replace (int containerViewId, Fragment fragment)
 		{
 			fragments.RemoveAll (added => added.Id == containerViewId);
