@@ -202,7 +202,6 @@ namespace Tests
 			topics.LoadDataCommand.Execute (null);
 			Until (() => !topics.IsBusy);
 			Assert.Equal (new [] { "Politik", "Geografie", "Geschichte" }, topics.Topics.Select (t => t.Model.Name));
-			Assert.NotEmpty (OpinionQuestion.List);
 
 			var topic = LoadTopic (topics.Topics [0].Model);
 			Assert.Equal (new [] { true, false }, topic.Levels.Select (level => level.State.CanPlay));

@@ -84,7 +84,7 @@ namespace Ixsavik.Comm
         }
         catch (Exception e)
         {
-          shouldRetry = HandleException(response.ErrorException, attempts);
+          shouldRetry = HandleException(e, attempts);
         }
       }
       return response;
@@ -127,7 +127,7 @@ namespace Ixsavik.Comm
         }
         catch (Exception e)
         {
-          shouldRetry = HandleException(response.ErrorException, attempts);
+          shouldRetry = HandleException(e, attempts);
         }
       }
       return response;
@@ -168,7 +168,7 @@ namespace Ixsavik.Comm
         }
         catch (Exception e)
         {
-          shouldRetry = HandleException(response.ErrorException, attempts);
+          shouldRetry = HandleException(e, attempts);
         }
       }
       return response;
@@ -207,7 +207,7 @@ namespace Ixsavik.Comm
         }
         catch (Exception e)
         {
-          shouldRetry = HandleException(response.ErrorException, attempts);
+          shouldRetry = HandleException(e, attempts);
         }
       }
       return response;
