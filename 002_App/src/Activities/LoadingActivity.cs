@@ -66,7 +66,7 @@ namespace App.Activities
 
 		protected override int LayoutResource
 		{
-			get { return Resource.Layout.fragment_loading; }
+			get { return Resource.Layout.Main; }
 		}
 	}
 }

@@ -93,7 +93,7 @@ namespace App.Fragments
 
 			if (Animate) {
 				var animator = new AnimationHelper();
-				animator.MoveVertically (_screenContainer, animationVerticalTargetPosX, animationDidStop, delayBefore);
+				animator.MoveVertically (_screenContainer, animationVerticalTargetPosX, animationDidStop, delay: delayBefore);
 			} else {
 				// Without animation the container jumps straight to the last screen.
 				_screenContainer.TranslationY = animationVerticalTargetPosX;

@@ -30,7 +30,15 @@ namespace App.Core.ViewModel
 
         protected async System.Threading.Tasks.Task ExecuteLoadUser()
         {
-            await LoadBattleModeAsync ();
+            try
+            {
+                await LoadBattleModeAsync ();
+                IsReady = true;
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
         }
 
         async System.Threading.Tasks.Task LoadBattleModeAsync()

@@ -16,7 +16,7 @@ namespace Android.App
 		public IWindowManager WindowManager { get { return windowManager ?? (windowManager = new Android.Views.WindowManager ()); } }
 		public LayoutInflater LayoutInflater { get { return layoutInflater ?? (layoutInflater = LayoutInflater.From (this)); } }
 		public View CurrentFocus { get { return Window.CurrentFocus; } }
-		public bool IsTaskRoot { get { return true; } }
+		public bool IsTaskRoot { get { return ActivityThread.Activities.Count > 0 && ActivityThread.Activities [0] == this; } }
 
 		public override Java.Lang.Object GetSystemService (string name)
 		{

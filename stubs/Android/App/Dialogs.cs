@@ -33,11 +33,13 @@ namespace Android.App
 		public virtual void Show ()
 		{
 			IsShowing = true;
+			ActivityThread.Show (this, true);
 		}
 
 		public virtual void Dismiss ()
 		{
 			IsShowing = false;
+			ActivityThread.Show (this, false);
 		}
 	}
 

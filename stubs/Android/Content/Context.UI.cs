@@ -51,7 +51,7 @@ namespace Android.Content
 		}
 
 		public override string PackageName {
-			get { return BaseContext != null ? BaseContext.PackageName : "app"; }
+			get { return BaseContext != null ? BaseContext.PackageName : Android.App.ActivityThread.PackageName; }
 		}
 
 		public override Java.Lang.Object GetSystemService (string name)

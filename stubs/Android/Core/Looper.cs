@@ -32,6 +32,8 @@ namespace Android.OS
 
 		void Loop ()
 		{
+			// Awaits begun on the main thread go on on it, as in Xamarin.Android.
+			System.Threading.SynchronizationContext.SetSynchronizationContext (new MainContext (this));
 			while (true) {
 				Action action;
 				lock (_queue) {
@@ -42,6 +44,26 @@ namespace Android.OS
 				}
 				action ();
 			}
+		}
+	}
+
+	sealed class MainContext : System.Threading.SynchronizationContext
+	{
+		readonly Looper _looper;
+
+		public MainContext (Looper looper)
+		{
+			_looper = looper;
+		}
+
+		public override void Post (System.Threading.SendOrPostCallback d, object state)
+		{
+			_looper.Enqueue (() => d (state), 0);
+		}
+
+		public override System.Threading.SynchronizationContext CreateCopy ()
+		{
+			return this;
 		}
 	}
 

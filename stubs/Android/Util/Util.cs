@@ -13,6 +13,7 @@ namespace Android.Util
 		int AttributeCount { get; }
 		int GetAttributeNameResource (int index);
 		string GetAttributeValue (int index);
+		string GetAttributeValue (string namespaceURI, string name);
 	}
 
 	public partial class DisplayMetrics : Java.Lang.Object

@@ -46,12 +46,24 @@ namespace Android.Views
 			Context = context;
 		}
 
-		public View (Context context, IAttributeSet attrs) : this (context)
+		public View (Context context, IAttributeSet attrs) : this (context, attrs, 0)
 		{
 		}
 
+		/// <summary>
+		/// A view from a layout file takes its id, visibility and background from its attributes.
+		/// </summary>
 		public View (Context context, IAttributeSet attrs, int defStyleAttr) : this (context)
 		{
+			if (attrs == null)
+				return;
+			Id = Resources.Resolve (attrs.GetAttributeValue (Android.Content.Res.Resources.AndroidNs, "id"));
+			var visibility = attrs.GetAttributeValue (Android.Content.Res.Resources.AndroidNs, "visibility");
+			if (visibility != null)
+				Visibility = (ViewStates)Enum.Parse (typeof (ViewStates), visibility, true);
+			var background = attrs.GetAttributeValue (Android.Content.Res.Resources.AndroidNs, "background");
+			if (background != null)
+				Background = Resources.GetDrawable (Resources.Resolve (background));
 		}
 
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
@@ -128,11 +140,15 @@ namespace Android.Views
 			return true;
 		}
 
+		/// <summary>
+		/// A view with a click listener is clickable and takes the touch; others leave it to their
+		/// parent.
+		/// </summary>
 		public virtual bool OnTouchEvent (MotionEvent e)
 		{
 			if (Enabled && e.Action == MotionEventActions.Up)
 				PerformClick ();
-			return true;
+			return Click != null;
 		}
 
 		public virtual bool RequestFocus ()
@@ -260,6 +276,11 @@ namespace Android.Views
 
 		protected virtual void OnFinishInflate ()
 		{
+		}
+
+		internal void FinishInflate ()
+		{
+			OnFinishInflate ();
 		}
 
 		public virtual void Draw (Canvas canvas)

@@ -75,6 +75,34 @@ namespace Android.Views
 			return new LayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
 		}
 
+		/// <summary>
+		/// This group's kind of layout parameters, with the size (and weight) that a child's
+		/// layout attributes give.
+		/// </summary>
+		public virtual LayoutParams GenerateLayoutParams (IAttributeSet attrs)
+		{
+			var ns = Android.Content.Res.Resources.AndroidNs;
+			var @params = GenerateDefaultLayoutParams ();
+			@params.Width = Dimension (attrs.GetAttributeValue (ns, "layout_width"), @params.Width);
+			@params.Height = Dimension (attrs.GetAttributeValue (ns, "layout_height"), @params.Height);
+			var weight = attrs.GetAttributeValue (ns, "layout_weight");
+			if (weight != null && @params is Android.Widget.LinearLayout.LayoutParams linear)
+				linear.Weight = float.Parse (weight, System.Globalization.CultureInfo.InvariantCulture);
+			return @params;
+		}
+
+		int Dimension (string value, int defaultValue)
+		{
+			if (value == null)
+				return defaultValue;
+			if (value == "match_parent" || value == "fill_parent")
+				return LayoutParams.MatchParent;
+			if (value == "wrap_content")
+				return LayoutParams.WrapContent;
+			var number = float.Parse (value.TrimEnd ('d', 'i', 'p', 's', 'x'), System.Globalization.CultureInfo.InvariantCulture);
+			return (int)(value.EndsWith ("px") ? number : TypedValue.ApplyDimension (ComplexUnitType.Dip, number, Resources.DisplayMetrics));
+		}
+
 		protected abstract override void OnLayout (bool changed, int l, int t, int r, int b);
 
 		internal override View FindViewTraversal (int id)

@@ -1,4 +1,4 @@
-// Stand-in for Android.Views.ViewPropertyAnimator (Mono.Android): on the next turn of the main thread the view jumps to its end values and the end action runs.
+// Stand-in for Android.Views.ViewPropertyAnimator (Mono.Android): when the animation would end (after its start delay and duration) the view jumps to its end values and the end action runs.
 using System;
 using System.Collections.Generic;
 using Android.Animation;
@@ -12,6 +12,7 @@ namespace Android.Views
 		readonly List<Action> changes = new List<Action> ();
 		Java.Lang.IRunnable endAction;
 		bool scheduled;
+		long startDelay, duration;
 
 		internal ViewPropertyAnimator (View view)
 		{
@@ -40,11 +41,13 @@ namespace Android.Views
 
 		public ViewPropertyAnimator SetDuration (long duration)
 		{
+			this.duration = duration;
 			return Change (null);
 		}
 
 		public ViewPropertyAnimator SetStartDelay (long startDelay)
 		{
+			this.startDelay = startDelay;
 			return Change (null);
 		}
 
@@ -69,9 +72,10 @@ namespace Android.Views
 		{
 			if (change != null)
 				changes.Add (change);
+			// It starts on the next turn of the main thread, once the calls that set it up are made.
 			if (!scheduled) {
 				scheduled = true;
-				new Handler (Looper.MainLooper).Post (End);
+				new Handler (Looper.MainLooper).Post (() => new Handler (Looper.MainLooper).PostDelayed (End, startDelay + duration));
 			}
 			return this;
 		}

@@ -1,4 +1,4 @@
-// Stand-in for the Android.Widget adapter views (Mono.Android): list, grid, spinner and gallery keep their adapter, selection and footers, and raise item-click and item-selected events.
+// Stand-in for the Android.Widget adapter views (Mono.Android): list, grid, spinner and gallery hold the rows their adapter makes, keep their selection, headers and footers, and raise item-click and item-selected events.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -87,7 +87,46 @@ namespace Android.Widget
 		{
 		}
 
-		public virtual T Adapter { get; set; }
+		T adapter;
+		Rows rows;
+
+		/// <summary>
+		/// The rows are the adapter's views, asked for again whenever its data changes.
+		/// </summary>
+		public virtual T Adapter {
+			get { return adapter; }
+			set {
+				rows = rows ?? new Rows (this);
+				if (adapter != null)
+					adapter.UnregisterDataSetObserver (rows);
+				adapter = value;
+				if (adapter != null)
+					adapter.RegisterDataSetObserver (rows);
+				rows.OnChanged ();
+			}
+		}
+
+		internal virtual void Fill ()
+		{
+			for (int i = 0; adapter != null && i < adapter.Count; i++)
+				AddView (adapter.GetView (i, null, this));
+		}
+
+		class Rows : Android.Database.DataSetObserver
+		{
+			readonly AdapterView<T> view;
+
+			public Rows (AdapterView<T> view)
+			{
+				this.view = view;
+			}
+
+			public override void OnChanged ()
+			{
+				view.RemoveAllViews ();
+				view.Fill ();
+			}
+		}
 	}
 
 	public abstract partial class AbsListView : AdapterView<IListAdapter>
@@ -132,6 +171,14 @@ namespace Android.Widget
 		{
 			footers.Add (v);
 		}
+
+		// Headers and footers are rows too, and count in the positions of the rows after them.
+		internal override void Fill ()
+		{
+			headers.ForEach (AddView);
+			base.Fill ();
+			footers.ForEach (AddView);
+		}
 	}
 
 	public partial class GridView : AbsListView
@@ -146,12 +193,26 @@ namespace Android.Widget
 		protected AbsSpinner (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 		}
+
+		public override void SetSelection (int position)
+		{
+			base.SetSelection (position);
+			RemoveAllViews ();
+			Fill ();
+		}
 	}
 
 	public partial class Spinner : AbsSpinner
 	{
 		public Spinner (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
+		}
+
+		// A spinner shows its selected row only.
+		internal override void Fill ()
+		{
+			if (Adapter != null && Adapter.Count > 0)
+				AddView (Adapter.GetView (Math.Max (0, SelectedItemPosition), null, this));
 		}
 	}
 

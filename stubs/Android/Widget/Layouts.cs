@@ -61,12 +61,14 @@ namespace Android.Widget
 		{
 		}
 
-		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs)
+		public LinearLayout (Context context, IAttributeSet attrs) : this (context, attrs, 0)
 		{
 		}
 
 		public LinearLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr)
 		{
+			if (attrs != null && attrs.GetAttributeValue (Android.Content.Res.Resources.AndroidNs, "orientation") == "vertical")
+				Orientation = Orientation.Vertical;
 		}
 
 		public Orientation Orientation { get; set; }

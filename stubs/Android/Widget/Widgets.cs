@@ -52,6 +52,13 @@ namespace Android.Widget
 	{
 		protected AbsSeekBar (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
+			var ns = Android.Content.Res.Resources.AndroidNs;
+			var thumb = attrs == null ? null : attrs.GetAttributeValue (ns, "thumb");
+			if (thumb != null)
+				Thumb = Resources.GetDrawable (Resources.Resolve (thumb));
+			var progress = attrs == null ? null : attrs.GetAttributeValue (ns, "progressDrawable");
+			if (progress != null)
+				ProgressDrawable = Resources.GetDrawable (Resources.Resolve (progress));
 		}
 
 		public Drawable Thumb { get; set; }

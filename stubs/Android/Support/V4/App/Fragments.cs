@@ -24,7 +24,57 @@ namespace Android.Support.V4.App
 		public Resources Resources { get { return Activity != null ? Activity.Resources : Resources.System; } }
 
 		public FragmentManager ChildFragmentManager {
-			get { return childFragmentManager ?? (childFragmentManager = new FragmentManager (() => Activity)); }
+			get { return childFragmentManager ?? (childFragmentManager = new FragmentManager (() => Activity, this) { State = State }); }
+		}
+
+		internal int State;
+		internal FragmentManager Manager;
+
+		/// <summary>
+		/// Runs the lifecycle callbacks from the current state to the given one (the states of
+		/// Activity), in Android's order, and takes the child fragments along: the view is made
+		/// and put into its container on create, and taken out on destroy.
+		/// </summary>
+		internal void MoveTo (int state)
+		{
+			while (State < state) {
+				switch (State) {
+				case 0:
+					OnCreate (null);
+					var container = Manager.Container (Id);
+					View = OnCreateView (Activity.LayoutInflater, container, null);
+					if (View != null)
+						container.AddView (View);
+					OnViewStateRestored (null);
+					break;
+				case 1:
+					OnStart ();
+					break;
+				case 2:
+					OnResume ();
+					break;
+				}
+				State++;
+				if (childFragmentManager != null)
+					childFragmentManager.Dispatch (State);
+			}
+			while (State > state) {
+				if (childFragmentManager != null)
+					childFragmentManager.Dispatch (State - 1);
+				switch (State--) {
+				case 3:
+					OnPause ();
+					break;
+				case 2:
+					OnStop ();
+					break;
+				case 1:
+					if (View != null && View.Parent is ViewGroup parent)
+						parent.RemoveView (View);
+					OnDestroy ();
+					break;
+				}
+			}
 		}
 
 		public void StartActivity (Intent intent)
@@ -87,18 +137,40 @@ namespace Android.Support.V4.App
 		}
 
 		public FragmentManager SupportFragmentManager {
-			get { return supportFragmentManager ?? (supportFragmentManager = new FragmentManager (() => this)); }
+			get { return supportFragmentManager ?? (supportFragmentManager = new FragmentManager (() => this, null) { State = State }); }
+		}
+
+		internal override void DispatchFragments (int state)
+		{
+			SupportFragmentManager.Dispatch (state);
 		}
 	}
 
 	public partial class FragmentManager : Java.Lang.Object
 	{
 		readonly Func<FragmentActivity> host;
+		readonly Fragment parent;
 		readonly List<Fragment> fragments = new List<Fragment> ();
 
-		internal FragmentManager (Func<FragmentActivity> host)
+		// The state of the activity or parent fragment that holds the fragments; they follow it.
+		internal int State;
+
+		internal FragmentManager (Func<FragmentActivity> host, Fragment parent)
 		{
 			this.host = host;
+			this.parent = parent;
+		}
+
+		internal void Dispatch (int state)
+		{
+			State = state;
+			foreach (var fragment in fragments.ToArray ())
+				fragment.MoveTo (state);
+		}
+
+		internal ViewGroup Container (int id)
+		{
+			return (ViewGroup)(parent != null ? parent.View.FindViewById (id) : host ().FindViewById (id));
 		}
 
 		public IList<Fragment> Fragments { get { return fragments; } }
@@ -110,10 +182,15 @@ namespace Android.Support.V4.App
 
 		internal void Replace (int containerViewId, Fragment fragment)
 		{
-			fragments.RemoveAll (added => added.Id == containerViewId);
+			foreach (var replaced in fragments.FindAll (added => added.Id == containerViewId)) {
+				fragments.Remove (replaced);
+				replaced.MoveTo (0);
+			}
 			fragment.Id = containerViewId;
 			fragment.Activity = host ();
+			fragment.Manager = this;
 			fragments.Add (fragment);
+			fragment.MoveTo (State);
 		}
 	}
 

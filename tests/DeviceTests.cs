@@ -1,0 +1,51 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace Tests
+{
+	public class DeviceTests
+	{
+		/// <summary>
+		/// The app, started twice on the device stand-in (a process of its own) against the
+		/// server stand-in: the first start makes a new anonymous account and reaches home, the
+		/// second loads the same account.
+		/// </summary>
+		[Fact]
+		public async Task TheAppStartsOnTheDeviceAndReachesHomeWithItsAccount ()
+		{
+			var server = QuizServer.Server.Start (0);
+			var data = Directory.CreateTempSubdirectory ("device").FullName;
+			try {
+				for (int start = 0; start < 2; start++) {
+					var screen = Start (server.Url, data, "tap RegisterButton\nquit\n");
+					var account = Assert.Single (server.Accounts);
+					Assert.Contains ("== HomeActivity", screen);
+					Assert.Contains ("HomeSoloText BaseTextView \"", screen);
+					Assert.Contains ("Profile_UsernameValue BaseTextView \"" + account.Username + "\"", screen);
+				}
+			} finally {
+				await server.App.StopAsync ();
+			}
+		}
+
+		static string Start (string serverUrl, string data, string commands)
+		{
+			var info = new ProcessStartInfo ("dotnet", new [] { Path.Combine (AppContext.BaseDirectory, "Device.dll"), data }) {
+				RedirectStandardInput = true,
+				RedirectStandardOutput = true,
+			};
+			info.Environment ["QUIZ_SERVER_URL"] = serverUrl;
+			using (var device = Process.Start (info)) {
+				device.StandardInput.Write (commands);
+				device.StandardInput.Close ();
+				var output = device.StandardOutput.ReadToEndAsync ();
+				if (!device.WaitForExit (60000))
+					device.Kill ();
+				return output.Result;
+			}
+		}
+	}
+}
