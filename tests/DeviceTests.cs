@@ -31,7 +31,7 @@ namespace Tests
 			}
 		}
 
-		static string Start (string serverUrl, string data, string commands)
+		internal static string Start (string serverUrl, string data, string commands)
 		{
 			var info = new ProcessStartInfo ("dotnet", new [] { Path.Combine (AppContext.BaseDirectory, "Device.dll"), data }) {
 				RedirectStandardInput = true,
