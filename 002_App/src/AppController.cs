@@ -140,6 +140,10 @@ namespace App
 			// init crashlog
 			Xamarin.Insights.Initialize ("YOUR_INSIGHTS_API_KEY", applicationContext);
 
+			// Init push notifications
+			Core.Notification.NotificationManager.Instance.Init (new MessageFactory ());
+			Core.Notification.NotificationManager.Instance.Subscribe ();
+
 			Ready = true;
 		}
 

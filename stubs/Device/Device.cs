@@ -19,7 +19,7 @@ namespace Device
 {
 	public static class Program
 	{
-		const string Help = "Commands: tap ID [N], type ID TEXT, item ID N, back, wait SECONDS, quit (N counts from 0; a seek bar takes a number as TEXT).";
+		const string Help = "Commands: tap ID [N], type ID TEXT, item ID N, back, wait SECONDS, push JSON, quit (N counts from 0; a seek bar takes a number as TEXT; JSON is a Parse push with alert, badge, type and payload).";
 
 		static readonly Handler main = new Handler (Looper.MainLooper);
 		// The views on the screen by name, as last printed, a dialog's before the activity's.
@@ -40,6 +40,7 @@ namespace Device
 
 			var application = ActivityThread.Attach (Path.Combine (AppContext.BaseDirectory, "app"), typeof (App.Resource));
 			ActivityThread.HandedOn += intent => Console.WriteLine ("Handed on to another app: " + intent + "\n");
+			Android.Support.V4.App.NotificationManagerCompat.Posted += notification => Console.WriteLine ("Notification: " + Quote (notification.ContentText) + (notification.Number > 0 ? " (" + notification.Number + ")" : "") + "\n");
 			var launcher = typeof (App.Resource).Assembly.GetTypes ().Single (type => type.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true);
 			application.StartActivity (new Intent (application, launcher).SetAction (Intent.ActionMain).AddCategory (Intent.CategoryLauncher));
 			Console.WriteLine (Help + "\n");
@@ -80,6 +81,9 @@ namespace Device
 				return false;
 			case "back":
 				OnMain (ActivityThread.Back);
+				break;
+			case "push":
+				OnMain (() => Parse.ParsePush.Receive (command.Trim ().Substring (4).Trim ()));
 				break;
 			case "wait":
 				var end = DateTime.UtcNow.AddSeconds (words.Length > 1 && int.TryParse (words [1], out number) ? number : 1);
