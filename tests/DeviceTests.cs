@@ -11,7 +11,7 @@ namespace Tests
 		/// <summary>
 		/// The app, started twice on the device stand-in (a process of its own) against the
 		/// server stand-in: the first start makes a new anonymous account and reaches home, the
-		/// second loads the same account.
+		/// second loads the same account; not being a member, it is sent to the login.
 		/// </summary>
 		[Fact]
 		public async Task TheAppStartsOnTheDeviceAndReachesHomeWithItsAccount ()
@@ -21,10 +21,10 @@ namespace Tests
 			try {
 				for (int start = 0; start < 2; start++) {
 					var screen = Start (server.Url, data, "tap RegisterButton\nquit\n");
-					var account = Assert.Single (server.Accounts);
+					Assert.Single (server.Accounts);
 					Assert.Contains ("== HomeActivity", screen);
 					Assert.Contains ("HomeSoloText BaseTextView \"", screen);
-					Assert.Contains ("Profile_UsernameValue BaseTextView \"" + account.Username + "\"", screen);
+					Assert.Contains ("== LoginActivity", screen);
 				}
 			} finally {
 				await server.App.StopAsync ();

@@ -98,6 +98,13 @@ namespace Xamarin.Facebook.Login.Widget
 			CallbackManager.Register (callbackManager, FacebookSdk.LoginRequestCode, resultCode => LoginManager.Instance.Deliver (resultCode, callback));
 		}
 
+		// The button takes its own touch, as the SDK's does, whether or not the app listens to its clicks.
+		public override bool OnTouchEvent (Android.Views.MotionEvent e)
+		{
+			base.OnTouchEvent (e);
+			return true;
+		}
+
 		public override bool PerformClick ()
 		{
 			bool handled = base.PerformClick ();

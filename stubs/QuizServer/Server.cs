@@ -180,6 +180,8 @@ namespace QuizServer
 				if (owner != null && owner != me)
 					return J(owner);
 				if (fb != null) me.FacebookToken = fb;
+				// The e-mail of the Facebook profile, which Facebook would give: here one made from the token.
+				if (fb != null && me.Email == null) me.Email = fb + "@example.org";
 				if (form.ContainsKey("username")) me.Username = form["username"];
 				if (form.ContainsKey("email")) me.Email = form["email"];
 				if (form.ContainsKey("password")) me.Password = form["password"];

@@ -254,8 +254,7 @@ namespace App.Fragments
 
 		private void _registerButton_Click(object sender, EventArgs e)
 		{
-			Activity.StartActivity(typeof(ProfileActivity));
-			Activity.OverridePendingTransition(Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
+			HomeViewModel.NavigateToProfileCommand.Execute (null);
 		}
 
 		/// <summary>

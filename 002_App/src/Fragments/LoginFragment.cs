@@ -133,6 +133,7 @@ namespace App.Fragments
             // login result is only reacted to while the listeners are registered.
             LoginViewModel.LoginSucceed += _loginViewModel_LoginInSucceed;
             LoginViewModel.LoginFail += LoginViewModel_LoginFail;
+            LoginViewModel.FacebookLoggedIn += LoginViewModel_FacebookLoggedIn;
         }
 
         public override void UnRegisterUIEventListeners()
@@ -148,6 +149,7 @@ namespace App.Fragments
 
             LoginViewModel.LoginSucceed -= _loginViewModel_LoginInSucceed;
             LoginViewModel.LoginFail -= LoginViewModel_LoginFail;
+            LoginViewModel.FacebookLoggedIn -= LoginViewModel_FacebookLoggedIn;
         }
 
         #endregion
@@ -161,9 +163,12 @@ namespace App.Fragments
             GalaSoft.MvvmLight.Messaging.Messenger.Default.Send<RegistrationInfo>(registrationInfo);
         }
 
+        /// <summary>
+        /// Signed in as with a password; an incomplete profile is completed on the registration tab.
+        /// </summary>
         void LoginViewModel_FacebookLoggedIn(object sender, bool e)
         {
-
+            _loginViewModel_LoginInSucceed(sender, EventArgs.Empty);
         }
 
         void LoginViewModel_LoginFail(object sender, string message)

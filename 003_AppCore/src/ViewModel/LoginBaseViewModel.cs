@@ -56,6 +56,9 @@ namespace App.Core.ViewModel
                 CurrentUser = await User.UpdateUser(new User { FacebookAccessToken = FacebookToken });
                 Api.Instance.AuthorizeFacebook(FacebookToken);
 
+                // Cleared first, as in AuthenticateFacebookCommand: the listeners may take the
+                // screen away.
+                IsBusy = false;
                 if (FacebookLoggedIn != null)
                     FacebookLoggedIn(this, CurrentUser.HasFinishedRegistration);
             }

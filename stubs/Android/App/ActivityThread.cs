@@ -109,6 +109,9 @@ namespace Android.App
 			if (front && activities.Count > 0)
 				activities.Last ().MoveTo (Activity.Resumed);
 			activity.MoveTo (Activity.None);
+			// Its dialogs' windows go with it, as Android removes a leaked window.
+			lock (dialogs)
+				dialogs.RemoveAll (dialog => dialog.Context == activity);
 		}
 
 		/// <summary>

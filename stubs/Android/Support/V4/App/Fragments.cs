@@ -151,6 +151,7 @@ namespace Android.Support.V4.App
 		readonly Func<FragmentActivity> host;
 		readonly Fragment parent;
 		readonly List<Fragment> fragments = new List<Fragment> ();
+		readonly List<Action> pending = new List<Action> ();
 
 		// The state of the activity or parent fragment that holds the fragments; they follow it.
 		internal int State;
@@ -163,6 +164,7 @@ namespace Android.Support.V4.App
 
 		internal void Dispatch (int state)
 		{
+			ExecutePendingTransactions ();
 			State = state;
 			foreach (var fragment in fragments.ToArray ())
 				fragment.MoveTo (state);
@@ -178,6 +180,21 @@ namespace Android.Support.V4.App
 		public FragmentTransaction BeginTransaction ()
 		{
 			return new FragmentTransaction (this);
+		}
+
+		// A commit runs on the main thread's next turn, or before the host's next lifecycle step.
+		internal void Enqueue (IEnumerable<Action> operations)
+		{
+			pending.AddRange (operations);
+			new Handler (Looper.MainLooper).Post (ExecutePendingTransactions);
+		}
+
+		void ExecutePendingTransactions ()
+		{
+			var operations = pending.ToArray ();
+			pending.Clear ();
+			foreach (var operation in operations)
+				operation ();
 		}
 
 		internal void Replace (int containerViewId, Fragment fragment)
@@ -217,8 +234,7 @@ namespace Android.Support.V4.App
 
 		public int Commit ()
 		{
-			foreach (var operation in operations)
-				operation ();
+			manager.Enqueue (operations);
 			operations.Clear ();
 			return -1;
 		}
