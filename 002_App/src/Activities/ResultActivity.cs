@@ -251,12 +251,11 @@ namespace App.Activities
 		{
 			var upIntent = new Intent(this, typeof(TopicsActivity));
 
-			// The built stack is not started; only upIntent is launched.
 			Android.Support.V4.App.TaskStackBuilder stackBuilder = Android.Support.V4.App.TaskStackBuilder.Create(this);
 			stackBuilder.AddParentStack(Java.Lang.Class.FromType(typeof(TopicsActivity)));
 			stackBuilder.AddNextIntent(upIntent);
 
-			this.StartActivity(upIntent);
+			stackBuilder.StartActivities();
 			this.OverridePendingTransition(Resource.Animation.slide_in_left, Resource.Animation.slide_out_right);
 		}
 

@@ -347,11 +347,12 @@ namespace App.Fragments
 		private void UpdateExpatButton()
 		{
 			// Users whose country is "CH" see the canton and municipality filters and lose the
-			// expat filter. Everyone else sees the opposite. The buttons are only hidden here and
-			// never shown again.
+			// expat filter. Everyone else sees the opposite.
 			if (User.CurrentUser.Country == "CH") {
 				_expatButtonFilter.Visibility = ViewStates.Gone;
+				_cantonButtonFilter.Visibility = _municipalityButtonFilter.Visibility = ViewStates.Visible;
 			} else {
+				_expatButtonFilter.Visibility = ViewStates.Visible;
 				_cantonButtonFilter.Visibility = ViewStates.Gone;
 				_municipalityButtonFilter.Visibility = ViewStates.Gone;
 			}

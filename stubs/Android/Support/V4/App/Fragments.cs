@@ -247,9 +247,27 @@ namespace Android.Support.V4.App
 			return this;
 		}
 
+		// The parents that the activities name in their attribute, the farthest first.
 		public TaskStackBuilder AddParentStack (Java.Lang.Class sourceActivityClass)
 		{
+			int at = intents.Count;
+			for (var parent = Parent (sourceActivityClass.Type); parent != null; parent = Parent (parent))
+				intents.Insert (at, new Intent (context, parent));
 			return this;
+		}
+
+		static Type Parent (Type activity)
+		{
+			var attribute = (Android.App.ActivityAttribute)Attribute.GetCustomAttribute (activity, typeof (Android.App.ActivityAttribute));
+			return attribute != null ? attribute.ParentActivity : null;
+		}
+
+		// The stack replaces the task, as on Android.
+		public void StartActivities ()
+		{
+			intents [0].AddFlags (ActivityFlags.NewTask | ActivityFlags.ClearTask);
+			foreach (var intent in intents)
+				context.StartActivity (intent);
 		}
 	}
 }
