@@ -19,7 +19,7 @@ namespace Device
 {
 	public static class Program
 	{
-		const string Help = "Commands: tap ID [N], type ID TEXT, item ID N, back, wait SECONDS, quit (N counts from 0; a seek bar takes a number as TEXT).";
+		const string Help = "Commands: tap ID [N], type ID TEXT, enter ID, item ID N, back, wait SECONDS, quit (N counts from 0; a seek bar takes a number as TEXT).";
 
 		static readonly Handler main = new Handler (Looper.MainLooper);
 		// The views on the screen by name, as last printed, a dialog's before the activity's.
@@ -73,7 +73,7 @@ namespace Device
 		{
 			int number;
 			var name = words.Length == 0 ? "" : words [0];
-			if (name != "tap" && name != "type" && name != "item")
+			if (name != "tap" && name != "type" && name != "enter" && name != "item")
 				Echo ();
 			switch (name) {
 			case "quit":
@@ -105,6 +105,12 @@ namespace Device
 					});
 				else if (bar != null && words.Length > 2 && int.TryParse (words [2], out number))
 					OnMain (() => bar.Progress = number);
+				break;
+			case "enter":
+				// The keyboard's action key, pressed in a text field.
+				var input = Find (words) as TextView;
+				if (input != null)
+					OnMain (() => input.OnEditorAction (input.ImeOptions));
 				break;
 			case "item":
 				var list = Find (words) as AdapterView;

@@ -15,7 +15,7 @@ namespace App.Fragments
 {
     public class BattleLaunchFragment : BaseFragment
     {
-        private const string BATTLE_VIEW_MODEL_KEY = "BattleViewModelKey";
+        private const string BATTLE_VIEW_MODEL_KEY = "BattleViewModel";
         private const int ANIMATION_DURATION = 300;
         private const int ANIMATION_BREAK = 2000;
 

@@ -104,9 +104,9 @@ namespace App.Fragments
             _searchText.EditorAction += HandleSearchTextChanged;
         }
 
-        public override void UnregisterForContextMenu(View view)
+        public override void UnRegisterUIEventListeners()
         {
-            base.UnregisterForContextMenu(view); 
+            base.UnRegisterUIEventListeners();
 
             _searchText.EditorAction -= HandleSearchTextChanged;
         }

@@ -18,12 +18,17 @@ namespace Android.Widget
 		{
 		}
 
-		public TextView (Context context, IAttributeSet attrs) : base (context, attrs)
+		public TextView (Context context, IAttributeSet attrs) : this (context, attrs, 0)
 		{
 		}
 
+		// The keyboard's action key from android:imeOptions ("actionSearch" is ImeAction.Search).
 		public TextView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr)
 		{
+			ImeAction action;
+			var ime = attrs == null ? null : attrs.GetAttributeValue (Android.Content.Res.Resources.AndroidNs, "imeOptions");
+			if (ime != null && ime.StartsWith ("action") && Enum.TryParse (ime.Substring (6), out action))
+				ImeOptions = action;
 		}
 
 		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
@@ -41,6 +46,7 @@ namespace Android.Widget
 			}
 		}
 
+		public ImeAction ImeOptions { get; set; }
 		public string Hint { get; set; }
 		public string Error { get; set; }
 		public Typeface Typeface { get; set; }

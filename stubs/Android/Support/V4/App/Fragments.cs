@@ -122,10 +122,6 @@ namespace Android.Support.V4.App
 		public virtual void OnActivityResult (int requestCode, int resultCode, Intent data)
 		{
 		}
-
-		public virtual void UnregisterForContextMenu (View view)
-		{
-		}
 	}
 
 	public partial class FragmentActivity : Android.App.Activity
