@@ -37,6 +37,7 @@ namespace Tests
 				+ "tap button_signup\nwait 1\ntap RegistrationOptionsSaveButton\ntap RegistrationFinishPlayButton\n";
 		}
 
+		// The battle's three questions, each with the same button, then its result.
 		static string Answer (int button)
 		{
 			return string.Concat (Enumerable.Repeat ("tap questionButton " + button + "\nwait 3\n", 3)) + "wait 2\nquit\n";
