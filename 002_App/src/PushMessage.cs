@@ -8,8 +8,8 @@ using GalaSoft.MvvmLight.Views;
 namespace App
 {
 	/// <summary>
-	/// A push: notified in the host's notifications, displayed as a dialog, and executed by opening
-	/// the battle home for a "result", and its challenges for a "challenge".
+	/// A push: notified in the host's notifications, displayed as a dialog, and executed on its
+	/// confirmation by opening the battle home for a "result", and its challenges for a "challenge".
 	/// </summary>
 	public class PushMessage : Message
 	{
@@ -33,7 +33,7 @@ namespace App
 
 		public override void Display ()
 		{
-			SimpleIoc.Default.GetInstance<IDialogService> ().ShowMessage (Content, null);
+			SimpleIoc.Default.GetInstance<IDialogService> ().ShowMessage (Content, null, Core.ElectionStrings.Localize ("Ok"), Execute);
 			DidDisplay = true;
 		}
 

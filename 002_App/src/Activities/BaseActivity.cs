@@ -1,5 +1,6 @@
 using Android.OS;
 using Android.Support.V7.App;
+using App.Core.Notification;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Views;
 using Ixsavik.Toolkit.Services;
@@ -35,13 +36,23 @@ namespace App.Activities
 		}
 
 		/// <summary>
-		/// Dialogs and navigation start from the activity in front.
+		/// Dialogs and navigation start from the activity in front, and pushes are shown in it,
+		/// unless the subclass holds them back again after this call.
 		/// </summary>
 		protected override void OnResume ()
 		{
 			base.OnResume ();
 
 			NavigationService.CurrentActivity = this;
+			NotificationManager.Instance.Foreground = true;
+			NotificationManager.Instance.PostponeMessages = false;
+		}
+
+		protected override void OnPause ()
+		{
+			base.OnPause ();
+
+			NotificationManager.Instance.Foreground = false;
 		}
 
 		public string ActionBarTitle {
