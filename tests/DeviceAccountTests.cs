@@ -82,7 +82,7 @@ namespace Tests
 				// In English, and with the task cleared: the home screen is the only one left.
 				Assert.Contains ("HomeRegisterText BaseTextView \"Profile\"", screen);
 				Assert.Contains ("Profile_AgeValue BaseTextView \"1990\"", screen);
-				Assert.EndsWith ("The app has closed.\n", screen);
+				Assert.Contains ("The app has closed.\n", screen);
 			} finally {
 				await server.App.StopAsync ();
 			}

@@ -11,9 +11,9 @@ namespace Tests
 	{
 		// Level 1 of the first topic: the choice (any option), yes/no and range questions, then
 		// the opinion question that the app puts after them.
-		const string Wrong = "tap questionButton 0\nwait 3\ntap questionButton 1\nwait 3\ntype questionRangeSeekBar 0\ntap questionRangeSliderConfirmButtonLayout\nwait 3\ntap questionButton 0\nwait 4\n";
+		internal const string Wrong = "tap questionButton 0\nwait 3\ntap questionButton 1\nwait 3\ntype questionRangeSeekBar 0\ntap questionRangeSliderConfirmButtonLayout\nwait 3\ntap questionButton 0\nwait 4\n";
 		const string Right = "tap questionButton 0\nwait 3\ntap questionButton 0\nwait 3\ntype questionRangeSeekBar 52\ntap questionRangeSliderConfirmButtonLayout\nwait 3\ntap questionButton 0\nwait 4\n";
-		const string FirstLevel = "tap TopicQuizButton\nitem TopicsGridView 0\nitem gallery 0\nwait 4\n";
+		internal const string FirstLevel = "tap TopicQuizButton\nitem TopicsGridView 0\nitem gallery 0\nwait 4\n";
 
 		/// <summary>
 		/// A level failed, replayed and passed: each round gets its result screen, the server
@@ -96,7 +96,7 @@ namespace Tests
 		}
 
 		// The screen in front after the n-th echo of the command and the waits that follow it.
-		static string ScreenAfter (string output, string command, int n = 0)
+		internal static string ScreenAfter (string output, string command, int n = 0)
 		{
 			var steps = output.Split ("\n> ");
 			int at = Enumerable.Range (0, steps.Length).Where (i => steps [i].Split ('\n') [0] == command).ElementAt (n);

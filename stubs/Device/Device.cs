@@ -56,10 +56,6 @@ namespace Device
 			// A command waits until the screen has settled and been printed.
 			while (true) {
 				Refresh ();
-				if (shown == "") {
-					Console.WriteLine ("The app has closed.");
-					return 0;
-				}
 				if (last != shown)
 					Thread.Sleep (200);
 				else if (lines.TryTake (out command, 200)) {
@@ -174,7 +170,8 @@ namespace Device
 		{
 			var screen = OnMain (Render);
 			if (screen == last && screen != shown) {
-				Console.WriteLine (screen);
+				// The app's process stays on after its last screen has closed, so pushes still reach it.
+				Console.WriteLine (screen == "" ? "The app has closed." : screen);
 				shown = screen;
 			}
 			last = screen;

@@ -115,13 +115,13 @@ namespace Android.App
 		}
 
 		/// <summary>
-		/// The back key: it cancels a cancelable dialog in front, or else goes to the activity.
+		/// The back key: it cancels a cancelable dialog in front, or else goes to the activity, if any.
 		/// </summary>
 		public static void Back ()
 		{
 			var dialog = Dialogs.LastOrDefault ();
 			if (dialog == null)
-				activities.Last ().OnBackPressed ();
+				activities.LastOrDefault ()?.OnBackPressed ();
 			else if (dialog.Cancelable)
 				dialog.Dismiss ();
 		}
