@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -31,7 +32,11 @@ namespace Tests
 			}
 		}
 
-		internal static string Start (string serverUrl, string data, string commands)
+		/// <summary>
+		/// Given until, the commands wait until a line of the screen holds it and then has run; after
+		/// 30 s without it, the device gets none.
+		/// </summary>
+		internal static string Start (string serverUrl, string data, string commands, string until = null, Action then = null)
 		{
 			var info = new ProcessStartInfo ("dotnet", new [] { Path.Combine (AppContext.BaseDirectory, "Device.dll"), data }) {
 				RedirectStandardInput = true,
@@ -39,12 +44,20 @@ namespace Tests
 			};
 			info.Environment ["QUIZ_SERVER_URL"] = serverUrl;
 			using (var device = Process.Start (info)) {
-				device.StandardInput.Write (commands);
+				var shown = new StringBuilder ();
+				var seen = Task.Run (() => {
+					for (var line = ""; until != null && line != null && !line.Contains (until); shown.AppendLine (line = device.StandardOutput.ReadLine ())) ;
+				});
+				bool ready = seen.Wait (30000);
+				if (ready && then != null)
+					then ();
+				device.StandardInput.Write (ready ? commands : "");
 				device.StandardInput.Close ();
+				seen.Wait ();
 				var output = device.StandardOutput.ReadToEndAsync ();
 				if (!device.WaitForExit (60000))
 					device.Kill ();
-				return output.Result;
+				return shown + output.Result;
 			}
 		}
 	}

@@ -30,6 +30,7 @@ namespace App.Core.ViewModel
 
         protected async System.Threading.Tasks.Task ExecuteLoadUser()
         {
+            ErrorMessage = null;
             try
             {
                 await LoadBattleModeAsync ();
