@@ -51,5 +51,29 @@ namespace Tests
 				await server.App.StopAsync ();
 			}
 		}
+
+		/// <summary>
+		/// A new Facebook user on the login tab gets the missing-information step; left there, the
+		/// next start shows the incomplete account, whose button leads to the login and the step
+		/// again, and once it is filled in, home as a member.
+		/// </summary>
+		[Fact]
+		public async Task FacebookOnTheLoginTabCompletesANewProfileAndReachesHomeAsAMember ()
+		{
+			var server = QuizServer.Server.Start (0);
+			try {
+				Assert.Contains ("input_zip_title BaseEditText", Run (server, "tap RegisterButton", "tap facebook_button", "wait 2"));
+				var screen = Run (server, "tap error_button_retry", "tap facebook_button", "type input_zip_title 8001", "tap button_signup",
+					"tap RegistrationOptionsSaveButton", "tap RegisterButton");
+				Assert.Contains ("error_title BaseTextView \"PROFIL UNVOLLSTÄNDIG\"", screen);
+				// Back from the login, the loading screen drops the old error while it loads again.
+				var reload = screen.Substring (0, screen.IndexOf ("== HomeActivity"));
+				Assert.DoesNotContain ("error_title", reload.Substring (reload.LastIndexOf ("== LoadingActivity")));
+				Assert.True (server.Accounts.Single ().IsFacebookEnabled && server.Accounts.Single ().IsValidMember);
+				Assert.Contains ("== ProfileActivity", screen);
+			} finally {
+				await server.App.StopAsync ();
+			}
+		}
 	}
 }

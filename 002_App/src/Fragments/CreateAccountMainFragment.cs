@@ -17,6 +17,12 @@ namespace App.Fragments
     {
         public string Email { get; set; }
 
+        /// <summary>
+        /// Set by the login tab after a Facebook sign-in with an incomplete profile: the view then
+        /// opens at the missing-details step.
+        /// </summary>
+        public bool MissingInformations { get; set; }
+
         private CreateAccountFragment _createAccountFragment;
 		private CreateAccountFragment _createAccountMissingInfosFragment;
         private CreateAccountOptionsFragment _createAccountOptionsFragment;
@@ -38,7 +44,10 @@ namespace App.Fragments
         {
             var view = inflater.Inflate(Resource.Layout.CreateAccountMainFragment, container, false);
 
-            DisplayCreateAccount ();
+            if (MissingInformations)
+                DisplayCreateAccountMissingInfos ();
+            else
+                DisplayCreateAccount ();
 
             return view;
         }

@@ -164,11 +164,15 @@ namespace App.Fragments
         }
 
         /// <summary>
-        /// Signed in as with a password; an incomplete profile is completed on the registration tab.
+        /// A complete profile is signed in as with a password; an incomplete one is announced as
+        /// not registered, so the registration tab shows its missing-information step.
         /// </summary>
         void LoginViewModel_FacebookLoggedIn(object sender, bool e)
         {
-            _loginViewModel_LoginInSucceed(sender, EventArgs.Empty);
+            if (e)
+                _loginViewModel_LoginInSucceed(sender, EventArgs.Empty);
+            else
+                GalaSoft.MvvmLight.Messaging.Messenger.Default.Send<RegistrationInfo>(new RegistrationInfo() { IsRegistered = false });
         }
 
         void LoginViewModel_LoginFail(object sender, string message)

@@ -126,12 +126,18 @@ namespace App.Fragments
 		}
 
 		/// <summary>
-		/// Signed in or registered: the screen that asked for it comes back.
+		/// Signed in or registered: the screen that asked for it comes back. Not registered (a
+		/// Facebook sign-in on the login tab with an incomplete profile): the registration tab
+		/// shows its missing-information step.
 		/// </summary>
 		private void HandleRegistrationInfo (RegistrationInfo registrationInfo)
 		{
 			if (registrationInfo.IsRegistered && Activity != null)
 				Activity.Finish ();
+			else if (!registrationInfo.IsRegistered) {
+				_createAccountMainFragment.MissingInformations = true;
+				ShowTab (true);
+			}
 		}
 
 		private void HandleTabsInfo (TabsInfo tabsInfo)
