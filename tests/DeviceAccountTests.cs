@@ -95,7 +95,7 @@ namespace Tests
 			try {
 				var emil = Member (server, "emil");
 				var screen = Run (server, LogIn ("emil", "secret12").Concat (new [] { "tap BattleModeButton", "tap battleFacebookButton", "tap error_button_login_facebook", "wait 2" }).ToArray ());
-				Assert.Contains ("error_button_login_facebook LoginButton", screen);
+				Assert.Contains ("error_button_login_facebook LoginButton \"Log in with Facebook\"", screen);
 				Assert.DoesNotContain ("error_title", screen.Substring (screen.LastIndexOf ("> tap error_button_login_facebook")));
 				Assert.True (emil.IsFacebookEnabled);
 				int tokens = server.Tokens.Values.Count (t => t.Account == emil);

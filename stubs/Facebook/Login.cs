@@ -74,16 +74,20 @@ namespace Xamarin.Facebook.Login.Widget
 	{
 		string[] readPermissions = new string [0];
 
+		// The SDK's button carries its own label until the app sets another.
 		public LoginButton (Context context) : base (context)
 		{
+			Text = "Log in with Facebook";
 		}
 
 		public LoginButton (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
+			Text = "Log in with Facebook";
 		}
 
 		public LoginButton (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle)
 		{
+			Text = "Log in with Facebook";
 		}
 
 		public Android.Support.V4.App.Fragment Fragment { get; set; }
