@@ -129,6 +129,8 @@ namespace Tests
 
 				var screen = DeviceTests.Start (server.Url, NewDevice (), Register ("anna_m")
 					+ "tap battleFacebookButton\ntap error_button_login_facebook\ntap normalButton_battle\nwait 2\nquit\n");
+				// A second phone is another Facebook user, a friend of the first.
+				var second = DeviceTests.Start (server.Url, NewDevice (), Register ("bert_b") + "tap battleFacebookButton\ntap error_button_login_facebook\nwait 2\nquit\n");
 
 				Assert.Contains ("textView_subtitle BaseTextView \"Carla Muster\"", screen);
 				Assert.Contains ("normalButton_battle NormalButton \"HERAUSFORDERN\"", screen);
@@ -136,6 +138,7 @@ namespace Tests
 				Assert.Contains ("== BattleActivity", screen);
 				var battle = Assert.Single (server.Battles);
 				Assert.Equal (new [] { "anna_m", "carla_f" }, new [] { battle.Opener.Username, battle.Closer.Username });
+				Assert.Contains ("textView_username BaseTextView \"anna_m\"", second);
 			} finally {
 				await server.App.StopAsync ();
 			}

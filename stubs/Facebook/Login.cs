@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Facebook.Login (Facebook sign-in): the login button and manager sign in at once as this machine's user, with the permissions asked for.
+// Stand-in for Xamarin.Facebook.Login (Facebook sign-in): the login button and manager sign in at once as the phone's user (one per app data folder, HOME), with the permissions asked for.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,7 +25,7 @@ namespace Xamarin.Facebook.Login
 		public void LogInWithReadPermissions (Android.Support.V4.App.Fragment fragment, ICollection<string> permissions)
 		{
 			uint hash = 2166136261;
-			foreach (var c in System.Environment.UserName)
+			foreach (var c in System.Environment.GetEnvironmentVariable ("HOME"))
 				hash = (hash ^ c) * 16777619;
 			var userId = "1000" + hash;
 			var token = new AccessToken ("stand-in-" + userId, userId, permissions.ToList ());
