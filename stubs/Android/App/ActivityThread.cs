@@ -29,6 +29,7 @@ namespace Android.App
 
 		public static Application Application { get; private set; }
 		public static string PackageName { get; private set; } = "app";
+		internal static XElement Manifest { get; private set; }
 
 		/// <summary>
 		/// Raised, on the caller's thread, with each intent that another app takes.
@@ -51,7 +52,7 @@ namespace Android.App
 		public static Application Attach (string appFolder, Type resourceClass)
 		{
 			App = resourceClass.Assembly;
-			PackageName = (string)XElement.Load (Path.Combine (appFolder, "AndroidManifest.xml")).Attribute ("package");
+			PackageName = (string)(Manifest = XElement.Load (Path.Combine (appFolder, "AndroidManifest.xml"))).Attribute ("package");
 			Resources.Load (Path.Combine (appFolder, "Resources"), resourceClass);
 			// The app's folder on external storage, which the system makes for it.
 			Directory.CreateDirectory (Path.Combine (Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "Android", "data", PackageName));

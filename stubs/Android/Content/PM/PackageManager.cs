@@ -1,4 +1,4 @@
-// Stand-in for Android.Content.PM (Mono.Android): the package manager of a device on which only this app is installed.
+// Stand-in for Android.Content.PM (Mono.Android): the package manager of a device on which only this app is installed, its version from its manifest.
 using System.Collections.Generic;
 using Android.Graphics.Drawables;
 
@@ -28,7 +28,7 @@ namespace Android.Content.PM
 
 		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)
 		{
-			return new PackageInfo { PackageName = packageName, VersionName = "1.0" };
+			return new PackageInfo { PackageName = packageName, VersionName = (string)Android.App.ActivityThread.Manifest.Attribute (System.Xml.Linq.XName.Get ("versionName", Res.Resources.AndroidNs)) };
 		}
 
 		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags)
