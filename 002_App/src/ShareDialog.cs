@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using Android.Content.PM;
 using App.Core.Model;
 using App.Core;
+using Android.Provider;
 using Java.Lang;
 using Xamarin.Facebook.Share.Model;
 using Xamarin.Facebook.Share.Widget;

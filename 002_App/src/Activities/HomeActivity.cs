@@ -4,9 +4,12 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Support.V4.App;
 
+using Android.Support.V4.Widget;
 using Android.Support.V7.App;
 
+using Android.Support.V7.Widget;
 
+using Android.Support.V7.Widget.Helper;
 using Android.Util;
 using Android.Views;
 using Android.Widget;

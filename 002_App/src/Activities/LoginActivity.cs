@@ -1,6 +1,7 @@
 using Android.App;
 using Android.OS;
 using Android.Support.V4.App;
+using Android.Support.V7.Widget;
 using App.Core;
 using GalaSoft.MvvmLight.Messaging;
 using Android.Content.PM;

@@ -1,4 +1,4 @@
-using App.Core;using Android.App;using Android.Content;using Android.Content.PM;using Android.Widget;using Android.OS;using App.Core.ViewModel;using App.Fragments;using GalaSoft.MvvmLight.Messaging;using App.Adapters;using System.Collections.Generic;using App.Helpers;using Ixsavik.Language;using App.Views;using Android.Views;using Java.Lang;using Android.Support.V4.App;using System.Threading;using App.Core.Model;
+using App.Core;using Android.App;using Android.Content;using Android.Content.PM;using Android.Widget;using Android.OS;using App.Core.ViewModel;using App.Fragments;using GalaSoft.MvvmLight.Messaging;using App.Adapters;using System.Collections.Generic;using App.Helpers;using Ixsavik.Language;using App.Views;using Android.Views;using Java.Lang;using Android.Text;using Android.Support.V4.App;using Android.Text.Method;using System.Threading;using App.Core.Model;
 
 namespace App.Activities
 {	

@@ -20,6 +20,7 @@ using App.Core.Model;
 using App.Core.ViewModel;
 using App.Views;
 using GalaSoft.MvvmLight.Messaging;
+using Android.Provider;
 
 
 namespace App.Activities

@@ -4,11 +4,15 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Support.V4.App;
 
+using Android.Support.V4.Widget;
 
 using Android.Support.V7.App;
+using Android.Support.V7.Widget;
 
+using Android.Support.V7.Widget.Helper;
 using Android.Views;
 using Android.Widget;
+using Android.Support.V4.Media;
 using Android.Content;
 
 using App.Fragments;

@@ -23,6 +23,7 @@ using Xamarin.Facebook;
 using Xamarin.Facebook.Login;
 using Xamarin.Facebook.Login.Widget;
 using GalaSoft.MvvmLight.Views;
+using Xamarin.Facebook.FriendsInvite;
 using Xamarin.Facebook.Share.Model;
 using Xamarin.Facebook.Share.Widget;
 using Console = System.Console;

@@ -17,7 +17,11 @@ using Java.IO;
 using Android.Support.V4.App;
 using Ixsavik.Toolkit;
 using Java.Lang;
+using Android.Media;
 using Android.Net;
+using Android.Support.V4.Content;
+using Android.Provider;
+using Android.Database;
 
 namespace App.Fragments
 {

@@ -18,6 +18,7 @@ using GalaSoft.MvvmLight.Views;
 using App.Core.Styles;
 using App.Views;
 using Ixsavik.Language;
+using Android.Support.V4.Content;
 using Android.Support.V4.App;
 
 namespace App.Fragments {
