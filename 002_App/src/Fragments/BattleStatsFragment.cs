@@ -52,7 +52,6 @@ namespace App.Fragments
 			var view = base.OnCreateView (inflater, container, savedInstanceState);
 
 			_statsLayout = view.FindViewById<LinearLayout> (Resource.Id.battleStatsLayout);
-			_textViews.Add (view.FindViewById<BaseTextView> (Resource.Id.battleStatsVersus));
 
 			ShowPlayer (view, BattleViewModel.Model.Player, Resource.Id.battleStatsPlayerName,
 				Resource.Id.battleStatsPlayerFightsWon, Resource.Id.battleStatsPlayerFightsWonIcon, Resource.Id.battleStatsPlayerFightsLost, Resource.Id.battleStatsPlayerFightsLostIcon);
