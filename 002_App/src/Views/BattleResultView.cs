@@ -107,7 +107,7 @@ namespace App.Views
 			_playerBonus.Text = viewModel.PlayerBattleResultBonus;
 			_playerBonus.Visibility = viewModel.PlayerHasBonus ? ViewStates.Visible : ViewStates.Gone;
 
-			_opponentName.Text = viewModel.HasOpponent ? viewModel.Opponent.Displayname : string.Empty;
+			_opponentName.Text = viewModel.HasOpponent ? viewModel.Opponent.Displayname : Core.ElectionStrings.Localize ("BattleChallengeLabelWaitingPlayer");
 			_opponentTitle.Text = viewModel.OpponentBattleResultTitle;
 			_opponentBonus.Text = viewModel.OpponentBattleResultBonus;
 			_opponentBonus.Visibility = viewModel.OpponentHasBonus ? ViewStates.Visible : ViewStates.Gone;
