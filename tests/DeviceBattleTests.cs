@@ -61,6 +61,7 @@ namespace Tests
 				Assert.Contains ("== BattleResultActivity", screen);
 				Assert.Contains ("playerScore BaseTextView \"" + battle.FightOpener.Score + "\"", screen);
 				Assert.Contains ("waitingText BaseTextView", screen);
+				Assert.Contains ("opponentName BaseTextView \"Warten auf einen Gegner\"", screen);
 			} finally {
 				await server.App.StopAsync ();
 			}
@@ -73,15 +74,20 @@ namespace Tests
 			string anna = NewDevice (), bert = NewDevice ();
 			try {
 				DeviceTests.Start (server.Url, bert, Register ("bert_b") + "quit\n");
+				// More players than one page (10) match the search.
+				for (int i = 10; i < 21; i++)
+					server.Accounts.Add (new QuizServer.Account { Id = 100 + i, Username = "bert_c" + i, Email = i + "@example.org", Country = "DE" });
 				var challenger = DeviceTests.Start (server.Url, anna, Register ("anna_m")
-					+ "tap battleSearchButton\ntype editText_searchTextInput bert\nenter editText_searchTextInput\ntap normalButton_battle\n" + Answer (0));
+					+ "tap battleSearchButton\ntype editText_searchTextInput bert\nenter editText_searchTextInput\nwait 1\ntap normalButton_battle\n" + Answer (0));
 				var challenged = DeviceTests.Start (server.Url, bert, "tap ChallengesButton\ntap normalButton_battle\n" + Answer (1));
 
 				var battle = Assert.Single (server.Battles);
 				Assert.Equal (new [] { "anna_m", "bert_b" }, new [] { battle.Opener.Username, battle.Closer.Username });
 				Assert.True (battle.FightOpener.Won);
 				Assert.False (battle.FightCloser.Won);
+				Assert.Contains ("textView_searchViewResultText BaseTextView \"SUCHE EINEN SPIELER NACH NAMEN\"", challenger);
 				Assert.Contains ("textView_username BaseTextView \"bert_b\"", challenger);
+				Assert.Contains ("textView_username BaseTextView \"bert_c20\"", challenger);
 				Assert.Contains ("waitingText BaseTextView", challenger);
 				Assert.Contains ("textView_username BaseTextView \"anna_m\"", challenged);
 				Assert.Contains ("normalButton_battle NormalButton \"Spielen\"", challenged);

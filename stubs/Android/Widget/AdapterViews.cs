@@ -1,4 +1,4 @@
-// Stand-in for the Android.Widget adapter views (Mono.Android): list, grid, spinner and gallery hold the rows their adapter makes, keep their selection, headers and footers, and raise item-click and item-selected events.
+// Stand-in for the Android.Widget adapter views (Mono.Android): list, grid, spinner and gallery hold the rows their adapter makes, keep their selection, headers and footers, and raise item-click, item-selected and scroll events.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -140,6 +140,13 @@ namespace Android.Widget
 		public void SetOnScrollListener (IOnScrollListener l)
 		{
 			scrollListener = l;
+		}
+
+		// After laying out its rows the list tells its scroll listener which rows show: every one, as the device shows them all.
+		internal override void Fill ()
+		{
+			base.Fill ();
+			new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => scrollListener?.OnScroll (this, 0, ChildCount, ChildCount));
 		}
 
 		public partial interface IOnScrollListener
