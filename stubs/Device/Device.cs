@@ -121,7 +121,9 @@ namespace Device
 				// A list's rows may still be loading: wait a while for the row.
 				for (int i = 0; list != null && !(list is Spinner) && i < 50 && int.TryParse (words.ElementAtOrDefault (2), out number) && OnMain (() => list.ChildCount) <= number; i++)
 					Thread.Sleep (200);
-				if (list != null && words.Length > 2 && int.TryParse (words [2], out number))
+				if (list != null && !(list is Spinner) && int.TryParse (words.ElementAtOrDefault (2), out number) && OnMain (() => list.ChildCount) <= number)
+					Console.WriteLine ("No row " + number + " in " + words [1] + ".\n");
+				else if (list != null && words.Length > 2 && int.TryParse (words [2], out number))
 					OnMain (() => {
 						if (list is Spinner)
 							list.SetSelection (number);
