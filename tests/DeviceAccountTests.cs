@@ -89,18 +89,21 @@ namespace Tests
 		}
 
 		[Fact]
-		public async Task FacebookLinksAMemberFromTheErrorPanelAndThenSignsItInOnANewDevice ()
+		public async Task FacebookLinksAMemberFromTheErrorPanelAndThenSignsItInOnAFreshInstall ()
 		{
 			var server = QuizServer.Server.Start (0);
 			try {
 				var emil = Member (server, "emil");
-				var screen = Run (server, LogIn ("emil", "secret12").Concat (new [] { "tap BattleModeButton", "tap battleFacebookButton", "tap error_button_login_facebook", "wait 2" }).ToArray ());
+				var phone = Directory.CreateTempSubdirectory ("device").FullName;
+				var screen = DeviceTests.Start (server.Url, phone, string.Join ("\n", LogIn ("emil", "secret12")) + "\ntap BattleModeButton\ntap battleFacebookButton\ntap error_button_login_facebook\nwait 2\nquit\n");
 				Assert.Contains ("error_button_login_facebook LoginButton", screen);
 				Assert.DoesNotContain ("error_title", screen.Substring (screen.LastIndexOf ("> tap error_button_login_facebook")));
 				Assert.True (emil.IsFacebookEnabled);
 				int tokens = server.Tokens.Values.Count (t => t.Account == emil);
 
-				screen = Run (server, "tap RegisterButton", "tap facebook_button", "tap RegisterButton");
+				// The app installed anew: its data is gone, the phone's Facebook user stays.
+				Directory.Delete (phone, true);
+				screen = DeviceTests.Start (server.Url, phone, "tap RegisterButton\ntap facebook_button\ntap RegisterButton\nquit\n");
 				Assert.Contains ("Profile_UsernameValue BaseTextView \"emil\"", screen);
 				Assert.True (server.Tokens.Values.Count (t => t.Account == emil) > tokens);
 			} finally {
