@@ -16,10 +16,10 @@ namespace Tests
 		const string FirstLevel = "tap TopicQuizButton\nitem TopicsGridView 0\nitem gallery 0\nwait 4\n";
 
 		/// <summary>
-		/// A level failed, replayed and passed: each round gets its result screen, the server
-		/// counts both attempts into the achievement, the share intent is handed on, the next
-		/// level starts, and on the next start the level list shows the tokens and the next level
-		/// open.
+		/// A level failed, replayed and passed: each round gets its result screen and reaches the
+		/// server with its answers and score (none blank), the server counts both into the
+		/// achievement, the share intent is handed on, the next level starts, and on the next
+		/// start the level list shows the tokens and the next level open.
 		/// </summary>
 		[Fact]
 		public async Task ALevelIsPlayedToItsResultAndItsAchievementReachesTheServer ()
@@ -34,7 +34,8 @@ namespace Tests
 				var passed = ScreenAfter (output, "tap questionButton 0", 4);
 				Assert.Contains ("succeedTitle BaseTextView \"Bravo!\"", passed);
 				Assert.Contains ("scoreMultiplierValue BaseTextView \"x2\"", passed);
-				var score = Regex.Match (passed, "scoreFinalValue BaseTextView \"(\\d+)\"").Groups [1].Value;
+				var scores = new [] { failed, passed }.Select (screen => Regex.Match (screen, "scoreFinalValue BaseTextView \"(\\d+)\"").Groups [1].Value).ToList ();
+				var score = scores [1];
 				Assert.Contains ("Handed on to another app: android.intent.action.SEND image/png", output);
 				Assert.Contains ("Politik " + score + " Punkte", output);
 				Assert.Contains ("Wie viele Unterschriften braucht eine Volksinitiative?", ScreenAfter (output, "tap PlayNextQuiz"));
@@ -44,7 +45,8 @@ namespace Tests
 				Assert.Equal (2, achievement.Attempts);
 				Assert.True (achievement.Achieved);
 				Assert.Equal (score, achievement.Score.ToString ());
-				Assert.All (server.Attempts, attempt => Assert.Single (attempt.OpinionAnswers));
+				Assert.Equal (scores, server.Attempts.Select (attempt => attempt.Score.ToString ()));
+				Assert.All (server.Attempts, attempt => Assert.Equal ((3, 1), (attempt.Answers.Count, attempt.OpinionAnswers.Count)));
 
 				var levels = ScreenAfter (DeviceTests.Start (server.Url, data, "tap TopicQuizButton\nitem TopicsGridView 0\nwait 1\nquit\n"), "item TopicsGridView 0");
 				Assert.Matches ("itemTitle BaseTextView \"1\"\\s+itemTokens BaseTextView \"" + achievement.MaxCorrectAnswers + "/3\"", levels);

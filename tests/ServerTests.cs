@@ -231,6 +231,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task ALevelLeftBeforeItsEndPostsItsQuestions ()
+		{
+			await User.CreateNewUser ();
+			var level = LoadTopic ((await Topic.FetchAll ()) [0]).Levels [0];
+			int attempts = _server.Attempts.Count;
+
+			// As the quiz screen's Up arrow leaves it: its OnDestroy resets the quiz.
+			level.StartQuiz ();
+			level.ResetQuiz ();
+
+			Until (() => _server.Attempts.Count > attempts && LevelAttempt.LoadLevelAttempts ().Count == 0);
+			Assert.Equal (3, _server.Attempts.Last ().Answers.Count);
+		}
+
+		[Fact]
 		public async Task AChallengeIsPlayedAndItsFightReachesTheBattle ()
 		{
 			await Register ("fritz_opponent");

@@ -308,12 +308,14 @@ namespace App.Core.ViewModel
 
 
 			// Post in background
+			// The task keeps this round's attempt: ResetQuiz may replace Attempt before it runs.
+			var attempt = this.Attempt;
 			System.Threading.Tasks.Task.Run(async () => {
 				// The upload runs off the UI thread, and its failures are reported and swallowed,
 				// so navigation is never blocked by it.
 				try {
 					// Send attempt
-					await this.Attempt.Save();
+					await attempt.Save();
 					await LevelAttempt.SyncToServer();
 				}
 				catch(Exception exception)
