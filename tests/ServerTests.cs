@@ -246,6 +246,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task ARefusedAttemptIsDeletedAndTheNextOneIsSent ()
+		{
+			await User.CreateNewUser ();
+			await new LevelAttempt { level = 999 }.Save ();
+			await new LevelAttempt { level = 11, score = 7 }.Save ();
+			int attempts = _server.Attempts.Count;
+
+			await LevelAttempt.SyncToServer ();
+
+			Assert.Equal (7, _server.Attempts.Skip (attempts).Single ().Score);
+			Assert.Empty (LevelAttempt.LoadLevelAttempts ());
+		}
+
+		[Fact]
 		public async Task AChallengeIsPlayedAndItsFightReachesTheBattle ()
 		{
 			await Register ("fritz_opponent");

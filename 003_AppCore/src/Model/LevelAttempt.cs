@@ -122,14 +122,17 @@ namespace App.Core.Model
 
 			//Sync attempt by attempt since the log of answser could get big
 			foreach (LevelAttempt attempt in attempts) {
-				// A failed send throws, which stops the loop: the current attempt and the ones
-				// after it stay stored, to be sent again on the next sync; only attempts the
-				// server took are deleted.
-				IRestResponse response = await Api.Instance.SaveLevelAttempt (attempt);
+				// An attempt the server took or refused is deleted, so a refused one does not hold
+				// back the ones after it; any other failure throws, which stops the loop: the
+				// current attempt and the ones after it stay stored, to be sent again on the next
+				// sync.
+				try {
+					await Api.Instance.SaveLevelAttempt (attempt);
+				} catch (ApiValidationException) {
+				}
 
 				//Mark the attempt as synced.
-				if ((int)response.StatusCode == 201)
-					await attempt.Delete ();
+				await attempt.Delete ();
 			}
 		}
 	}
