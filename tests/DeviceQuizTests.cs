@@ -37,6 +37,10 @@ namespace Tests
 				var scores = new [] { failed, passed }.Select (screen => Regex.Match (screen, "scoreFinalValue BaseTextView \"(\\d+)\"").Groups [1].Value).ToList ();
 				var score = scores [1];
 				Assert.Contains ("Handed on to another app: android.intent.action.SEND image/png", output);
+				// The shared image is a PNG, as wide as the result on the screen.
+				var png = File.ReadAllBytes (Path.Combine (data, "sdcard/Android/data/ch.syvotix.android/score.png"));
+				Assert.Equal (new byte [] { 137, 80, 78, 71 }, png.Take (4));
+				Assert.Equal (720, System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian (png.AsSpan (16)));
 				Assert.Contains ("Politik " + score + " Punkte", output);
 				Assert.Contains ("Wie viele Unterschriften braucht eine Volksinitiative?", ScreenAfter (output, "tap PlayNextQuiz"));
 

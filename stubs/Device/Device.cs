@@ -199,6 +199,8 @@ namespace Device
 				Render (dialog.GetButton ((int)DialogButtonType.Positive), 1, dialogs, "positive");
 				Render (dialog.GetButton ((int)DialogButtonType.Negative), 1, dialogs, "negative");
 			}
+			// A phone lays its window out at the display's size before it draws a frame.
+			activity.Window.DecorView.Layout (0, 0, activity.Resources.DisplayMetrics.WidthPixels, activity.Resources.DisplayMetrics.HeightPixels);
 			var text = new StringBuilder ("== " + activity.GetType ().Name + " " + Quote ((activity as AppCompatActivity)?.SupportActionBar.Title ?? activity.GetType ().GetCustomAttribute<ActivityAttribute> ()?.Label) + "\n");
 			Render (activity.Window.DecorView, 0, text);
 			return text.Append (dialogs).ToString ();

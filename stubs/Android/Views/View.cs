@@ -264,6 +264,7 @@ namespace Android.Views
 			if (oldWidth != Width || oldHeight != Height)
 				OnSizeChanged (Width, Height, oldWidth, oldHeight);
 			OnLayout (changed, l, t, r, b);
+			(this as ViewGroup)?.LayoutChildren ();
 		}
 
 		protected virtual void OnLayout (bool changed, int left, int top, int right, int bottom)

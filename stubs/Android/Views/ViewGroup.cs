@@ -1,4 +1,4 @@
-// Stand-in for Android.Views.ViewGroup (Mono.Android): keeps its children and their layout parameters.
+// Stand-in for Android.Views.ViewGroup (Mono.Android): keeps its children and their layout parameters, and lays them out by their sizes.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -104,6 +104,21 @@ namespace Android.Views
 		}
 
 		protected abstract override void OnLayout (bool changed, int l, int t, int r, int b);
+
+		/// <summary>
+		/// Lays each child out over this group, as a phone's layout pass does: match_parent takes
+		/// the group's size, a fixed size stays and wrap_content is 0, as nothing is measured here.
+		/// </summary>
+		internal void LayoutChildren ()
+		{
+			foreach (var child in children)
+				child.Layout (0, 0, Size (child.LayoutParameters.Width, Width), Size (child.LayoutParameters.Height, Height));
+		}
+
+		static int Size (int size, int groupSize)
+		{
+			return size == LayoutParams.MatchParent ? groupSize : Math.Max (size, 0);
+		}
 
 		internal override View FindViewTraversal (int id)
 		{
