@@ -114,12 +114,15 @@ namespace Device
 				break;
 			case "item":
 				var list = Find (words) as AdapterView;
+				if (list == null || !int.TryParse (words.ElementAtOrDefault (2), out number))
+					break;
 				// A list's rows may still be loading: wait a while for the row.
-				for (int i = 0; list != null && !(list is Spinner) && i < 50 && int.TryParse (words.ElementAtOrDefault (2), out number) && OnMain (() => list.ChildCount) <= number; i++)
+				Func<bool> missing = () => !(list is Spinner) && OnMain (() => list.ChildCount) <= number;
+				for (int i = 0; i < 50 && missing (); i++)
 					Thread.Sleep (200);
-				if (list != null && !(list is Spinner) && int.TryParse (words.ElementAtOrDefault (2), out number) && OnMain (() => list.ChildCount) <= number)
+				if (missing ())
 					Console.WriteLine ("No row " + number + " in " + words [1] + ".\n");
-				else if (list != null && words.Length > 2 && int.TryParse (words [2], out number))
+				else
 					OnMain (() => {
 						if (list is Spinner)
 							list.SetSelection (number);

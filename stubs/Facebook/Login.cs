@@ -74,17 +74,15 @@ namespace Xamarin.Facebook.Login.Widget
 	{
 		string[] readPermissions = new string [0];
 
+		public LoginButton (Context context) : this (context, null, 0)
+		{
+		}
+
+		public LoginButton (Context context, IAttributeSet attrs) : this (context, attrs, 0)
+		{
+		}
+
 		// The SDK's button carries its own label until the app sets another.
-		public LoginButton (Context context) : base (context)
-		{
-			Text = "Log in with Facebook";
-		}
-
-		public LoginButton (Context context, IAttributeSet attrs) : base (context, attrs)
-		{
-			Text = "Log in with Facebook";
-		}
-
 		public LoginButton (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle)
 		{
 			Text = "Log in with Facebook";
