@@ -95,7 +95,7 @@ namespace Tests
 			try {
 				var emil = Member (server, "emil");
 				var phone = Directory.CreateTempSubdirectory ("device").FullName;
-				var screen = DeviceTests.Start (server.Url, phone, string.Join ("\n", LogIn ("emil", "secret12")) + "\ntap BattleModeButton\ntap battleFacebookButton\ntap error_button_login_facebook\nwait 2\nquit\n");
+				var screen = DeviceTests.Start (server.Url, phone, string.Join ("\n", LogIn ("emil", "secret12")) + "\ntap BattleModeButton\nwait 3\ntap battleFacebookButton\ntap error_button_login_facebook\nwait 2\nquit\n");
 				Assert.Contains ("error_button_login_facebook LoginButton \"Log in with Facebook\"", screen);
 				Assert.DoesNotContain ("error_title", screen.Substring (screen.LastIndexOf ("> tap error_button_login_facebook")));
 				Assert.True (emil.IsFacebookEnabled);

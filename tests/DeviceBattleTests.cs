@@ -29,12 +29,12 @@ namespace Tests
 			return Directory.CreateTempSubdirectory ("device").FullName;
 		}
 
-		// From home to battle home as a new member.
+		// From home to battle home as a new member, once battle home has loaded: its buttons do nothing while it loads.
 		static string Register (string username)
 		{
 			return "tap BattleModeButton\ntap error_button_retry\ntap registrationTabButton\ntype input_email_title " + username + "@example.org\n"
 				+ "type input_password_title secret123\ntype input_username_title " + username + "\ntype input_zip_title 8001\n"
-				+ "tap button_signup\nwait 1\ntap RegistrationOptionsSaveButton\ntap RegistrationFinishPlayButton\n";
+				+ "tap button_signup\nwait 1\ntap RegistrationOptionsSaveButton\ntap RegistrationFinishPlayButton\nwait 3\n";
 		}
 
 		// The battle's three questions, each with the same button, then its result.
@@ -113,7 +113,7 @@ namespace Tests
 					FightOpener = new QuizServer.Fight { Score = 40, CorrectAnswers = 2, Won = true }, FightCloser = new QuizServer.Fight { Score = 17, CorrectAnswers = 1 }
 				});
 
-				var screen = DeviceTests.Start (server.Url, device, "tap BattleModeButton\ntap battleHistoryButton\nwait 2\nitem battleHistoryList 0\nwait 2\nquit\n");
+				var screen = DeviceTests.Start (server.Url, device, "tap BattleModeButton\nwait 3\ntap battleHistoryButton\nwait 2\nitem battleHistoryList 0\nwait 2\nquit\n");
 
 				Assert.Contains ("textView_subtitle BaseTextView \"DU HAST VERLOREN Verloren mit 17 zu 40 Punkten\"", screen);
 				Assert.Contains ("== BattleHistoryResultActivity", screen);
