@@ -43,5 +43,15 @@ namespace Tests
 			var call = Assert.Single (Calls (register.Name, "RegisterTest" + method));
 			Assert.Equal (register.Signature, call.Signature);
 		}
+
+		[Fact]
+		public void TheLabelOrderIsSetAndCanBeCleared ()
+		{
+			JalvoLio.MeasurementLabelOrder_set (new [] { "name" });
+			JalvoLio.MeasurementLabelOrder_set (null);
+
+			lock (JNIEnv.Calls)
+				Assert.Equal (2, JNIEnv.Calls.Count (call => call.Method == "setMeasurementLabelOrder"));
+		}
 	}
 }

@@ -132,10 +132,10 @@ namespace Tests
 				Assert.Equal ("it", locale.CultureInfo.Name);
 				Assert.False (new PreferenceStorage ().Exists ("Language"));
 
-				// A device language the app lacks leaves the language as it is.
+				// A device language the app lacks gives the default language.
 				CultureInfo.CurrentCulture = new CultureInfo ("ja-JP");
 				locale.RemoveLanguageConfiguration ();
-				Assert.Equal ("it", locale.CultureInfo.Name);
+				Assert.Equal (locale.DefaultLanguage, locale.CultureInfo.Name);
 			} finally {
 				CultureInfo.CurrentCulture = culture;
 				Restore (before);
@@ -192,7 +192,7 @@ namespace Tests
 		[Fact]
 		public void TheChallengeTimeIsKeptAndAnUnsetTimeIgnored ()
 		{
-			var time = new DateTime (2024, 5, 1, 10, 2, 3);
+			var time = new DateTime (2024, 5, 1, 10, 2, 3, 456);
 			LocalStorageHelper.AddChallengeUpdateDateTime (time);
 			LocalStorageHelper.AddChallengeUpdateDateTime (new DateTime ());
 

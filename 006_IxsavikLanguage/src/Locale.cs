@@ -124,14 +124,14 @@ namespace Ixsavik.Language
 			foreach(string l in _config.AllowedLanguages)
 			{
 				if(s == l)
+				{
 					SetCulture(s);
+					return;
+				}
 			}
 
-			// Null only while the constructor runs and no allowed language matched.
-			if(_cultureInfo == null)
-			{
-				SetCulture(_config.DefaultLanguage);
-			}
+			// No allowed language matched the device's.
+			SetCulture(_config.DefaultLanguage);
 		}
 
         protected void SetCulture(string lang)
@@ -139,7 +139,7 @@ namespace Ixsavik.Language
 			var precultureInfo = _cultureInfo;
 			_cultureInfo = new CultureInfo(lang);
 			// No event on the first culture set by the constructor, or when the name is unchanged.
-			if(precultureInfo != null && precultureInfo.Name != lang && LanguageChanged != null)
+			if(precultureInfo != null && precultureInfo.Name != _cultureInfo.Name && LanguageChanged != null)
 			{
 				LanguageChanged(this,EventArgs.Empty);
 			}

@@ -90,7 +90,7 @@ namespace Ixsavik.Storage
             {
                 // Invariant culture keeps the stored text independent of the device locale;
                 // GetDateTime must parse it with the same pattern.
-                var dateString = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd_HH-mm-ss.SSS}", value);
+                var dateString = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd_HH-mm-ss.fff}", value);
                 editor.PutString(key, dateString);
                 editor.Commit();
             }
@@ -102,7 +102,8 @@ namespace Ixsavik.Storage
             // rejects with a FormatException.
             var dateString = _preferences.GetString(key, string.Empty);
 
-            return DateTime.ParseExact(dateString, "yyyy-MM-dd_HH-mm-ss.SSS", CultureInfo.InvariantCulture);
+            // Times stored before milliseconds were written end in the letters "SSS" and still read.
+            return DateTime.ParseExact(dateString, new[] { "yyyy-MM-dd_HH-mm-ss.fff", "yyyy-MM-dd_HH-mm-ss.SSS" }, CultureInfo.InvariantCulture, DateTimeStyles.None);
         }
 
         public void AddBool(string key, bool value) 

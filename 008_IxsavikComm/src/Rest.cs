@@ -231,9 +231,10 @@ namespace Ixsavik.Comm
           return numberOfAttempts < MAX_ATTEMPTS;
         }
       };
-      // Any error other than a receive failure is rethrown, so the caller sees it and no retry
-      // happens.
-      throw e;
+      // Any error other than a receive failure is rethrown with its own stack trace, so the caller
+      // sees it and no retry happens.
+      System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e).Throw();
+      return false;
     }
 
   }

@@ -945,7 +945,8 @@ namespace Com.Jalvolio.Analytics {
 				JNIEnv.CallStaticVoidMethod  (class_ref, id_setMeasurementLabelOrder_arrayLjava_lang_String_, new JValue (native_order));
 				// Any changes the Java side makes to the array elements are copied back into the
 				// caller's order array, so the caller may see it altered after the call.
-				JNIEnv.CopyArray (native_order, order);
+				if (order != null)
+					JNIEnv.CopyArray (native_order, order);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_order);
 			}

@@ -84,19 +84,20 @@ namespace Com.Jalvolio.Utils
 		{
 			if (id_readCachedEvents_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
 				id_readCachedEvents_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "readCachedEvents", "(Landroid/content/Context;Ljava/lang/String;)Ljava/lang/String;");
+			// A null string is passed as a null Java reference. Otherwise a new Java string is
+			// created, and its local reference is freed after the call, even when the call throws.
+			IntPtr native_p1 = p1 == null ? IntPtr.Zero : JNIEnv.NewString (p1);
 			try {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (p0);
-				// A null string is passed as a null Java reference. Otherwise a new Java string is
-				// created, and its local reference is freed after the call.
-				__args [1] = new JValue (p1 == null ? IntPtr.Zero : JNIEnv.NewString (p1));
+				__args [1] = new JValue (native_p1);
 				// GetString copies the Java result into a .NET string and releases its local
 				// reference; a null result gives null.
 				string __ret = JNIEnv.GetString (JNIEnv.CallStaticObjectMethod  (class_ref, id_readCachedEvents_Landroid_content_Context_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-				if (p1 != null)
-					JNIEnv.DeleteLocalRef (__args [1].L);
 				return __ret;
 			} finally {
+				if (p1 != null)
+					JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 

@@ -284,8 +284,10 @@ namespace Android.Runtime
 
 		public static void CopyArray<T> (IntPtr src, T[] dest)
 		{
+			if (dest == null)
+				throw new ArgumentNullException (nameof (dest));
 			var array = Resolve (src) as T[];
-			if (array != null && dest != null)
+			if (array != null)
 				Array.Copy (array, dest, Math.Min (array.Length, dest.Length));
 		}
 	}
