@@ -302,9 +302,9 @@ namespace App.Activities
 			var bitmap = Bitmap.CreateBitmap(w, h, Bitmap.Config.Argb8888);
 			var canvas = new Canvas(bitmap);
 
-			// ll has never been attached to a window, so its edges come from this Layout call and
-			// are not read from the screen.
-			ll.Layout(ll.Left, ll.Top, ll.Right, ll.Bottom);
+			// ll has never been attached to a window, so its edges come from this Layout call, at
+			// the size just measured.
+			ll.Layout(0, 0, ll.MeasuredWidth, ll.MeasuredHeight);
 
 			ll.Draw(canvas);
 	
