@@ -225,9 +225,10 @@ namespace App.Activities
 				var bitmap = this.CreateBitmapFromLayout(text);
 
 				// The image is written to a fixed name under the app's folder on external storage,
-				// so each share overwrites the previous one.
+				// made if it is not there yet, so each share overwrites the previous one.
 				var strAppFolderSaveFile = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, "Android/data/" + ApplicationContext.PackageName);
 				var appFolderSaveFile = new Java.IO.File(strAppFolderSaveFile, "score.png");
+				Directory.CreateDirectory(strAppFolderSaveFile.AbsolutePath);
 
 				using (var fileStream = new FileStream(appFolderSaveFile.AbsolutePath, FileMode.Create))
 				{
