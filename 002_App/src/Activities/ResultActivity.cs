@@ -136,13 +136,13 @@ namespace App.Activities
 			_centerLayout.SetBackgroundColor(_baseStyles.ColorBackgroundLine.GetValue());
 			_bottomLayout.SetBackgroundColor(_baseStyles.ColorBackground.GetValue());
 
-			// The drawables are recoloured in place, and every button shares these same two
-			// drawable instances.
-			LayerDrawable buttonDrawable = (LayerDrawable)Resources.GetDrawable(Resource.Drawable.selector_button_normal);
+			// The drawables are mutated before they are recoloured, so the colours stay on this
+			// screen; every button here shares these same two drawable instances.
+			LayerDrawable buttonDrawable = (LayerDrawable)Resources.GetDrawable(Resource.Drawable.selector_button_normal).Mutate();
 			GradientDrawable bgShapeDrawable = (GradientDrawable)buttonDrawable.FindDrawableByLayerId(Resource.Id.ButtonBackground);
 			bgShapeDrawable.SetColor(_baseStyles.ColorButtonBackground.GetValue().ToArgb());
 
-			LayerDrawable buttonDrawableActive = (LayerDrawable)Resources.GetDrawable(Resource.Drawable.selector_button_active);
+			LayerDrawable buttonDrawableActive = (LayerDrawable)Resources.GetDrawable(Resource.Drawable.selector_button_active).Mutate();
 			GradientDrawable bgSelectedShapeDrawable = (GradientDrawable)buttonDrawableActive.FindDrawableByLayerId(Resource.Id.ButtonBackgroundHightlight);
 			bgSelectedShapeDrawable.SetColor(_baseStyles.ColorButtonBackgroundActive.GetValue().ToArgb());
 			GradientDrawable strokeSelectedShapeDrawable = (GradientDrawable)buttonDrawableActive.FindDrawableByLayerId(Resource.Id.ButtonBackgroundStrokeHightlight);
