@@ -45,6 +45,7 @@ namespace Tests
 			try {
 				var screen = Run (server, "tap error_button_retry", "back", "tap RegisterButton");
 				Assert.Contains ("error_title BaseTextView \"ANMELDUNG UNGÜLTIG\"", screen);
+				Assert.Contains ("error_button_continue NormalButton \"Weiter\"", screen);
 				Assert.Single (server.Accounts);
 				Assert.Contains ("== HomeActivity", screen);
 			} finally {

@@ -84,8 +84,7 @@ namespace App.Views
 					CancelButton.Text = ElectionStrings.Localize ("ExceptionButtonCancel");
 					CancelButton.Visibility = value.ShowCancel ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
 
-					// The continue button uses the same localized label as cancel.
-					ContinueButton.Text = ElectionStrings.Localize ("ExceptionButtonCancel");
+					ContinueButton.Text = ElectionStrings.Localize ("ExceptionButtonContinue");
 					ContinueButton.Visibility = value.ShowContinue ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
 					
 					if (value.ShowFacebook) 
