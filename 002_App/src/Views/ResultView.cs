@@ -92,16 +92,16 @@ namespace App.Views
 			_circle.StrokeWidth = 0;
 			_circle.SetValue(0, false);
 
+			// Until this flag is set, InitBaseStyles and ViewModelToView return without touching
+			// any view, because the fields above are null before inflation.
+			_layoutInflated = true;
+
 			if(_baseStyles != null)
 				InitBaseStyles();
 
 
 			if(_quizResultViewModel != null)
 				ViewModelToView();
-
-			// Until this flag is set, InitBaseStyles and ViewModelToView return without touching
-			// any view, because the fields above are null before inflation.
-			_layoutInflated = true;
 
 		}
 
@@ -180,12 +180,12 @@ namespace App.Views
 				_succeedHint.Text = ElectionStrings.Localize("QuizResultTextNegative");
 			}
 
-			// High score needs _baseStyles to be set, since its PrimaryName picks the badge. The
-			// title text goes transparent so only the badge shows.
+			// The PrimaryName of _baseStyles picks the high score badge, blue while no styles are
+			// set. The title text goes transparent so only the badge shows.
 			if (_quizResultViewModel.IsHighScore)
 			{
 				// Set high score background
-				_scoreFinalTitle.Background = Resources.GetDrawable( HighScoreDrawable(_baseStyles.PrimaryName));
+				_scoreFinalTitle.Background = Resources.GetDrawable( HighScoreDrawable(_baseStyles != null ? _baseStyles.PrimaryName : null));
 				_scoreFinalTitle.SetTextColor(Android.Graphics.Color.Transparent);
 			}
 
