@@ -1,5 +1,6 @@
 #region Usings
 
+using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
@@ -23,6 +24,7 @@ namespace App.Adapters
     public class BattleOpenChallengeAdapter : BaseAdapter
     {
         private readonly Activity _context;
+        private readonly Dictionary<NormalButton, EventHandler> _playHandlers = new Dictionary<NormalButton, EventHandler>();
 
         public BattleOpenChallengeAdapter(Activity context)
         {
@@ -103,9 +105,14 @@ namespace App.Adapters
                 button.Background = button.NormalBackground = drawableNormal;
                 button.HighlightedBackground = drawableHighlighted;
 
-                // A handler is added every time the row is bound and is never removed, so a
-                // recycled button can carry handlers from earlier rows.
-                button.Click += (sender, e) => 
+                // A recycled button drops the handler of its earlier row, so a tap plays only
+                // this row's challenge.
+                EventHandler playHandler;
+                if (_playHandlers.TryGetValue(button, out playHandler))
+                {
+                    button.Click -= playHandler;
+                }
+                _playHandlers[button] = playHandler = (sender, e) => 
                 {
                     // CanPerformBattle is read when the button is clicked, not when the row is
                     // bound, so it can be changed later without rebinding the list.
@@ -115,6 +122,7 @@ namespace App.Adapters
                         battleChallenge.NavigateToBattleCommand.Execute(null);
                     }
                 };
+                button.Click += playHandler;
                 button.Visibility = ViewStates.Visible;
             }
             else
