@@ -94,6 +94,12 @@ namespace App.Adapters
             {
                 _imageLoader.DisplayImage(topic.Model.Image, tipImageView, Resource.Drawable.logo_syvotix_neg);
             }
+            else
+            {
+                // A recycled row drops the image of its earlier topic, also one still loading.
+                _imageLoader.DisplayImage(null, tipImageView);
+                tipImageView.SetImageDrawable(null);
+            }
 			return view;
 		}
 
