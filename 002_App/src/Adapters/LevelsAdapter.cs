@@ -30,6 +30,7 @@ namespace App.Adapters
 		private readonly Activity _context;
 		private readonly List<QuizViewModel> _levels;
 		private BaseStyles _styles;
+		private int _tileWidth;
 		#endregion
 
 		#region Constructor
@@ -47,9 +48,8 @@ namespace App.Adapters
 		{
 			if (position < 0)
 				return null;
-			// A recycled convertView keeps whatever the previous item changed. Visibility and top
-			// margin are only changed in the locked branch, and the last tile's width grows every
-			// time it is bound.
+			// A recycled convertView keeps whatever the previous item changed, so both branches
+			// set the token visibility and top margin, and every tile gets its width again.
 			var view = convertView ?? this._context.LayoutInflater.Inflate(Resource.Layout.ViewLevelTile, parent, false);
 			if (view == null)
 				return null;
@@ -79,6 +79,8 @@ namespace App.Adapters
 				layoutView.Background = buttonNormal;
 				imageTextView.SetTextColor (_styles.ColorButtonText.GetValue ());
 				tokenTextView.SetTextColor (_styles.ColorButtonText.GetValue ());
+				tokenTextView.Visibility = ViewStates.Visible;
+				((LinearLayout.LayoutParams) imageTextView.LayoutParameters).TopMargin = 0;
 			}
 			else
 			{
@@ -91,10 +93,13 @@ namespace App.Adapters
 				imageTextLayoutParams.TopMargin = margin;
 			}
 
-			// Only the last tile is widened, by 10 dp.
+			// Only the last tile is widened, by 10 dp, from the width a new tile has.
+			RelativeLayout.LayoutParams lps = (RelativeLayout.LayoutParams) layoutView.LayoutParameters;
+			if (convertView == null)
+				_tileWidth = lps.Width;
+			lps.Width = _tileWidth;
 			if (position == _levels.Count - 1)
 			{
-				RelativeLayout.LayoutParams lps = (RelativeLayout.LayoutParams) layoutView.LayoutParameters;
 				int widthIncrease = (int) TypedValue.ApplyDimension (ComplexUnitType.Dip, 10, _context.Resources.DisplayMetrics);
 				lps.Width += widthIncrease; 
 			}
