@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Content;
+using Android.Database;
 using Android.Views;
 using Android.Widget;
 using App.Views;
@@ -25,11 +26,23 @@ namespace App.Adapters
 		{
 			_context = context;
 			_items = items;
+		}
 
-			// Subscribes to the static user event so the profile label follows sign-in and
-			// sign-out; the subscription is never removed, so the static event keeps this adapter
-			// and its activity alive.
+		/// <summary>
+		/// The profile label follows sign-in and sign-out through the static user event while a
+		/// list shows this adapter; the list lets go of it when it leaves the window, so the static
+		/// event does not keep this adapter and its activity alive.
+		/// </summary>
+		public override void RegisterDataSetObserver (DataSetObserver observer)
+		{
+			base.RegisterDataSetObserver (observer);
 			User.UserChanged += User_UserChanged;
+		}
+
+		public override void UnregisterDataSetObserver (DataSetObserver observer)
+		{
+			base.UnregisterDataSetObserver (observer);
+			User.UserChanged -= User_UserChanged;
 		}
 
 		public override View GetView (int position, View convertView, ViewGroup parent)
