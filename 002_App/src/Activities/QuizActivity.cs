@@ -261,10 +261,17 @@ namespace App.Activities
             base.HandleViewModelPropertyChanged (sender, e);
 
             // The quiz starts only when both conditions hold: the countdown has finished and the
-            // view model is ready. Whichever of the two happens second triggers the start.
+            // view model is ready. Whichever of the two happens second triggers the start, as the
+            // countdown's last tick does.
             if (e.PropertyName == "IsReady") {
-                if (_isCountdownAnimationDone) {
-                    PrepareAndStartQuiz ();
+                if (_isCountdownAnimationDone && QuizViewModel.IsReady) {
+                    _isCountdownAnimationDone = false;
+                    FindViewById<LinearLayout> (Resource.Id.countdownTimer).Visibility = Android.Views.ViewStates.Gone;
+                    if (!_paused) {
+                        PrepareAndStartQuiz ();
+                    } else {
+                        _waitingToStartQuiz = true;
+                    }
                 }
             } else if (e.PropertyName == "CurrentQuestion") {
                 UpdateCurrentQuestion ();
