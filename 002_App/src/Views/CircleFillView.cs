@@ -34,6 +34,7 @@ namespace App.Views
 		private int _value;
 
 		private int framesPerSecond = 60;
+		private Timer _timer;
 
 		public CircleFillView(Context context) : base(context)
 		{
@@ -85,12 +86,16 @@ namespace App.Views
 
 		public void SetValue(int value, bool animate)
 		{
-			// Setting the value it already holds does nothing, and no timer is created.
+			// A running animation stops, so only the latest value is shown and animated.
+			if (this._timer != null)
+				this._timer.Stop();
+
+			// Setting the value it already holds does nothing more, and no timer is created.
 			if (this._value == value)
 				return;
 
 			// 1000 / 60 gives a tick of 16 ms.
-			var timer = new Timer(1000 / framesPerSecond);
+			var timer = this._timer = new Timer(1000 / framesPerSecond);
 			var finalValue = value;
 			// The animation always starts from 0, not from the value shown now.
 			var currentValue = 0;
@@ -115,6 +120,9 @@ namespace App.Views
 				// UI thread.
 				MainThreadHelper.Dispatcher.BeginInvoke(() =>
 				{
+					// A frame still queued from an animation that a later value stopped is dropped.
+					if (this._timer != timer)
+						return;
 					this.AdjustValue(currentValue);
 					this.SetPaths();
 					this.Invalidate();
