@@ -87,19 +87,20 @@ namespace App.Views
 			int availableTextWidth = textWidth - PaddingLeft - PaddingRight;
 
 			// Binary search all available range
-			while (PreferredTextSize - MinTextSize > Threshold) {
-				float size = (PreferredTextSize + MinTextSize) / 2;
+			float upper = PreferredTextSize, lower = MinTextSize;
+			while (upper - lower > Threshold) {
+				float size = (upper + lower) / 2;
 				_textPaint.TextSize = size;
 				if (_textPaint.MeasureText(text) >= availableTextWidth) {
-					PreferredTextSize = size;
+					upper = size;
 				}
 				else {
-					MinTextSize = size;
+					lower = size;
 				}
 			}
-			// The bounds are kept afterwards, so a later refit searches only within the narrowed
-			// range.
-			SetTextSize(ComplexUnitType.Px, MinTextSize);
+			// The search narrows copies of the bounds, so a later refit, e.g. at another width,
+			// searches the whole range again.
+			SetTextSize(ComplexUnitType.Px, lower);
 		}
 
 		protected override void OnTextChanged(Java.Lang.ICharSequence text, int start, int before, int after)
