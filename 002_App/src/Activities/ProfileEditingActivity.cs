@@ -25,7 +25,7 @@ namespace App.Activities
 			ActionBarTitle = ElectionStrings.Localize ("ProfileEditingTitle");
 
 			var fragment = new ProfileEditingFragment ();
-			FragmentTransaction transaction = SupportFragmentManager.BeginTransaction();
+			Android.Support.V4.App.FragmentTransaction transaction = SupportFragmentManager.BeginTransaction();
 			transaction.Replace(Resource.Id.fragment_body, fragment);
 			transaction.Commit();
 		}
