@@ -136,13 +136,13 @@ namespace App.Activities
 			_centerLayout.SetBackgroundColor(_baseStyles.ColorBackgroundLine.GetValue());
 			_bottomLayout.SetBackgroundColor(_baseStyles.ColorBackground.GetValue());
 
-			// The drawables are recoloured in place, and every button shares these same two
-			// drawable instances.
-			LayerDrawable buttonDrawable = (LayerDrawable)Resources.GetDrawable(Resource.Drawable.selector_button_normal);
+			// The drawables are mutated before they are recoloured, so the colours stay on this
+			// screen; every button here shares these same two drawable instances.
+			LayerDrawable buttonDrawable = (LayerDrawable)Resources.GetDrawable(Resource.Drawable.selector_button_normal).Mutate();
 			GradientDrawable bgShapeDrawable = (GradientDrawable)buttonDrawable.FindDrawableByLayerId(Resource.Id.ButtonBackground);
 			bgShapeDrawable.SetColor(_baseStyles.ColorButtonBackground.GetValue().ToArgb());
 
-			LayerDrawable buttonDrawableActive = (LayerDrawable)Resources.GetDrawable(Resource.Drawable.selector_button_active);
+			LayerDrawable buttonDrawableActive = (LayerDrawable)Resources.GetDrawable(Resource.Drawable.selector_button_active).Mutate();
 			GradientDrawable bgSelectedShapeDrawable = (GradientDrawable)buttonDrawableActive.FindDrawableByLayerId(Resource.Id.ButtonBackgroundHightlight);
 			bgSelectedShapeDrawable.SetColor(_baseStyles.ColorButtonBackgroundActive.GetValue().ToArgb());
 			GradientDrawable strokeSelectedShapeDrawable = (GradientDrawable)buttonDrawableActive.FindDrawableByLayerId(Resource.Id.ButtonBackgroundStrokeHightlight);
@@ -225,9 +225,10 @@ namespace App.Activities
 				var bitmap = this.CreateBitmapFromLayout(text);
 
 				// The image is written to a fixed name under the app's folder on external storage,
-				// so each share overwrites the previous one.
+				// made if it is not there yet, so each share overwrites the previous one.
 				var strAppFolderSaveFile = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, "Android/data/" + ApplicationContext.PackageName);
 				var appFolderSaveFile = new Java.IO.File(strAppFolderSaveFile, "score.png");
+				Directory.CreateDirectory(strAppFolderSaveFile.AbsolutePath);
 
 				using (var fileStream = new FileStream(appFolderSaveFile.AbsolutePath, FileMode.Create))
 				{
@@ -302,9 +303,9 @@ namespace App.Activities
 			var bitmap = Bitmap.CreateBitmap(w, h, Bitmap.Config.Argb8888);
 			var canvas = new Canvas(bitmap);
 
-			// ll has never been attached to a window, so its edges come from this Layout call and
-			// are not read from the screen.
-			ll.Layout(ll.Left, ll.Top, ll.Right, ll.Bottom);
+			// ll has never been attached to a window, so its edges come from this Layout call, at
+			// the size just measured.
+			ll.Layout(0, 0, ll.MeasuredWidth, ll.MeasuredHeight);
 
 			ll.Draw(canvas);
 	
