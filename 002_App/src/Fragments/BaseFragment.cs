@@ -136,11 +136,11 @@ namespace App.Fragments
 			if (ErrorView != null) {
 				// Casts assume these drawables are layer lists whose named layers are gradient
 				// shapes; any other resource shape throws.
-				LayerDrawable errorActionButtonDrawable = (LayerDrawable)Resources.GetDrawable (Resource.Drawable.error_action_button_background);
+				LayerDrawable errorActionButtonDrawable = (LayerDrawable)Resources.GetDrawable (Resource.Drawable.error_action_button_background).Mutate ();
 				GradientDrawable errorActionButtonEdge = (GradientDrawable)errorActionButtonDrawable.FindDrawableByLayerId (Resource.Id.action_button_background_edge);
 				errorActionButtonEdge.SetColor (_baseStyles.ColorButtonBackground.GetValue ().ToArgb ());
 
-				LayerDrawable messageButtonDrawable = (LayerDrawable)Resources.GetDrawable (Resource.Drawable.error_message_button_background);
+				LayerDrawable messageButtonDrawable = (LayerDrawable)Resources.GetDrawable (Resource.Drawable.error_message_button_background).Mutate ();
 				GradientDrawable activeButtonEdgeBottom = (GradientDrawable)messageButtonDrawable.FindDrawableByLayerId (Resource.Id.message_button_background_edge);
 				activeButtonEdgeBottom.SetColor (_baseStyles.ColorButtonBackgroundActive.GetValue ().ToArgb ());
 				GradientDrawable activeButtonEdgeTop = (GradientDrawable)messageButtonDrawable.FindDrawableByLayerId (Resource.Id.message_button_glow);
@@ -362,12 +362,14 @@ namespace App.Fragments
 		public void OnCancel ()
 		{
 			Console.WriteLine ("OnCancel");
+			_isInvitingFriends = false;
 			_viewModelBase.IsBusy = false;
 		}
 
 		public void OnError (FacebookException error)
 		{
 			Console.WriteLine ("OnError");
+			_isInvitingFriends = false;
 			if (error != null && error.Message != null) {
 				
 				IDialogService _dialogService = SimpleIoc.Default.GetInstance <IDialogService> ();
@@ -399,13 +401,14 @@ namespace App.Fragments
 				if (resultLogin != null) {
 
 					// All three requested permissions must have just been granted; otherwise the
-					// session is logged out and busy stays set.
+					// session is logged out and busy is cleared.
 					if (!resultLogin.RecentlyGrantedPermissions.Contains ("public_profile") ||
 						!resultLogin.RecentlyGrantedPermissions.Contains ("email") ||
 						!resultLogin.RecentlyGrantedPermissions.Contains ("user_friends")) {
 						
 						Log.Console ("FacebookLogin", "Permissions wrong");
 						LoginManager.Instance.LogOut ();
+						_viewModelBase.IsBusy = false;
 						return;
 					}
 
