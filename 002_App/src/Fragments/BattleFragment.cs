@@ -97,6 +97,11 @@ namespace App.Fragments
 			_scoreToolbar = view.FindViewById<BattleScoreToolbar> (Resource.Id.ScoreToolbar);
 			_progressLayout = view.FindViewById<RelativeLayout> (Resource.Id.ProgressLayout);
 			
+			if (BattleViewModel == null)
+			{
+				return view;
+			}
+
 			// The intro and stats screens only run for a battle that is not yet running; a running
 			// battle skips straight to showing the score toolbar.
 			if(BattleViewModel.IsRunning == false)
@@ -187,6 +192,11 @@ namespace App.Fragments
         {
             base.OnResume();
 
+            if (BattleViewModel == null)
+            {
+                return;
+            }
+
             AnalyticsHelper.Instance.SendView("Battle", "Quiz", string.Empty);
             
             var powerManager = (Android.OS.PowerManager)this.Activity.GetSystemService(Context.PowerService);
@@ -218,6 +228,11 @@ namespace App.Fragments
             // Set right after the base call so animation handlers firing from now on defer instead
             // of committing transactions.
             _paused = true;
+
+            if (BattleViewModel == null)
+            {
+                return;
+            }
 
             BattleViewModel.PauseQuiz();
             _wl.Release();

@@ -109,6 +109,11 @@ namespace App.Fragments
 
         public override void InitBaseStyles()
         {
+            if (_baseStyles == null)
+            {
+                return;
+            }
+
             base.InitBaseStyles();
 
             _view.SetBackgroundColor(_baseStyles.ColorBackground.GetValue());
@@ -160,7 +165,7 @@ namespace App.Fragments
 
             // Data is loaded only when no model exists yet, so going back to this screen does not
             // fetch again.
-            if (BattleResultViewModel.Model == null)
+            if (BattleResultViewModel != null && BattleResultViewModel.Model == null)
             {
                 BattleResultViewModel.LoadDataCommand.Execute(null);
             }
@@ -169,6 +174,12 @@ namespace App.Fragments
         protected override void ViewModelToView()
         {
             base.ViewModelToView();
+
+            if (BattleResultViewModel == null)
+            {
+                return;
+            }
+
             UpdateIsReady();
             UpdateIsBusy();
             UpdateModel();

@@ -247,6 +247,9 @@ namespace App.Fragments
 		{
 			base.RegisterUIEventListeners();
 
+			if (RankingViewModel == null)
+				return;
+
 			// These handlers must match UnRegisterUIEventListeners one for one, or handlers pile
 			// up across registrations.
 			_allButtonFilter.Click += _allButtonFilter_Click;
