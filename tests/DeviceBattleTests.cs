@@ -37,10 +37,10 @@ namespace Tests
 				+ "tap button_signup\nwait 1\ntap RegistrationOptionsSaveButton\ntap RegistrationFinishPlayButton\nwait 3\n";
 		}
 
-		// The battle's three questions, each with the same button, then its result.
-		static string Answer (int button)
+		// The battle's three questions, each with the same button, then its result and the steps on it.
+		static string Answer (int button, string then = "")
 		{
-			return string.Concat (Enumerable.Repeat ("tap questionButton " + button + "\nwait 3\n", 3)) + "wait 2\nquit\n";
+			return string.Concat (Enumerable.Repeat ("tap questionButton " + button + "\nwait 3\n", 3)) + "wait 2\n" + then + "quit\n";
 		}
 
 		[Fact]
@@ -48,7 +48,10 @@ namespace Tests
 		{
 			var server = StartServer ();
 			try {
-				var screen = DeviceTests.Start (server.Url, NewDevice (), Register ("anna_m") + "tap battleRandomButton\n" + Answer (0));
+				var device = NewDevice ();
+				// The app's folder on external storage is not there yet when the result is shared.
+				var screen = DeviceTests.Start (server.Url, device, Register ("anna_m") + "tap battleRandomButton\n" + Answer (0, "tap shareButton\n"),
+					"== HomeActivity", () => Directory.Delete (Path.Combine (device, "sdcard/Android/data/ch.syvotix.android"), true));
 
 				var battle = Assert.Single (server.Battles);
 				Assert.Equal ("anna_m", battle.Opener.Username);
@@ -62,6 +65,7 @@ namespace Tests
 				Assert.Contains ("playerScore BaseTextView \"" + battle.FightOpener.Score + "\"", screen);
 				Assert.Contains ("waitingText BaseTextView", screen);
 				Assert.Contains ("opponentName BaseTextView \"Warten auf einen Gegner\"", screen);
+				Assert.Contains ("Handed on to another app: android.intent.action.SEND image/png", screen);
 			} finally {
 				await server.App.StopAsync ();
 			}

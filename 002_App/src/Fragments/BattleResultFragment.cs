@@ -276,16 +276,18 @@ namespace App.Fragments
                 AnalyticsHelper.Instance.SendView("Share", "BattleResult", null);
                 var shareMessage = BattleResultViewModel.PlayerBattleShareMessage;
                 var bitmap = CreateBitmapFromLayout(shareMessage);
-                // The image goes to the app's folder on external storage under a fixed name, so
-                // each share overwrites the previous score.png. It is passed as a file Uri
-                // together with the text.
+                // The image goes to the app's folder on external storage, made if it is missing,
+                // under a fixed name, so each share overwrites the previous score.png. It is
+                // passed as a file Uri together with the text.
                 Java.IO.File localRoot = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, string.Format("Android/data/{0}", Activity.ApplicationContext.PackageName));
                 var scoreFile = new Java.IO.File(localRoot, "score.png");
+                Directory.CreateDirectory(localRoot.AbsolutePath);
 
                 using (var fileStream = new FileStream(scoreFile.AbsolutePath, FileMode.Create))
                 {
                     bitmap.Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, fileStream);
                 }
+                bitmap.Dispose();
 
                 var shareImageIntent = new Intent(Intent.ActionSend);
                 shareImageIntent.SetType("image/png");
@@ -362,9 +364,9 @@ namespace App.Fragments
             view.Measure(Android.Views.View.MeasureSpec.MakeMeasureSpec(width, MeasureSpecMode.Exactly), Android.Views.View.MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Exactly));
             Bitmap bitmap = Bitmap.CreateBitmap (width, height, Android.Graphics.Bitmap.Config.Argb8888);
             Canvas canvas = new Canvas(bitmap);
-            // Layout uses the view's current bounds after Measure. Those are 0 for a view that has
-            // never been attached, so the drawn area follows them and not width and height.
-            view.Layout(view.Left, view.Top, view.Right, view.Bottom);
+            // The view has never been attached, so its own bounds are 0: it is laid out at the
+            // size Measure gave it.
+            view.Layout(0, 0, view.MeasuredWidth, view.MeasuredHeight);
             view.Draw(canvas);
 
             return bitmap;
