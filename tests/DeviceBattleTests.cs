@@ -82,7 +82,8 @@ namespace Tests
 				for (int i = 10; i < 21; i++)
 					server.Accounts.Add (new QuizServer.Account { Id = 100 + i, Username = "bert_c" + i, Email = i + "@example.org", Country = "DE" });
 				var challenger = DeviceTests.Start (server.Url, anna, Register ("anna_m")
-					+ "tap battleSearchButton\ntype editText_searchTextInput bert\nenter editText_searchTextInput\nwait 1\ntap normalButton_battle\n" + Answer (0));
+					+ "tap battleSearchButton\ntype editText_searchTextInput bert_c\nenter editText_searchTextInput\nwait 1\n"
+					+ "type editText_searchTextInput bert\nenter editText_searchTextInput\nwait 1\ntap normalButton_battle\n" + Answer (0));
 				var challenged = DeviceTests.Start (server.Url, bert, "tap ChallengesButton\ntap normalButton_battle\n" + Answer (1));
 
 				var battle = Assert.Single (server.Battles);
@@ -92,6 +93,8 @@ namespace Tests
 				Assert.Contains ("textView_searchViewResultText BaseTextView \"SUCHE EINEN SPIELER NACH NAMEN\"", challenger);
 				Assert.Contains ("textView_username BaseTextView \"bert_b\"", challenger);
 				Assert.Contains ("textView_username BaseTextView \"bert_c20\"", challenger);
+				// A search whose first page is as long as the list was at the last search's page request still pages.
+				Assert.Contains ("textView_username BaseTextView \"bert_c20\"", DeviceQuizTests.ScreenAfter (challenger, "enter editText_searchTextInput", 1));
 				Assert.Contains ("waitingText BaseTextView", challenger);
 				Assert.Contains ("textView_username BaseTextView \"anna_m\"", challenged);
 				Assert.Contains ("normalButton_battle NormalButton \"Spielen\"", challenged);

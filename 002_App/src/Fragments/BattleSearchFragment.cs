@@ -25,8 +25,8 @@ namespace App.Fragments
         private BaseTextView _searchResultText;
         private BaseEditText _searchText;
         /// <summary>
-        /// Total item count at the moment the last page request was sent, so that repeated scroll
-        /// callbacks for the same list length send only one request.
+        /// Total item count at the moment the last page request of the search was sent, so that
+        /// repeated scroll callbacks for the same list length send only one request.
         /// </summary>
         private int _previousTotalCount;
 
@@ -186,6 +186,7 @@ namespace App.Fragments
             // "abc" is sent.
             if (_searchText.Text.Length > 2)
             {
+                _previousTotalCount = 0;
                 _battleSearchViewModel.SetSearchText(_searchText.Text);
                 _battleSearchViewModel.SearchBattlePlayerCommand.Execute(null);
                 var inputManager = (Android.Views.InputMethods.InputMethodManager)Activity.GetSystemService(Android.Content.Context.InputMethodService);
@@ -203,9 +204,9 @@ namespace App.Fragments
                 return;
             }
 
-            // An empty list would satisfy the bottom check below, because 0 + 0 >= 0 is true, so
-            // it is skipped here.
-            if (totalItemCount == 0)
+            // An empty list would satisfy the bottom check below, because its footer alone is
+            // visible (0 + 1 >= 1), so it is skipped here.
+            if (_battlePlayerAdapter.Count == 0)
             {
                 return;
             }
