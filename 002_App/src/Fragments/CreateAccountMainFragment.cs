@@ -54,7 +54,8 @@ namespace App.Fragments
 
         /// <summary>
         /// Forwards activity results to every child fragment, since results for child requests
-        /// arrive here first; the list can be null when no child was ever added.
+        /// arrive here first; the list can be null when no child was ever added, and holds empty
+        /// slots where children were replaced.
         /// </summary>
         public override void OnActivityResult (int requestCode, int resultCode, Intent data)
         {
@@ -64,7 +65,10 @@ namespace App.Fragments
             {
                 foreach (var fragment in fragments)
                 {
-                    fragment.OnActivityResult (requestCode, resultCode, data);
+                    if (fragment != null)
+                    {
+                        fragment.OnActivityResult (requestCode, resultCode, data);
+                    }
                 }
             }
         }
