@@ -138,9 +138,9 @@ namespace App.Fragments
             var battleIntroAnimationTextAnimator = ObjectAnimator.OfFloat(_battleIntroAnimationText, "x", -_textWidth);
             var battleIntroAnimationImageAnimator = ObjectAnimator.OfFloat(_battleIntroAnimationImage, "x", _screenWidth + _imageWidth);
 
-            // The public event is passed straight in, so listeners added after this point are not
-            // called, and with none attached null is passed.
-            AnimationHelper.AnimateViews(AnimationDone, ANIMATION_DURATION, battleIntroAnimationTextAnimator, battleIntroAnimationImageAnimator);
+            // The event is raised when the animation ends, so it reaches the listeners attached by
+            // then.
+            AnimationHelper.AnimateViews(HandleSecondAnimationDone, ANIMATION_DURATION, battleIntroAnimationTextAnimator, battleIntroAnimationImageAnimator);
         }
 
         private void HandleFirstAnimationDone(object sender, System.EventArgs e)
@@ -163,7 +163,7 @@ namespace App.Fragments
         }
 
         /// <summary>
-        /// Not wired to any animation here; raising the event is guarded so it does nothing with no
+        /// Ends the second animation; raising the event is guarded so it does nothing with no
         /// subscribers.
         /// </summary>
         private void HandleSecondAnimationDone(object sender, System.EventArgs e)

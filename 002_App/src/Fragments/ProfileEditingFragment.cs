@@ -248,7 +248,7 @@ namespace App.Fragments
 		private void EnableTouch(bool enabled){
 			_languageSpinner.Enabled = enabled;
 			_countrySpinner.Enabled = enabled;
-			_zipTextField.Enabled = enabled;
+			_zipTextField.Enabled = enabled && ProfileEditingViewModel.AccountUpdateInfoViewModel.ZipEnabled;
 			_maleButton.Enabled = enabled;
 			_femaleButton.Enabled = enabled;
 			_birthYearTextField.Enabled = enabled;
