@@ -108,16 +108,21 @@ namespace Tests
 			await User.UpdateUser (new User { Username = username, Email = username + "@example.org", Password = "secret1", Country = "CH", Zipcode = "8001" });
 		}
 
+		static void AnswerRight (QuestionViewModel question)
+		{
+			if (question.Model.QuestionTypeHelper == QuestionTypeEnum.RANGE)
+				question.SetAnswer (question.Model.Range.Correct.Value);
+			else
+				question.SetAnswer (question.Model.Options.First (o => o.IsCorrect));
+		}
+
 		// Answers each question right, as a player would tap it, until the quiz or battle ends.
 		static void Play (dynamic quiz)
 		{
 			quiz.StartQuiz ();
 			while (!quiz.IsFinished) {
 				QuestionViewModel question = quiz.CurrentQuestion;
-				if (question.Model.QuestionTypeHelper == QuestionTypeEnum.RANGE)
-					question.SetAnswer (question.Model.Range.Correct.Value);
-				else
-					question.SetAnswer (question.Model.Options.First (o => o.IsCorrect));
+				AnswerRight (question);
 				quiz.NextQuestion ();
 				Until (() => quiz.IsFinished || quiz.CurrentQuestion != question);
 			}
@@ -246,6 +251,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task APauseWhileTheNextQuestionWaitsScoresNothingAgainAndSkipsNoQuestion ()
+		{
+			await User.CreateNewUser ();
+			var level = LoadTopic ((await Topic.FetchAll ()) [0]).Levels [0];
+			int attempts = _server.Attempts.Count;
+			level.StartQuiz ();
+			AnswerRight (level.CurrentQuestion);
+			level.NextQuestion ();
+			int score = level.Score;
+
+			// As the quiz screen going to the background and back within the two seconds.
+			level.PauseQuiz ();
+			level.ResumeQuiz ();
+			Thread.Sleep (3000);
+			Assert.Equal (score, level.Score);
+			Assert.Equal (1, level.CurrentQuestionIndex);
+
+			level.PauseQuiz ();
+			level.ResetQuiz ();
+			Until (() => _server.Attempts.Count > attempts && LevelAttempt.LoadLevelAttempts ().Count == 0);
+		}
+
+		[Fact]
 		public async Task ARefusedAttemptIsDeletedAndTheNextOneIsSent ()
 		{
 			await User.CreateNewUser ();
@@ -282,6 +310,26 @@ namespace Tests
 			var fight = _server.Battles.Single (b => b.Id == battle.Model.Id).FightOpener;
 			Assert.Equal (battle.Model.n_questions, fight.CorrectAnswers);
 			Assert.Equal (battle.Score, fight.Score);
+		}
+
+		[Fact]
+		public async Task ABattlePausedWhileTheNextQuestionWaitsScoresNothingAgainAndSkipsNoQuestion ()
+		{
+			await Register ("lena_opponent");
+			await Register ("lena_challenger");
+			var battle = new BattleViewModel (await Api.Instance.CreateBattleChallenge ("lena_opponent"));
+			battle.StartQuiz ();
+			AnswerRight (battle.CurrentQuestion);
+			battle.NextQuestion ();
+			int score = battle.Score;
+
+			// As the battle screen going to the background and back within the two seconds.
+			battle.PauseQuiz ();
+			battle.ResumeQuiz ();
+			Thread.Sleep (3000);
+			Assert.Equal (score, battle.Score);
+			Assert.Equal (1, battle.CurrentQuestionIndex);
+			battle.PauseQuiz ();
 		}
 
 		[Fact]

@@ -217,6 +217,7 @@ namespace App.Core.ViewModel
 
 			Score = 0;
 			OpponentScore = 0;
+			_answeredQuestion = null;
 
 			// The quiz score and opponent score are reset here, so restarting begins from zero.
 			CurrentQuestion = Questions [_currentQuestionIndex];
@@ -308,6 +309,12 @@ namespace App.Core.ViewModel
 			if (CurrentQuestion == null) {
 				throw new Exception ("QuizViewModel.NextStep: current question is not set");
 			}
+			// The timer thread, the user and PauseQuiz may each end the same question; only the
+			// first of them scores it, for both players.
+			var question = CurrentQuestion;
+			if (System.Threading.Interlocked.Exchange (ref _answeredQuestion, question) == question) {
+				return;
+			}
 			StopTimer ();
 
 			// The points are the seconds left, e.g. with a countdown of 20 and 6 seconds used, 14
@@ -342,12 +349,14 @@ namespace App.Core.ViewModel
 		}
 
 		bool _loadingNextQuestion = false;
+		QuestionViewModel _answeredQuestion;
 
 		protected void InvokeNextQuestionLoad ()
 		{	
-			// While paused the flag stays set, so ResumeQuiz performs the delayed load itself.
+			// A delayed load due while paused is dropped, so ResumeQuiz performs the load itself.
 			if (IsPaused) {
 				// cancel next question call if paused is enabled
+				_loadingNextQuestion = false;
 				return;
 			}
 
@@ -392,7 +401,9 @@ namespace App.Core.ViewModel
 		{
 			if (IsPaused) {
 				IsPaused = false;
-				this.InvokeNextQuestionLoad ();
+				// A delayed load still pending loads the next question when it is due.
+				if (!_loadingNextQuestion)
+					this.InvokeNextQuestionLoad ();
 			}
 		}
 

@@ -238,6 +238,7 @@ namespace App.Core.ViewModel
 			this.IsRunning = true;
 			this.CurrentQuestionIndex = 0;
 			this.Score = 0;
+			_answeredQuestion = null;
 
 			// Render question
 			this.CurrentQuestion = Questions[_currentQuestionIndex];
@@ -345,6 +346,12 @@ namespace App.Core.ViewModel
 			if( this.CurrentQuestion == null )
 				throw new Exception("QuizViewModel.NextStep: current question is not set");
 
+			// The timer thread, the user and PauseQuiz may each end the same question; only the
+			// first of them scores it.
+			var question = this.CurrentQuestion;
+			if( System.Threading.Interlocked.Exchange(ref _answeredQuestion, question) == question )
+				return;
+
 			// Stop (or idle) timer
 			this.StopTimer();
 
@@ -386,13 +393,15 @@ namespace App.Core.ViewModel
 		}
 
 		bool _loadingNextQuestion = false;
+		QuestionViewModel _answeredQuestion;
 		protected void InvokeNextQuestionLoad()
 		{
 			// Check if paused
 			if( IsPaused )
 			{
-				// While paused, the lock stays set so no further load gets queued. ResumeQuiz
-				// calls this method directly, and that clears the lock.
+				// A delayed load due while paused is dropped: ResumeQuiz then loads the next
+				// question itself.
+				_loadingNextQuestion = false;
 				return;
 			}
 
@@ -461,7 +470,9 @@ namespace App.Core.ViewModel
 			{
 				// Start Quiz
 				IsPaused = false;
-				InvokeNextQuestionLoad();
+				// A delayed load still pending loads the next question when it is due.
+				if( !_loadingNextQuestion )
+					InvokeNextQuestionLoad();
 			}
 		}
 
