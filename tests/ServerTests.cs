@@ -274,6 +274,27 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task AReplayedLevelKeepsNoAnswerOfTheRoundBefore ()
+		{
+			await User.CreateNewUser ();
+			var level = LoadTopic ((await Topic.FetchAll ()) [0]).Levels [0];
+			int attempts = _server.Attempts.Count;
+			Play (level);
+			Until (() => _server.Attempts.Count > attempts && LevelAttempt.LoadLevelAttempts ().Count == 0);
+
+			// As the result page's replay: the quiz screen's OnDestroy resets the quiz, the next
+			// screen starts it again; the first question runs out unanswered.
+			level.ResetQuiz ();
+			level.StartQuiz ();
+			level.NextQuestion ();
+			Assert.Equal (0, level.Score);
+
+			level.PauseQuiz ();
+			level.ResetQuiz ();
+			Until (() => _server.Attempts.Count > attempts + 1 && LevelAttempt.LoadLevelAttempts ().Count == 0);
+		}
+
+		[Fact]
 		public async Task ARefusedAttemptIsDeletedAndTheNextOneIsSent ()
 		{
 			await User.CreateNewUser ();

@@ -491,6 +491,8 @@ namespace App.Core.ViewModel
 			// Reset
 			Score = 0;
 			CurrentQuestionIndex = 0;
+			// Fresh questions, so a replay starts with no answers of this round.
+			this.BuildQuestions();
 			// The backing field is set directly, so no CurrentQuestion change is raised here.
 			_currentQuestion = null;
 			IsFinished = false;
