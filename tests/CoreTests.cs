@@ -201,6 +201,21 @@ namespace Tests
 		}
 	}
 
+	public class CoreModelTests
+	{
+		public CoreModelTests ()
+		{
+			Core.Init ();
+		}
+
+		[Fact]
+		public void AUserWithoutABirthyearIsInTheYoungestAgeGroup ()
+		{
+			Assert.Equal ("-15", new User ().GetAgeGroup ());
+		}
+
+	}
+
 	public class CoreResponseTests
 	{
 		static RestResponse Response (int status, string content = "{}", ResponseStatus responseStatus = ResponseStatus.Completed, Exception error = null)

@@ -203,8 +203,10 @@ namespace App.Core.Model
             if (year == 0 && !string.IsNullOrWhiteSpace (Birthyear))
                 year = int.Parse (Birthyear);
             
-            // Age is counted by calendar year only, ignoring the birthday.
-            age = ((DateTime.Now.Year) - year);
+            // Age is counted by calendar year only, ignoring the birthday. Without a year the age
+            // stays 0, in the first group.
+            if (year != 0)
+                age = ((DateTime.Now.Year) - year);
             
             // age groups 	16-25	26-35	36-45	46-55	56-65	66-75	76-85	86-
             if (age > 15)
