@@ -214,6 +214,20 @@ namespace Tests
 			Assert.Equal ("-15", new User ().GetAgeGroup ());
 		}
 
+		[Fact]
+		public void ARangeAnswerKeepsTheDecimalsOfTheCorrectValueInGerman ()
+		{
+			var culture = CultureInfo.CurrentCulture;
+			try {
+				CultureInfo.CurrentCulture = new CultureInfo ("de");
+				var correct = new QuestionRangeAnsweCorrect { Start = 2.5f, End = 2.5f, Value = 2.5f };
+				var question = new App.Core.ViewModel.QuestionViewModel (new Question { QuestionType = "range", Range = new QuestionRangeAnswer { Correct = correct } });
+				question.SetAnswer (2.5f);
+				Assert.True (question.AnswerIsCorrect);
+			} finally {
+				CultureInfo.CurrentCulture = culture;
+			}
+		}
 	}
 
 	public class CoreResponseTests

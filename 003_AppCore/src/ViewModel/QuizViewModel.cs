@@ -726,7 +726,7 @@ namespace App.Core.ViewModel
 			if(this._roundToDecimals == null) {
 				this._roundToDecimals = 0;
 				if(this.Model.Range.Correct != null) {
-					string check = this.Model.Range.Correct.Value.ToString();
+					string check = this.Model.Range.Correct.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 					if(check.IndexOf(".", StringComparison.CurrentCulture) > -1) {
 						this._roundToDecimals = check.Substring(check.IndexOf(".", StringComparison.CurrentCulture)+1).Length;
 					}
