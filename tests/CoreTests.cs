@@ -259,6 +259,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void A400WithArraysOfMessagesOrNoBodyIsARefusal ()
+		{
+			Assert.Throws<ApiValidationException> (() => ApiResponseAnalyser.Validate (Response (400, "{\"username\":[\"taken\"]}")));
+			Assert.Throws<ApiFacebookAuthorisationException> (() => ApiResponseAnalyser.Validate (Response (400, "{\"facebook_access_token\":[\"invalid\"]}")));
+			Assert.Throws<ApiValidationException> (() => ApiResponseAnalyser.Validate (Response (400, "")));
+		}
+
+		[Fact]
 		public void OAuthAcceptsOnly200And201 ()
 		{
 			ApiResponseAnalyser.ValidateOAuth (Response (201));

@@ -35,9 +35,10 @@ namespace App.Core.Comm
 
             if ((int)response.StatusCode == 400)
             {
-                // A 400 body must be a flat string-to-string JSON object; a facebook_access_token
-                // key marks a Facebook login failure.
-                var content = RestSharp.SimpleJson.DeserializeObject<Dictionary<String, String>>(response.Content);
+                // A 400 body is a JSON object, an empty one if the body is empty; its values may be
+                // strings or arrays of messages. A facebook_access_token key marks a Facebook login
+                // failure.
+                var content = RestSharp.SimpleJson.DeserializeObject<Dictionary<String, Object>>(String.IsNullOrWhiteSpace(response.Content) ? "{}" : response.Content);
                 if (content.ContainsKey("facebook_access_token")) throw new ApiFacebookAuthorisationException(response);
                 throw new ApiValidationException(response);
             }
