@@ -172,6 +172,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task APasswordChangedAloneKeepsTheMemberSignedIn ()
+		{
+			await Register ("hugo_password");
+
+			await User.UpdateUser (new User { Password = "secret2" });
+
+			Assert.Equal ("secret2", _server.Accounts.Single (a => a.Username == "hugo_password").Password);
+			Assert.Equal ("hugo_password", (await Api.Instance.GetUser ("hugo_password")).Username);
+		}
+
+		[Fact]
 		public async Task RegistrationShowsTheServersFieldErrorThenMakesAMember ()
 		{
 			await Register ("dora_taken");

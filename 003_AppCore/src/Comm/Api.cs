@@ -180,11 +180,12 @@ namespace App.Core.Comm
             
 			// Runs only after the server accepted the update, so the authenticator switches to the
 			// new password only once it is valid; a failed update throws first and the old
-			// credentials stay in place.
+			// credentials stay in place. A password sent without a new username goes with the
+			// old one.
 			if (!string.IsNullOrEmpty(newUser.Password))
 			{
 				var auth = Authenticator as ApiAuthenticator;
-				auth.Authorize(newUser.Username, newUser.Password);
+				auth.Authorize(string.IsNullOrEmpty(newUser.Username) ? oldUsername : newUser.Username, newUser.Password);
 			}
 
             return user;
