@@ -183,6 +183,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task LoadingTheAppAgainCountsEachStartedBattleOnce ()
+		{
+			await Register ("ida_opponent");
+			await Register ("ida_challenger");
+			var battle = await Api.Instance.CreateBattleChallenge ("ida_opponent");
+			await Api.Instance.SaveFight (new Fight { battle = battle.Id });
+			var app = new AppViewModel ();
+
+			// As the loading screen, which loads on each resume.
+			for (int load = 0; load < 2; load++) {
+				app.IsReady = false;
+				app.LoadDataCommand.Execute (null);
+				Until (() => app.IsReady);
+			}
+			Assert.Equal (1, app.CurrentChallengedCount);
+		}
+
+		[Fact]
 		public async Task RegistrationShowsTheServersFieldErrorThenMakesAMember ()
 		{
 			await Register ("dora_taken");

@@ -50,7 +50,8 @@ namespace App.Core.ViewModel
 
             System.Collections.Generic.List<Model.Battle> openedBattles = await Api.Instance.GetBattleChallenges();
 
-            // The count is never reset here, so running the load again adds to the previous total.
+            // The count starts again from zero on each load.
+            CurrentChallengedCount = 0;
             foreach (var openedBattle in openedBattles) {
                 if (openedBattle.IsBattleStarted) {
                     // Each increment goes through the setter and raises its own property change.
