@@ -383,6 +383,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task ASearchChangedWhileRunningListsOnlyTheNewQuerysPlayers ()
+		{
+			await Register ("jana_found");
+			await Register ("karl_found");
+			await Register ("mia_searching");
+			var search = new BattleSearchViewModel ();
+
+			// As a second search sent before the first one's answer.
+			search.SetSearchText ("jana_f");
+			search.SearchBattlePlayerCommand.Execute (null);
+			search.SetSearchText ("karl_f");
+			search.SearchBattlePlayerCommand.Execute (null);
+			Until (() => search.BattlePlayers.Count > 0 && !search.IsBusy);
+			Assert.Equal (new [] { "karl_found" }, search.BattlePlayers.Select (p => p.Username));
+		}
+
+		[Fact]
 		public async Task AnExpiredTokenIsRefreshedAndAnUnknownOneAsksForANewAccount ()
 		{
 			await User.CreateNewUser ();

@@ -116,10 +116,19 @@ namespace App.Core.ViewModel
 				IsReady = false;
 				IsBusy = true;
 
+				var searchState = _searchState;
 				var results = await Api.Instance.SearchBattlePlayer (
 					              _searchState.Query, 
 					              _configSearch.PageSize.ToString (), 
 					              _searchState.Offset.ToString ()); 
+
+				// The query changed while this request ran: its results are dropped, and the new
+				// query, whose search was ignored meanwhile, is searched now.
+				if (searchState != _searchState) {
+					IsBusy = false;
+					await SearchPlayers ();
+					return;
+				}
 
 				// Assigning back through the setter stores the list the first time and raises the
 				// change notice each time a page is appended.
