@@ -127,24 +127,21 @@ namespace App.Core.ViewModel
             _optionalAccountInfos = new OptionalAccountInfos();
 
             _usernameValidator = new SyntaxValidator();
-            // This pattern has no anchors and is satisfied by any run of 3 characters. Length is
-            // limited only by the anchored rule below, which allows any length, so a 40-character
-            // name passes both rules.
-            _usernameValidator.AddRule(new SyntaxRule(@".{3,30}", ElectionStrings.Localize("ErrorWrongUsername")));
+            // The whole name must be 3 to 30 characters long.
+            _usernameValidator.AddRule(new SyntaxRule(@"^.{3,30}$", ElectionStrings.Localize("ErrorWrongUsername")));
             _usernameValidator.AddRule(new SyntaxRule(@"^[a-zA-Z0-9._ ]*$", ElectionStrings.Localize("ErrorOnlyAlphaNumericChars")));
             _usernameValidator.Input = String.Empty;
             _emailValidator = new SyntaxValidator();
-            _emailValidator.AddRule(new SyntaxRule(@"\b[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\.[A-Za-z]{2,4}\b", ElectionStrings.Localize("ErrorBadEmailSyntax")));
+            _emailValidator.AddRule(new SyntaxRule(@"^[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\.[A-Za-z]{2,}$", ElectionStrings.Localize("ErrorBadEmailSyntax")));
             _emailValidator.Input = String.Empty;
 
             _passwordValidator = new PasswordValidator(ElectionStrings.Localize("ErrorWrongPassword"));
             _passwordValidator.Input = String.Empty;
 
             _zipValidator = new SyntaxValidator();
-            _zipValidator.AddRule(new SyntaxRule(@"^[0-9._]*$", ElectionStrings.Localize("ErrorOnlyNumber")));
-            // Without anchors this only requires at least 4 characters. The digits rule above also
-            // admits '.' and '_', so "12345" and "8.00" both pass.
-            _zipValidator.AddRule(new SyntaxRule(@".{4,4}", ElectionStrings.Localize("ErrorInvalidZipCode")));
+            _zipValidator.AddRule(new SyntaxRule(@"^[0-9]*$", ElectionStrings.Localize("ErrorOnlyNumber")));
+            // Exactly 4 characters, so with the digits rule above "12345" and "8.00" both fail.
+            _zipValidator.AddRule(new SyntaxRule(@"^.{4,4}$", ElectionStrings.Localize("ErrorInvalidZipCode")));
             _zipValidator.Input = String.Empty;
 
             _birthyearValidator = new SyntaxValidator();

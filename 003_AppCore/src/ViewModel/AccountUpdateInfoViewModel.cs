@@ -74,8 +74,8 @@ namespace App.Core.ViewModel
             // An empty zip code is accepted here, whereas sign-up requires one when the country is
             // "CH".
             _zipValidator.CanBeEmpty = true;
-            _zipValidator.AddRule(new SyntaxRule(@"^[0-9._]*$", ElectionStrings.Localize("ErrorOnlyNumber")));
-            _zipValidator.AddRule(new SyntaxRule(@".{4,4}", ElectionStrings.Localize("ErrorInvalidZipCode")));
+            _zipValidator.AddRule(new SyntaxRule(@"^[0-9]*$", ElectionStrings.Localize("ErrorOnlyNumber")));
+            _zipValidator.AddRule(new SyntaxRule(@"^.{4,4}$", ElectionStrings.Localize("ErrorInvalidZipCode")));
             _zipValidator.Input = String.Empty;
 
             _birthyearValidator = new SyntaxValidator();

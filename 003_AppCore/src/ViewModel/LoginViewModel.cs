@@ -28,9 +28,9 @@ namespace App.Core.ViewModel
 		{
 			// Prepare validation
 			_usernameValidator = new SyntaxValidator ();
-			// The length rule has no anchors, so any 3 characters in a row pass it; the character
-			// rule limits the total to letters, digits, dot, underscore and space.
-			_usernameValidator.AddRule (new SyntaxRule (".{3,30}", ElectionStrings.Localize ("ErrorWrongUsername")));
+			// The whole name must be 3 to 30 characters long, of letters, digits, dot, underscore
+			// and space.
+			_usernameValidator.AddRule (new SyntaxRule ("^.{3,30}$", ElectionStrings.Localize ("ErrorWrongUsername")));
 			_usernameValidator.AddRule (new SyntaxRule ("^[a-zA-Z0-9._ ]*$", ElectionStrings.Localize ("ErrorOnlyAlphaNumericChars")));
 			_usernameValidator.Input = String.Empty;
 
