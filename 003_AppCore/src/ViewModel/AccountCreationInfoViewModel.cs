@@ -309,9 +309,8 @@ namespace App.Core.ViewModel
                 // The display name is mapped back to its code, because only codes are stored.
                 if (newValue == _mandatoryAccountInfos.Country)
                     return;
-                // This compares the display name, not the code, with "CH". Zip is cleared unless
-                // the display name is exactly "CH".
-                if (value != "CH")
+                // Zip is cleared unless the new country code is "CH".
+                if (newValue != "CH")
                 {
                     // Zip is cleared while the old country is still stored. The Zip setter's
                     // EvalMandatoryInfosValidity therefore runs against the previous country

@@ -181,9 +181,9 @@ namespace App.Core.ViewModel
                              select x).FirstOrDefault().Key;
                 if (newValue == _accountInfos.Country)
                     return;
-                // Clears Zip unless the display name is exactly "CH". At that point the old
+                // Clears Zip unless the new country code is "CH". At that point the old
                 // country is still stored, so the nested EvalValidity sees the old value.
-                if (value != "CH")
+                if (newValue != "CH")
                 {
                     Zip = string.Empty;
                 }
