@@ -590,9 +590,7 @@ namespace App.Core.ViewModel
                 // The birth year is not trimmed. Leading or trailing spaces fail the digits rule
                 // and make the optional data invalid.
                 EvalOptionalInfosValidity();
-                // This raises "BirthDate", not "BirthYear", so a binding to BirthYear will not
-                // hear of the change.
-                RaisePropertyChanged("BirthDate");
+                RaisePropertyChanged("BirthYear");
             }
         }
         public SyntaxValidator BirthyearValidator

@@ -403,8 +403,7 @@ namespace App.Core.ViewModel
                 _accountInfos.BirthYear = value;
                 _birthyearValidator.Input = value; 
                 EvalValidity();
-                // This raises "BirthDate", not "BirthYear", matching the sign-up view model.
-                RaisePropertyChanged("BirthDate");
+                RaisePropertyChanged("BirthYear");
             }
         }
         public SyntaxValidator BirthyearValidator
