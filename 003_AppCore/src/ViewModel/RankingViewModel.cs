@@ -171,6 +171,7 @@ namespace App.Core.ViewModel
 						if (string.IsNullOrWhiteSpace (CurrentUser.Birthyear)) {
 							// Clears the visible ranking first, so rows from the previous filter
 							// never remain under the error about the missing profile field.
+							TopRanks = new List<RankViewModel> ();
 							Ranking = new List<RankViewModel> ();
 							throw new ProfileOptionalFieldRequiredException ();
 						}
@@ -183,6 +184,7 @@ namespace App.Core.ViewModel
 						break;
 					case FilterTypes.Gender:
 						if (string.IsNullOrWhiteSpace (CurrentUser.Gender)) {
+							TopRanks = new List<RankViewModel> ();
 							Ranking = new List<RankViewModel> ();
 							throw new ProfileOptionalFieldRequiredException ();
 						}
@@ -191,6 +193,7 @@ namespace App.Core.ViewModel
 						break;
 					case FilterTypes.Municipality:
 						if (string.IsNullOrWhiteSpace (CurrentUser.Zipcode)) {
+							TopRanks = new List<RankViewModel> ();
 							Ranking = new List<RankViewModel> ();
 							throw new ProfileOptionalFieldRequiredException ();
 						}
@@ -199,6 +202,7 @@ namespace App.Core.ViewModel
 						break;
 					case FilterTypes.Canton:
 						if (string.IsNullOrWhiteSpace (CurrentUser.Canton)) {
+							TopRanks = new List<RankViewModel> ();
 							Ranking = new List<RankViewModel> ();
 							throw new ProfileOptionalFieldRequiredException ();
 						}
@@ -213,6 +217,7 @@ namespace App.Core.ViewModel
 						break;
 					case FilterTypes.Facebook:
 						if (!CurrentUser.IsFacebookEnabled) {
+							TopRanks = new List<RankViewModel> ();
 							Ranking = new List<RankViewModel> ();
 							throw new FacebookRequiredException ();
 						}
