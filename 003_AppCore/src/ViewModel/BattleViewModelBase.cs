@@ -457,9 +457,7 @@ namespace App.Core.ViewModel
             }
             catch (Exception ex)
             {
-                // Exceptions here go straight to Insights instead of HandleException, so the user
-                // sees no error handling from this path.
-                Insights.Report(ex);
+                HandleException(ex);
             }
         }        
 
