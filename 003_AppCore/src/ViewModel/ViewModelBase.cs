@@ -474,9 +474,14 @@ namespace App.Core.ViewModel
             }
             else
             {
-                // Unrecognised exceptions are only logged at Error severity. ErrorMessage keeps
-                // whatever it held, which is null when called from the command methods, because
-                // they clear it first.
+                // Unrecognised exceptions show the general error and are logged at Error severity.
+                ErrorMessage = new StatusMessage()
+                {
+                    Title = ElectionStrings.Localize("StatusMessageGeneralErrorTitle").ToUpper(),
+                    Text = ElectionStrings.Localize("StatusMessageGeneralErrorText"),
+                    ActionLabel = ElectionStrings.Localize("StatusMessageGeneralErrorButton").ToUpper(),
+                    ActionType = StatusMessage.Type.Retry
+                };
                 Log.Report(exception, Log.Severity.Error);
             }
         }
