@@ -460,9 +460,8 @@ namespace App.Core.Comm
 
         public async Task<List<BattlePlayer>> SearchBattlePlayer(string searchText, string limit, string offset)
         {
-            // The search text, limit and offset are inserted into the URI as given, without
-            // encoding.
-            RestRequest request = CreateRequest(string.Format("accounts/?search={0}&limit={1}&offset={2}", searchText, limit, offset));
+            // The search text is encoded into the URI; limit and offset are inserted as given.
+            RestRequest request = CreateRequest(string.Format("accounts/?search={0}&limit={1}&offset={2}", Uri.EscapeDataString(searchText), limit, offset));
 
 
             request.Method = Method.GET;
