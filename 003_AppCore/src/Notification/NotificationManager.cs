@@ -194,7 +194,7 @@ namespace App.Core.Notification
 			var badgeString = string.Empty;
 			var badge = 0;
 			e.Payload.TryGetValue("badge", out temp);
-			badgeString = temp as string;
+			badgeString = Convert.ToString(temp);
 			// A missing or non-numeric badge leaves badge at 0.
 			int.TryParse (badgeString, out badge);
 
