@@ -15,6 +15,7 @@ namespace App.Core.ViewModel
     public class BattleHomeViewModel : BattleViewModelBase
 	{
         private List<BattleOpenChallengeViewModel> _battlePlayerChallengeViewModels;
+		bool _isLoading;
 
 		public BattleHomeViewModel()
 		{
@@ -55,11 +56,12 @@ namespace App.Core.ViewModel
 
 		private async System.Threading.Tasks.Task LoadBattleMode()
 		{
-			// A load already in progress is not started again.
-			if (IsBusy)
+			// A load already in progress is not started again; IsBusy is set only on the first.
+			if (IsBusy || _isLoading)
 			{
 				return;
 			}
+			_isLoading = true;
 
 			ErrorMessage = null;
 			IsReady = false;
@@ -123,6 +125,7 @@ namespace App.Core.ViewModel
 				RetryCommand = null;
 				HandleException (ex);
 			}
+			_isLoading = false;
 		}
 
 		/// <summary>
