@@ -277,7 +277,7 @@ namespace App.Core.ViewModel
 
 				var result = await Api.Instance.GetBattle (Model.Id);
 
-				// Cleared before navigating; on failure it stays set until the retry.
+				// Cleared before navigating, and on failure too.
 				IsBusy = false;
 
 				NavigateToResultCommand.Execute (new BattleResultViewModel (result));
@@ -285,6 +285,7 @@ namespace App.Core.ViewModel
 				RetryCommand = ShowResultCommand;
 				HandleException (e);
 
+				IsBusy = false;
 			}
 		}
 
