@@ -201,6 +201,35 @@ namespace Tests
 		}
 	}
 
+	public class CoreModelTests
+	{
+		public CoreModelTests ()
+		{
+			Core.Init ();
+		}
+
+		[Fact]
+		public void AUserWithoutABirthyearIsInTheYoungestAgeGroup ()
+		{
+			Assert.Equal ("-15", new User ().GetAgeGroup ());
+		}
+
+		[Fact]
+		public void ARangeAnswerKeepsTheDecimalsOfTheCorrectValueInGerman ()
+		{
+			var culture = CultureInfo.CurrentCulture;
+			try {
+				CultureInfo.CurrentCulture = new CultureInfo ("de");
+				var correct = new QuestionRangeAnsweCorrect { Start = 2.5f, End = 2.5f, Value = 2.5f };
+				var question = new App.Core.ViewModel.QuestionViewModel (new Question { QuestionType = "range", Range = new QuestionRangeAnswer { Correct = correct } });
+				question.SetAnswer (2.5f);
+				Assert.True (question.AnswerIsCorrect);
+			} finally {
+				CultureInfo.CurrentCulture = culture;
+			}
+		}
+	}
+
 	public class CoreResponseTests
 	{
 		static RestResponse Response (int status, string content = "{}", ResponseStatus responseStatus = ResponseStatus.Completed, Exception error = null)
@@ -227,6 +256,14 @@ namespace Tests
 			// Any other status passes, a missing object included.
 			ApiResponseAnalyser.Validate (Response (200));
 			ApiResponseAnalyser.Validate (Response (404));
+		}
+
+		[Fact]
+		public void A400WithArraysOfMessagesOrNoBodyIsARefusal ()
+		{
+			Assert.Throws<ApiValidationException> (() => ApiResponseAnalyser.Validate (Response (400, "{\"username\":[\"taken\"]}")));
+			Assert.Throws<ApiFacebookAuthorisationException> (() => ApiResponseAnalyser.Validate (Response (400, "{\"facebook_access_token\":[\"invalid\"]}")));
+			Assert.Throws<ApiValidationException> (() => ApiResponseAnalyser.Validate (Response (400, "")));
 		}
 
 		[Fact]

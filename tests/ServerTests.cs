@@ -108,16 +108,21 @@ namespace Tests
 			await User.UpdateUser (new User { Username = username, Email = username + "@example.org", Password = "secret1", Country = "CH", Zipcode = "8001" });
 		}
 
+		static void AnswerRight (QuestionViewModel question)
+		{
+			if (question.Model.QuestionTypeHelper == QuestionTypeEnum.RANGE)
+				question.SetAnswer (question.Model.Range.Correct.Value);
+			else
+				question.SetAnswer (question.Model.Options.First (o => o.IsCorrect));
+		}
+
 		// Answers each question right, as a player would tap it, until the quiz or battle ends.
 		static void Play (dynamic quiz)
 		{
 			quiz.StartQuiz ();
 			while (!quiz.IsFinished) {
 				QuestionViewModel question = quiz.CurrentQuestion;
-				if (question.Model.QuestionTypeHelper == QuestionTypeEnum.RANGE)
-					question.SetAnswer (question.Model.Range.Correct.Value);
-				else
-					question.SetAnswer (question.Model.Options.First (o => o.IsCorrect));
+				AnswerRight (question);
 				quiz.NextQuestion ();
 				Until (() => quiz.IsFinished || quiz.CurrentQuestion != question);
 			}
@@ -164,6 +169,35 @@ namespace Tests
 			login.LoginCommand.Execute (null);
 			Until (() => succeeded);
 			Assert.Equal ("carla_login", User.CurrentUser.Username);
+		}
+
+		[Fact]
+		public async Task APasswordChangedAloneKeepsTheMemberSignedIn ()
+		{
+			await Register ("hugo_password");
+
+			await User.UpdateUser (new User { Password = "secret2" });
+
+			Assert.Equal ("secret2", _server.Accounts.Single (a => a.Username == "hugo_password").Password);
+			Assert.Equal ("hugo_password", (await Api.Instance.GetUser ("hugo_password")).Username);
+		}
+
+		[Fact]
+		public async Task LoadingTheAppAgainCountsEachStartedBattleOnce ()
+		{
+			await Register ("ida_opponent");
+			await Register ("ida_challenger");
+			var battle = await Api.Instance.CreateBattleChallenge ("ida_opponent");
+			await Api.Instance.SaveFight (new Fight { battle = battle.Id });
+			var app = new AppViewModel ();
+
+			// As the loading screen, which loads on each resume.
+			for (int load = 0; load < 2; load++) {
+				app.IsReady = false;
+				app.LoadDataCommand.Execute (null);
+				Until (() => app.IsReady);
+			}
+			Assert.Equal (1, app.CurrentChallengedCount);
 		}
 
 		[Fact]
@@ -246,6 +280,50 @@ namespace Tests
 		}
 
 		[Fact]
+		public async Task APauseWhileTheNextQuestionWaitsScoresNothingAgainAndSkipsNoQuestion ()
+		{
+			await User.CreateNewUser ();
+			var level = LoadTopic ((await Topic.FetchAll ()) [0]).Levels [0];
+			int attempts = _server.Attempts.Count;
+			level.StartQuiz ();
+			AnswerRight (level.CurrentQuestion);
+			level.NextQuestion ();
+			int score = level.Score;
+
+			// As the quiz screen going to the background and back within the two seconds.
+			level.PauseQuiz ();
+			level.ResumeQuiz ();
+			Thread.Sleep (3000);
+			Assert.Equal (score, level.Score);
+			Assert.Equal (1, level.CurrentQuestionIndex);
+
+			level.PauseQuiz ();
+			level.ResetQuiz ();
+			Until (() => _server.Attempts.Count > attempts && LevelAttempt.LoadLevelAttempts ().Count == 0);
+		}
+
+		[Fact]
+		public async Task AReplayedLevelKeepsNoAnswerOfTheRoundBefore ()
+		{
+			await User.CreateNewUser ();
+			var level = LoadTopic ((await Topic.FetchAll ()) [0]).Levels [0];
+			int attempts = _server.Attempts.Count;
+			Play (level);
+			Until (() => _server.Attempts.Count > attempts && LevelAttempt.LoadLevelAttempts ().Count == 0);
+
+			// As the result page's replay: the quiz screen's OnDestroy resets the quiz, the next
+			// screen starts it again; the first question runs out unanswered.
+			level.ResetQuiz ();
+			level.StartQuiz ();
+			level.NextQuestion ();
+			Assert.Equal (0, level.Score);
+
+			level.PauseQuiz ();
+			level.ResetQuiz ();
+			Until (() => _server.Attempts.Count > attempts + 1 && LevelAttempt.LoadLevelAttempts ().Count == 0);
+		}
+
+		[Fact]
 		public async Task ARefusedAttemptIsDeletedAndTheNextOneIsSent ()
 		{
 			await User.CreateNewUser ();
@@ -282,6 +360,43 @@ namespace Tests
 			var fight = _server.Battles.Single (b => b.Id == battle.Model.Id).FightOpener;
 			Assert.Equal (battle.Model.n_questions, fight.CorrectAnswers);
 			Assert.Equal (battle.Score, fight.Score);
+		}
+
+		[Fact]
+		public async Task ABattlePausedWhileTheNextQuestionWaitsScoresNothingAgainAndSkipsNoQuestion ()
+		{
+			await Register ("lena_opponent");
+			await Register ("lena_challenger");
+			var battle = new BattleViewModel (await Api.Instance.CreateBattleChallenge ("lena_opponent"));
+			battle.StartQuiz ();
+			AnswerRight (battle.CurrentQuestion);
+			battle.NextQuestion ();
+			int score = battle.Score;
+
+			// As the battle screen going to the background and back within the two seconds.
+			battle.PauseQuiz ();
+			battle.ResumeQuiz ();
+			Thread.Sleep (3000);
+			Assert.Equal (score, battle.Score);
+			Assert.Equal (1, battle.CurrentQuestionIndex);
+			battle.PauseQuiz ();
+		}
+
+		[Fact]
+		public async Task ASearchChangedWhileRunningListsOnlyTheNewQuerysPlayers ()
+		{
+			await Register ("jana_found");
+			await Register ("karl_found");
+			await Register ("mia_searching");
+			var search = new BattleSearchViewModel ();
+
+			// As a second search sent before the first one's answer.
+			search.SetSearchText ("jana_f");
+			search.SearchBattlePlayerCommand.Execute (null);
+			search.SetSearchText ("karl_f");
+			search.SearchBattlePlayerCommand.Execute (null);
+			Until (() => search.BattlePlayers.Count > 0 && !search.IsBusy);
+			Assert.Equal (new [] { "karl_found" }, search.BattlePlayers.Select (p => p.Username));
 		}
 
 		[Fact]

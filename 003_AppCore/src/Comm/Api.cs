@@ -180,11 +180,12 @@ namespace App.Core.Comm
             
 			// Runs only after the server accepted the update, so the authenticator switches to the
 			// new password only once it is valid; a failed update throws first and the old
-			// credentials stay in place.
+			// credentials stay in place. A password sent without a new username goes with the
+			// old one.
 			if (!string.IsNullOrEmpty(newUser.Password))
 			{
 				var auth = Authenticator as ApiAuthenticator;
-				auth.Authorize(newUser.Username, newUser.Password);
+				auth.Authorize(string.IsNullOrEmpty(newUser.Username) ? oldUsername : newUser.Username, newUser.Password);
 			}
 
             return user;
@@ -459,9 +460,8 @@ namespace App.Core.Comm
 
         public async Task<List<BattlePlayer>> SearchBattlePlayer(string searchText, string limit, string offset)
         {
-            // The search text, limit and offset are inserted into the URI as given, without
-            // encoding.
-            RestRequest request = CreateRequest(string.Format("accounts/?search={0}&limit={1}&offset={2}", searchText, limit, offset));
+            // The search text is encoded into the URI; limit and offset are inserted as given.
+            RestRequest request = CreateRequest(string.Format("accounts/?search={0}&limit={1}&offset={2}", Uri.EscapeDataString(searchText), limit, offset));
 
 
             request.Method = Method.GET;

@@ -74,8 +74,8 @@ namespace App.Core.ViewModel
             // An empty zip code is accepted here, whereas sign-up requires one when the country is
             // "CH".
             _zipValidator.CanBeEmpty = true;
-            _zipValidator.AddRule(new SyntaxRule(@"^[0-9._]*$", ElectionStrings.Localize("ErrorOnlyNumber")));
-            _zipValidator.AddRule(new SyntaxRule(@".{4,4}", ElectionStrings.Localize("ErrorInvalidZipCode")));
+            _zipValidator.AddRule(new SyntaxRule(@"^[0-9]*$", ElectionStrings.Localize("ErrorOnlyNumber")));
+            _zipValidator.AddRule(new SyntaxRule(@"^.{4,4}$", ElectionStrings.Localize("ErrorInvalidZipCode")));
             _zipValidator.Input = String.Empty;
 
             _birthyearValidator = new SyntaxValidator();
@@ -181,9 +181,9 @@ namespace App.Core.ViewModel
                              select x).FirstOrDefault().Key;
                 if (newValue == _accountInfos.Country)
                     return;
-                // Clears Zip unless the display name is exactly "CH". At that point the old
+                // Clears Zip unless the new country code is "CH". At that point the old
                 // country is still stored, so the nested EvalValidity sees the old value.
-                if (value != "CH")
+                if (newValue != "CH")
                 {
                     Zip = string.Empty;
                 }
@@ -403,8 +403,7 @@ namespace App.Core.ViewModel
                 _accountInfos.BirthYear = value;
                 _birthyearValidator.Input = value; 
                 EvalValidity();
-                // This raises "BirthDate", not "BirthYear", matching the sign-up view model.
-                RaisePropertyChanged("BirthDate");
+                RaisePropertyChanged("BirthYear");
             }
         }
         public SyntaxValidator BirthyearValidator
