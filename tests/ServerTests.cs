@@ -116,6 +116,24 @@ namespace Tests
 				question.SetAnswer (question.Model.Options.First (o => o.IsCorrect));
 		}
 
+		// The first question answered right, then the screen goes to the background and back within
+		// the two seconds before the next question: nothing is scored again and no question skipped.
+		// The quiz or battle is left paused.
+		static void PauseAndResumeWhileTheNextQuestionWaits (dynamic quiz)
+		{
+			quiz.StartQuiz ();
+			AnswerRight (quiz.CurrentQuestion);
+			quiz.NextQuestion ();
+			int score = quiz.Score;
+
+			quiz.PauseQuiz ();
+			quiz.ResumeQuiz ();
+			Thread.Sleep (3000);
+			Assert.Equal (score, quiz.Score);
+			Assert.Equal (1, quiz.CurrentQuestionIndex);
+			quiz.PauseQuiz ();
+		}
+
 		// Answers each question right, as a player would tap it, until the quiz or battle ends.
 		static void Play (dynamic quiz)
 		{
@@ -285,19 +303,8 @@ namespace Tests
 			await User.CreateNewUser ();
 			var level = LoadTopic ((await Topic.FetchAll ()) [0]).Levels [0];
 			int attempts = _server.Attempts.Count;
-			level.StartQuiz ();
-			AnswerRight (level.CurrentQuestion);
-			level.NextQuestion ();
-			int score = level.Score;
+			PauseAndResumeWhileTheNextQuestionWaits (level);
 
-			// As the quiz screen going to the background and back within the two seconds.
-			level.PauseQuiz ();
-			level.ResumeQuiz ();
-			Thread.Sleep (3000);
-			Assert.Equal (score, level.Score);
-			Assert.Equal (1, level.CurrentQuestionIndex);
-
-			level.PauseQuiz ();
 			level.ResetQuiz ();
 			Until (() => _server.Attempts.Count > attempts && LevelAttempt.LoadLevelAttempts ().Count == 0);
 		}
@@ -368,18 +375,7 @@ namespace Tests
 			await Register ("lena_opponent");
 			await Register ("lena_challenger");
 			var battle = new BattleViewModel (await Api.Instance.CreateBattleChallenge ("lena_opponent"));
-			battle.StartQuiz ();
-			AnswerRight (battle.CurrentQuestion);
-			battle.NextQuestion ();
-			int score = battle.Score;
-
-			// As the battle screen going to the background and back within the two seconds.
-			battle.PauseQuiz ();
-			battle.ResumeQuiz ();
-			Thread.Sleep (3000);
-			Assert.Equal (score, battle.Score);
-			Assert.Equal (1, battle.CurrentQuestionIndex);
-			battle.PauseQuiz ();
+			PauseAndResumeWhileTheNextQuestionWaits (battle);
 		}
 
 		[Fact]
