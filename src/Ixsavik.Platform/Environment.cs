@@ -9,10 +9,8 @@ namespace Ixsavik.Platform
 		/// </summary>
 		public static string SpecialFolder {
 			get {
-				string specialFolderPath = string.Empty;
 				// Personal gives the per-user documents folder for files.
-				specialFolderPath = System.Environment.GetFolderPath (System.Environment.SpecialFolder.Personal);
-				return specialFolderPath;
+				return System.Environment.GetFolderPath (System.Environment.SpecialFolder.Personal);
 			}
 		}
 	}
