@@ -6,7 +6,7 @@ namespace Ixsavik
 		{
 			// Throws during construction when nothing is registered or the registered object lacks
 			// this contract.
-			IConfigConfigTestModule config = (IConfigConfigTestModule)Config.Instance<IConfigConfigTestModule> ();
+			Config.Instance<IConfigConfigTestModule> ();
 		}
 	}
 
