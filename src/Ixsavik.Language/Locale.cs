@@ -111,21 +111,19 @@ namespace Ixsavik.Language
 
         protected void SetDeviceLanguage()
 		{
-			string s = _defaultLanguage;
-			var lcl = Java.Util.Locale.Default;
 			// The Java locale "pt_BR" becomes "pt-BR", and then "pt" below.
-			s = lcl.ToString().Replace("_","-");
+			string deviceLanguage = Java.Util.Locale.Default.ToString().Replace("_","-");
 			
-			if(s.Length > 2)
+			if(deviceLanguage.Length > 2)
 			{
-				s = s.Remove(2);
+				deviceLanguage = deviceLanguage.Remove(2);
 			}
 
 			foreach(string l in _config.AllowedLanguages)
 			{
-				if(s == l)
+				if(deviceLanguage == l)
 				{
-					SetCulture(s);
+					SetCulture(deviceLanguage);
 					return;
 				}
 			}
@@ -136,10 +134,10 @@ namespace Ixsavik.Language
 
         protected void SetCulture(string lang)
         {
-			var precultureInfo = _cultureInfo;
+			var previousCultureInfo = _cultureInfo;
 			_cultureInfo = new CultureInfo(lang);
 			// No event on the first culture set by the constructor, or when the name is unchanged.
-			if(precultureInfo != null && precultureInfo.Name != _cultureInfo.Name && LanguageChanged != null)
+			if(previousCultureInfo != null && previousCultureInfo.Name != _cultureInfo.Name && LanguageChanged != null)
 			{
 				LanguageChanged(this,EventArgs.Empty);
 			}
