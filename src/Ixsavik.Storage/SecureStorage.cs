@@ -15,22 +15,20 @@ namespace Ixsavik.Storage
         {
             // Needs a Context registered in SimpleIoc first; values go to the private "Settings"
             // preferences file.
-            var currentActivity = SimpleIoc.Default.GetInstance<Context>();
-            _preferences = currentActivity.GetSharedPreferences("Settings", FileCreationMode.Private);
+            var context = SimpleIoc.Default.GetInstance<Context>();
+            _preferences = context.GetSharedPreferences("Settings", FileCreationMode.Private);
         }
 
         public bool Exists(string key)
         {
-            var result = _preferences.Contains(key);
-            return result;
+            return _preferences.Contains(key);
         }
 
         public string Get(string key)
         {
             // A missing key reads as an empty string, so use Exists to tell it apart from a stored
             // empty value.
-            var result = _preferences.GetString(key, string.Empty);
-            return result;
+            return _preferences.GetString(key, string.Empty);
         }
 
         public void Remove(string key)
