@@ -51,14 +51,14 @@ namespace Ixsavik.Storage
 
 		protected void CreateSyncConnection ()
 		{
-			IConfigSQLiteManager cssqlm = (IConfigSQLiteManager)Config.Instance<IConfigSQLiteManager> ();
-			_connectionSync = new SQLiteNet (cssqlm.DatabasePath, cssqlm.StoreDateTimeAsTicks);
+			IConfigSQLiteManager config = (IConfigSQLiteManager)Config.Instance<IConfigSQLiteManager> ();
+			_connectionSync = new SQLiteNet (config.DatabasePath, config.StoreDateTimeAsTicks);
 		}
 
 		protected void CreateAsyncConnection ()
 		{
-			IConfigSQLiteManager cssqlm = (IConfigSQLiteManager)Config.Instance<IConfigSQLiteManager> ();
-			_connectionAsync = new SQLiteNetAsync (cssqlm.DatabasePath, cssqlm.StoreDateTimeAsTicks);
+			IConfigSQLiteManager config = (IConfigSQLiteManager)Config.Instance<IConfigSQLiteManager> ();
+			_connectionAsync = new SQLiteNetAsync (config.DatabasePath, config.StoreDateTimeAsTicks);
 		}
 	}
 }
