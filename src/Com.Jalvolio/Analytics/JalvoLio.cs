@@ -758,12 +758,12 @@ namespace Com.Jalvolio.Analytics {
 		static IntPtr id_setCacheFlushingInterval_J;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.jalvolio.analytics']/class[@name='jalvoLio']/method[@name='setCacheFlushingInterval' and count(parameter)=1 and parameter[1][@type='long']]"
 		[Register ("setCacheFlushingInterval", "(J)V", "GetSetCacheFlushingInterval_JHandler")]
-		public static void CacheFlushingInterval_set (long l)
+		public static void CacheFlushingInterval_set (long interval)
 		{
 			if (id_setCacheFlushingInterval_J == IntPtr.Zero)
 				id_setCacheFlushingInterval_J = JNIEnv.GetStaticMethodID (class_ref, "setCacheFlushingInterval", "(J)V");
 			try {
-				JNIEnv.CallStaticVoidMethod  (class_ref, id_setCacheFlushingInterval_J, new JValue (l));
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setCacheFlushingInterval_J, new JValue (interval));
 			} finally {
 			}
 		}
