@@ -3,9 +3,6 @@ using System.Collections.Generic;
 
 namespace App.Core
 {
-    using System;
-    using System.Collections.Generic;
-
     /// <summary>
     /// Validation messages for a single field of a rejected request.
     /// </summary>
