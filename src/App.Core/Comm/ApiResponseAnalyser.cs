@@ -2,6 +2,7 @@ using App.Core.Model;
 using RestSharp;
 using System;
 using System.Collections.Generic;
+using System.Net;
 
 namespace App.Core.Comm
 {
@@ -16,10 +17,10 @@ namespace App.Core.Comm
         /// </summary>
         public static void Validate(IRestResponse response)
         {
-            if ((int)response.StatusCode == 401 || (int)response.StatusCode == 403)
+            if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden)
                 throw new ApiAuthorisationException(response);
 
-            if ((int)response.StatusCode == 500)
+            if (response.StatusCode == HttpStatusCode.InternalServerError)
                 throw new ApiException(response) { NeedsUserNotification = true };
 
             if (response.ResponseStatus == ResponseStatus.Error ||
@@ -33,7 +34,7 @@ namespace App.Core.Comm
                 throw exception;
             }
 
-            if ((int)response.StatusCode == 400)
+            if (response.StatusCode == HttpStatusCode.BadRequest)
             {
                 // A 400 body is a JSON object, an empty one if the body is empty; its values may be
                 // strings or arrays of messages. A facebook_access_token key marks a Facebook login
@@ -56,7 +57,7 @@ namespace App.Core.Comm
             }
 
             // Only 200 and 201 count as success for OAuth calls.
-            if ((int)response.StatusCode != 200 && (int)response.StatusCode != 201)
+            if (response.StatusCode != HttpStatusCode.OK && response.StatusCode != HttpStatusCode.Created)
             {
                 throw new ApiOAuthException(response);
             }

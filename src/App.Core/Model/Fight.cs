@@ -67,7 +67,7 @@ namespace App.Core.Model
             try
             {
                 var result = await Api.Instance.SaveFight(this);
-                if ((int)result.StatusCode == 201)
+                if (result.StatusCode == System.Net.HttpStatusCode.Created)
                 {
                     Delete();
                 }
@@ -91,7 +91,7 @@ namespace App.Core.Model
             foreach (var fight in fightList)
             {
                 var result = await Api.Instance.SaveFight(fight);
-                if ((int)result.StatusCode == 201)
+                if (result.StatusCode == System.Net.HttpStatusCode.Created)
                 {
                     fight.Delete();
                 }
