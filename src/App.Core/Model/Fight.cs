@@ -44,8 +44,7 @@ namespace App.Core.Model
 
         public static List<Fight> LoadFights()
         {
-            var fights = SQLiteManager.SyncConnection.Table<Fight>().ToList();
-            return fights;
+            return SQLiteManager.SyncConnection.Table<Fight>().ToList();
         }
       
         public void Save()
