@@ -48,21 +48,21 @@ namespace App.Core.Model {
         public async Task<List<LevelAchievement>> FetchLevelStates()
         {
             var achievements = new List<LevelAchievement>();
-            var levelsOfMongo = await Api.Instance.GetLevelStates(Id);
+            var levelStates = await Api.Instance.GetLevelStates(Id);
             // Only the first level is always playable; every later level unlocks when the level
             // before it has Achieved set.
-            var lastLevel = Levels.Count > 0 ? Levels[0] : null;
+            var firstLevel = Levels.Count > 0 ? Levels[0] : null;
             LevelAchievement prev = null;
             foreach (var level in Levels)
             {
                 // A level with no stored state gets a fresh achievement, so every level yields
                 // exactly one entry, in the order of Levels.
-                var levelAchievement = levelsOfMongo.Find(a => a.Level == level.Id) ?? new LevelAchievement();
+                var levelAchievement = levelStates.Find(a => a.Level == level.Id) ?? new LevelAchievement();
                 levelAchievement.Level = level.Id;
                 // Unlocking follows the previous entry in this loop, so order matters: with states
                 // Achieved true then false, levels one and two are playable and level three is
                 // not.
-                levelAchievement.CanPlay = level == lastLevel || (prev != null && prev.Achieved);
+                levelAchievement.CanPlay = level == firstLevel || (prev != null && prev.Achieved);
                 prev = levelAchievement;
                 achievements.Add(levelAchievement);
             }
