@@ -335,21 +335,21 @@ namespace App.Core.Comm
             RestRequest request = CreateRequest(string.Format("level_achievements/{0}/", topicId));
             request.Method = Method.GET;
 
-            var ranking = new List<LevelAchievement>();
+            var levelStates = new List<LevelAchievement>();
 
             try
             {
                 IRestResponse<List<LevelAchievement>> response = await ExecuteAsync<List<LevelAchievement>>(request);
                 Log.Console ("GetLevelStates", response.Content);
                 ApiResponseAnalyser.Validate(response);
-                ranking = response.Data;
+                levelStates = response.Data;
             }
 			catch (Exception ex)
 			{
 				throw ApiException.Factory (ex);
 			}
 
-            return ranking;
+            return levelStates;
         }
 
         public async Task<List<OpinionQuestion>> GetOpinionQuestions()
