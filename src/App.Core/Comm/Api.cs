@@ -467,20 +467,20 @@ namespace App.Core.Comm
             request.Method = Method.GET;
 
 
-            var player = new List<BattlePlayer>();
+            var players = new List<BattlePlayer>();
 
             try
             {
                 IRestResponse<List<BattlePlayer>> response = await ExecuteAsync<List<BattlePlayer>>(request);
                 Log.Console("SearchPlayer", response.Content);
                 ApiResponseAnalyser.Validate(response);
-                player = response.Data;
+                players = response.Data;
             }
 			catch (Exception ex) {
 				throw ApiException.Factory (ex);
 			}
 
-            return player;
+            return players;
         }
 
         public async Task<List<BattlePlayer>> GetFacebookFriends()
@@ -492,21 +492,21 @@ namespace App.Core.Comm
             request.Method = Method.GET;
 
 
-            var player = new List<BattlePlayer>();
+            var players = new List<BattlePlayer>();
 
             try
             {
                 IRestResponse<List<BattlePlayer>> response = await ExecuteAsync<List<BattlePlayer>>(request);
                 Log.Console("FacebookFriends", response.Content);
                 ApiResponseAnalyser.Validate(response);
-                player = response.Data;
+                players = response.Data;
             }
             catch (Exception ex)
             {
                 throw ApiException.Factory(ex);
             }
 
-            return player;
+            return players;
         }
 		#endregion
 	}
