@@ -22,14 +22,14 @@ namespace App.Core
         public static DateTime GetChallengesUpdateDateTime()
         {
             var storage = SimpleIoc.Default.GetInstance<IPreferenceStorage>();
-            var defaultValue = new DateTime();
+            var updateDateTime = new DateTime();
 
             if (storage.Exists(LAST_CHALLENGE_UPDATE_DATETIME_KEY))
             {
-                defaultValue = storage.GetDateTime(LAST_CHALLENGE_UPDATE_DATETIME_KEY);
+                updateDateTime = storage.GetDateTime(LAST_CHALLENGE_UPDATE_DATETIME_KEY);
             }
 
-            return defaultValue;
+            return updateDateTime;
         }
 
         public static void AddChallengeUpdateDateTime(DateTime value)
