@@ -44,8 +44,7 @@ namespace App.Core.Model
 
         public static List<Fight> LoadFights()
         {
-            var fights = SQLiteManager.SyncConnection.Table<Fight>().ToList();
-            return fights;
+            return SQLiteManager.SyncConnection.Table<Fight>().ToList();
         }
       
         public void Save()
@@ -67,7 +66,7 @@ namespace App.Core.Model
             try
             {
                 var result = await Api.Instance.SaveFight(this);
-                if ((int)result.StatusCode == 201)
+                if (result.StatusCode == System.Net.HttpStatusCode.Created)
                 {
                     Delete();
                 }
@@ -91,7 +90,7 @@ namespace App.Core.Model
             foreach (var fight in fightList)
             {
                 var result = await Api.Instance.SaveFight(fight);
-                if ((int)result.StatusCode == 201)
+                if (result.StatusCode == System.Net.HttpStatusCode.Created)
                 {
                     fight.Delete();
                 }
