@@ -37,7 +37,7 @@ namespace App.Core.ViewModel
 		/// </summary>
 		public const string BattleHomeIsChallenge = "BattleHomeIsChallenge";
 
-        static SimpleIoc gp;
+        static SimpleIoc _ioc;
 
 		/// <summary>
 		/// Runs once per app domain, so ServiceLocator.Current resolves from SimpleIoc.Default
@@ -46,13 +46,13 @@ namespace App.Core.ViewModel
 		static ViewModelLocator ()
 		{
 			// The field is only set here, so the check always passes on the first and only run.
-			if (gp == null) 
+			if (_ioc == null) 
 			{
-				gp = SimpleIoc.Default;	
+				_ioc = SimpleIoc.Default;	
 			}
 
 			// Delegate your Ioc to the SimpleIoc
-			ServiceLocator.SetLocatorProvider (new ServiceLocatorProvider (() => gp));
+			ServiceLocator.SetLocatorProvider (new ServiceLocatorProvider (() => _ioc));
 		}
 
 		public ViewModelLocator ()
