@@ -46,7 +46,7 @@ namespace App.Core.ViewModel
         {
             // Counts battles that have started among those open for the logged-in player, who is
             // loaded (or created) first.
-            Model.User loggedPlayer = await User.InitUser();
+            await User.InitUser();
 
             System.Collections.Generic.List<Model.Battle> openedBattles = await Api.Instance.GetBattleChallenges();
 
