@@ -72,7 +72,7 @@ namespace App.Core.ViewModel
                 if (time.Hours > 0) {
                     string resourceKey = isChallenger ? "BattleChallengeLabelChallengerHour" : "BattleChallengeLabelChallengedHour";
 
-                    return string.Format (ElectionStrings.Localize (resourceKey), (int) time.Hours);
+                    return string.Format (ElectionStrings.Localize (resourceKey), time.Hours);
                 }
 
                 return isChallenger ? ElectionStrings.Localize ("BattleChallengeLabelChallengerNow") 
@@ -82,7 +82,7 @@ namespace App.Core.ViewModel
 
             string resourceKeyDay = isChallenger ? "BattleChallengeLabelChallengerDay" : "BattleChallengeLabelChallengedDay";
 
-            return string.Format (ElectionStrings.Localize (resourceKeyDay), (int) time.Days);
+            return string.Format (ElectionStrings.Localize (resourceKeyDay), time.Days);
         }
 
         private bool loggedInPlayerIsChallenger(Model.Battle battle) 
