@@ -8,57 +8,57 @@ namespace App.Core.ViewModel
     /// </summary>
     public class BattleOpenChallengeViewModel : BattleViewModelBase
     {
-        Model.Battle _battlePlayer;
+        Model.Battle _battle;
         DateTime _lastLoadingTimestamp;
 
         public BattleOpenChallengeViewModel(Model.Battle battle, DateTime lastLoadingTimestamp)
         {
-            _battlePlayer = battle;
+            _battle = battle;
             _lastLoadingTimestamp = lastLoadingTimestamp;
         }
 
-        public int BattleId { get { return _battlePlayer.Id; } }
+        public int BattleId { get { return _battle.Id; } }
 
-        public DateTime ChallengeTime { get { return _battlePlayer.Created; } }
+        public DateTime ChallengeTime { get { return _battle.Created; } }
 
         /// <summary>
         /// With no opponent yet, a waiting-player label is shown and the win and loss counts show
         /// "?".
         /// </summary>
         public string OpponentName { get {
-                return _battlePlayer.Opponent != null ? _battlePlayer.Opponent.Displayname : ElectionStrings.Localize ("BattleChallengeLabelWaitingPlayer");
+                return _battle.Opponent != null ? _battle.Opponent.Displayname : ElectionStrings.Localize ("BattleChallengeLabelWaitingPlayer");
             }
         }
 
         public string OpponentFightWon { get {
-                return _battlePlayer.Opponent != null ? _battlePlayer.Opponent.FightsWon.ToString () : "?";
+                return _battle.Opponent != null ? _battle.Opponent.FightsWon.ToString () : "?";
             }
         }
 
         public string OpponentFightLost { get {
-                return _battlePlayer.Opponent != null ? _battlePlayer.Opponent.FightsLost.ToString () : "?";
+                return _battle.Opponent != null ? _battle.Opponent.FightsLost.ToString () : "?";
             }
         }
         
         public string EllapsedTimeText { get {
                 // No closer means the challenge is random, so no elapsed time is shown.
-                if (_battlePlayer.OpponentCloser == null) {
+                if (_battle.OpponentCloser == null) {
                     return ElectionStrings.Localize ("BattleChallengeLabelRandom");
                 }
 
-                return formatEllapsedTimeWithOpponentText (_battlePlayer);
+                return formatEllapsedTimeWithOpponentText (_battle);
             }
         }
 
         /// <summary>
         /// Compares ids, unlike loggedInPlayerIsChallenger, which compares the objects themselves.
         /// </summary>
-        public bool IsCurrentPlayerChallenger { get { return _battlePlayer.OpponentOpener.Id == _battlePlayer.Player.Id;} }
+        public bool IsCurrentPlayerChallenger { get { return _battle.OpponentOpener.Id == _battle.Player.Id;} }
 
         /// <summary>
         /// New only if created after the last load and made by someone else.
         /// </summary>
-        public bool IsNewChallenged { get { return _battlePlayer.Created > _lastLoadingTimestamp && !IsCurrentPlayerChallenger; } }
+        public bool IsNewChallenged { get { return _battle.Created > _lastLoadingTimestamp && !IsCurrentPlayerChallenger; } }
 
         private string formatEllapsedTimeWithOpponentText(Model.Battle battle) 
         {
