@@ -89,21 +89,21 @@ namespace App.Core.ViewModel
 				var updateTime = LocalStorageHelper.GetChallengesUpdateDateTime();
 				var battles = await Api.Instance.GetBattleChallenges();
 				var battlePlayerChallengeViewModels = new List<BattleOpenChallengeViewModel>();
-				var retVal = false;
+				var hasNewChallenges = false;
 
 				// add data to view model
 				foreach (Battle battle in battles.OrderByDescending(x => x.Created))
 				{
-					BattleOpenChallengeViewModel bpcvm = new BattleOpenChallengeViewModel(battle, updateTime);
+					BattleOpenChallengeViewModel challengeViewModel = new BattleOpenChallengeViewModel(battle, updateTime);
 
-					if (bpcvm.IsNewChallenged)
-						retVal = true;
+					if (challengeViewModel.IsNewChallenged)
+						hasNewChallenges = true;
 
-					battlePlayerChallengeViewModels.Add(bpcvm);
+					battlePlayerChallengeViewModels.Add(challengeViewModel);
 				}
 
 				// The stored flag is overwritten on every load: false when no challenge is new.
-				LocalStorageHelper.AddHasNewChallengesFlag(retVal);
+				LocalStorageHelper.AddHasNewChallengesFlag(hasNewChallenges);
 				BattleChallengeViewModels = battlePlayerChallengeViewModels;
 
 				// we are coming from a battle screen and want navigate to results
