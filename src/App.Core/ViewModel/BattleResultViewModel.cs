@@ -60,9 +60,7 @@ namespace App.Core.ViewModel
 				{
 					IsBusy = true;
 
-					Battle result = await Api.Instance.GetBattle (BattleResultId, string.Empty);
-
-					Model = result;
+					Model = await Api.Instance.GetBattle (BattleResultId, string.Empty);
                     IsReady = true;
                 }
 				catch (Exception ex) 
