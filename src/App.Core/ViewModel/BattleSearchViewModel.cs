@@ -19,7 +19,7 @@ namespace App.Core.ViewModel
 		IConfigSearch _configSearch;
 		SearchState _searchState;
 
-		List<BattlePlayerViewModel> _battlePlayerPlayers;
+		List<BattlePlayerViewModel> _battlePlayers;
 
 		public BattleSearchViewModel ()
 		{
@@ -65,7 +65,7 @@ namespace App.Core.ViewModel
 
 		bool hasFoundPlayer()
 		{
-			return _battlePlayerPlayers != null && _battlePlayerPlayers.Count > 0;
+			return _battlePlayers != null && _battlePlayers.Count > 0;
 		}
 		#endregion
 
@@ -80,9 +80,9 @@ namespace App.Core.ViewModel
 		public List<BattlePlayerViewModel> BattlePlayers { 
 			// Never returns null, but the empty list returned here is not stored, so items added
 			// to it are lost unless it is assigned back.
-			get { return _battlePlayerPlayers ?? new List<BattlePlayerViewModel> (); }
+			get { return _battlePlayers ?? new List<BattlePlayerViewModel> (); }
 			set { 
-				_battlePlayerPlayers = value;
+				_battlePlayers = value;
 				RaisePropertyChanged (() => BattlePlayers);
 			}
 		}
