@@ -222,7 +222,7 @@ namespace App.Core.ViewModel
 			// The quiz score and opponent score are reset here, so restarting begins from zero.
 			CurrentQuestion = Questions [_currentQuestionIndex];
 			//shuffle the first question if it is multi question
-			if (CurrentQuestion.Model.QuestionTypeHelper == 0) {
+			if (CurrentQuestion.Model.QuestionTypeHelper == QuestionTypeEnum.MULTIPLE) {
 				CurrentQuestion.Model.ShuffleOptions();
 			}
 
@@ -376,7 +376,7 @@ namespace App.Core.ViewModel
 				this.CurrentQuestion = Questions [_currentQuestionIndex];
 
 				//shuffle the next question if it is multi question
-				if (CurrentQuestion.Model.QuestionTypeHelper == 0) {
+				if (CurrentQuestion.Model.QuestionTypeHelper == QuestionTypeEnum.MULTIPLE) {
 					CurrentQuestion.Model.ShuffleOptions();
 				}
 
