@@ -271,7 +271,7 @@ namespace App.Core.ViewModel
 			viewModel.SucceedPercentage = (int)(((float)viewModel.TotalCorrectAnswers / (float)viewModel.TotalQuizQuestions) * 100);
 			viewModel.SuccessCurrentRound = (viewModel.SucceedPercentage >= this.Config.SuccessBound);
 			// A level achieved earlier stays successful even when this round misses SuccessBound.
-			viewModel.Success = viewModel.Success = this.Success = viewModel.SuccessCurrentRound || this.State.Achieved;
+			viewModel.Success = this.Success = viewModel.SuccessCurrentRound || this.State.Achieved;
 			viewModel.SucceedPercentageBound = Config.SuccessBound;
 
 			// Check highscore
