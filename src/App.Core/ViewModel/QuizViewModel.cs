@@ -64,15 +64,15 @@ namespace App.Core.ViewModel
 
 		// Functions
 		private void BuildQuestions() {
-			var anwsers = new List<QuestionViewModel>();
+			var questions = new List<QuestionViewModel>();
 			foreach (Question q in this.Model.Questions) {
 				// Augment
 				q.Augment();
 
 				// Add
-				anwsers.Add(new QuestionViewModel(q));
+				questions.Add(new QuestionViewModel(q));
 			}
-			this.Questions = anwsers;
+			this.Questions = questions;
 		}
 				
 		public string CurrentAnswerRatio {
