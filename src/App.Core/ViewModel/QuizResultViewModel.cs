@@ -64,8 +64,8 @@ namespace App.Core.ViewModel
             
             // The next level is loaded before navigating, so the quiz page receives the next level's quiz
             // rather than the current one.
-            QuizViewModel nextTopic = TopicViewModel.LoadNextLevel();
-            navigationService.NavigateTo ("PageQuiz", nextTopic, true);
+            QuizViewModel nextLevel = TopicViewModel.LoadNextLevel();
+            navigationService.NavigateTo ("PageQuiz", nextLevel, true);
         }
 
         /// <summary>
