@@ -34,7 +34,7 @@ namespace App.Core.ViewModel
                     return "?";
                 }
 
-                return CurrentUser.Birthyear.ToString();
+                return CurrentUser.Birthyear;
             }
         }
 
