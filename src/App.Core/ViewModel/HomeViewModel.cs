@@ -149,7 +149,7 @@ namespace App.Core.ViewModel
                         {
                             try
                             {
-                                await ExecuteNavigateToBatlleresultAsync (id);
+                                await ExecuteNavigateToBattleResultAsync (id);
                             }
                             catch
                             {
@@ -158,7 +158,7 @@ namespace App.Core.ViewModel
             }
         }
 
-        private async Task ExecuteNavigateToBatlleresultAsync (Int32 id)
+        private async Task ExecuteNavigateToBattleResultAsync (Int32 id)
         {
             try
             {
