@@ -52,8 +52,7 @@ namespace App.Core.ViewModel
 				
 				// The value is trimmed before it is stored, so typing "bob " saves "bob"; the
 				// equality check above compares the value before trimming.
-				var newUsername = value.Trim ();
-				_username = newUsername;
+				_username = value.Trim ();
 
 				// Check validity
 				_usernameValidator.Input = _username;
@@ -73,8 +72,7 @@ namespace App.Core.ViewModel
 				if (value == _password) 
 					return;
 				
-				var newPassword = value.Trim ();
-				_password = newPassword;
+				_password = value.Trim ();
 
 				// Check validity
 				_passwordValidator.Input = _password;
