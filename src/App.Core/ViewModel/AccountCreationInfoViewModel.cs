@@ -368,9 +368,8 @@ namespace App.Core.ViewModel
             }
             set
             {
-                int matchingIndex = value;
                 // An index outside the list throws ArgumentOutOfRangeException from ElementAt.
-                string matchingCountry = SupportedCountryCodes.Keys.ToList().ElementAt(matchingIndex);
+                string matchingCountry = SupportedCountryCodes.Keys.ToList().ElementAt(value);
                 CountryCode = matchingCountry;
             }
         }
@@ -570,8 +569,7 @@ namespace App.Core.ViewModel
             }
             set
             {
-                int matchingIndex = value;
-                string matchingLanguage = _supportedLanguages.Values.ToList().ElementAt(matchingIndex);
+                string matchingLanguage = _supportedLanguages.Values.ToList().ElementAt(value);
                 LanguageCode = matchingLanguage;
             }
         }
@@ -645,8 +643,7 @@ namespace App.Core.ViewModel
             }
             set
             {
-                int matchingIndex = value;
-                string matchingGender = _supportedGender.Values.ToList().ElementAt(matchingIndex);
+                string matchingGender = _supportedGender.Values.ToList().ElementAt(value);
                 Gender = matchingGender;
             }
         }

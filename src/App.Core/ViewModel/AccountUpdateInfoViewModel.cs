@@ -234,8 +234,7 @@ namespace App.Core.ViewModel
             }
             set
             {
-                int matchingIndex = value;
-                string matchingCountry = SupportedCountryCodes.Keys.ToList().ElementAt(matchingIndex);
+                string matchingCountry = SupportedCountryCodes.Keys.ToList().ElementAt(value);
                 CountryCode = matchingCountry;
             }
         }
@@ -332,8 +331,7 @@ namespace App.Core.ViewModel
             }
             set
             {
-                int matchingIndex = value;
-                string matchingLanguage = _supportedLanguages.Values.ToList().ElementAt(matchingIndex);
+                string matchingLanguage = _supportedLanguages.Values.ToList().ElementAt(value);
                 LanguageCode = matchingLanguage;
             }
         }
@@ -385,8 +383,7 @@ namespace App.Core.ViewModel
             }
             set
             {
-                int matchingIndex = value;
-                string matchingGender = _supportedGender.Values.ToList().ElementAt(matchingIndex);
+                string matchingGender = _supportedGender.Values.ToList().ElementAt(value);
                 Gender = matchingGender;
             }
         }
