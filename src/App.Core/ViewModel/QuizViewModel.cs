@@ -64,15 +64,15 @@ namespace App.Core.ViewModel
 
 		// Functions
 		private void BuildQuestions() {
-			var anwsers = new List<QuestionViewModel>();
+			var questions = new List<QuestionViewModel>();
 			foreach (Question q in this.Model.Questions) {
 				// Augment
 				q.Augment();
 
 				// Add
-				anwsers.Add(new QuestionViewModel(q));
+				questions.Add(new QuestionViewModel(q));
 			}
-			this.Questions = anwsers;
+			this.Questions = questions;
 		}
 				
 		public string CurrentAnswerRatio {
@@ -271,7 +271,7 @@ namespace App.Core.ViewModel
 			viewModel.SucceedPercentage = (int)(((float)viewModel.TotalCorrectAnswers / (float)viewModel.TotalQuizQuestions) * 100);
 			viewModel.SuccessCurrentRound = (viewModel.SucceedPercentage >= this.Config.SuccessBound);
 			// A level achieved earlier stays successful even when this round misses SuccessBound.
-			viewModel.Success = viewModel.Success = this.Success = viewModel.SuccessCurrentRound || this.State.Achieved;
+			viewModel.Success = this.Success = viewModel.SuccessCurrentRound || this.State.Achieved;
 			viewModel.SucceedPercentageBound = Config.SuccessBound;
 
 			// Check highscore
