@@ -38,12 +38,12 @@ namespace App.Activities
                 return;
             }
 
-            var activity = BattleFragment.NewInstance(battleViewModel);
+            var fragment = BattleFragment.NewInstance(battleViewModel);
 
             var transaction = SupportFragmentManager.BeginTransaction();
             // Replace rather than add, so a repeated create never stacks a second battle fragment
             // in the frame.
-            transaction.Replace(Resource.Id.frame_layout, activity);
+            transaction.Replace(Resource.Id.frame_layout, fragment);
             transaction.Commit();
         }
 
