@@ -210,9 +210,9 @@ namespace App.Views
 		/// </summary>
 		private void UpdateHintLabelPosition(int position)
 		{
-			int yOffset = (int) TypedValue.ApplyDimension (ComplexUnitType.Dip, 5, _context.Resources.DisplayMetrics);
+			int xOffset = (int) TypedValue.ApplyDimension (ComplexUnitType.Dip, 5, _context.Resources.DisplayMetrics);
 			float seekBarPos = _seekBar.GetX() + GetPos(position) + (_seekBar.Thumb.IntrinsicWidth - _hintLabel.Width) / 2f;
-			_hintLabel.SetX (seekBarPos + yOffset);
+			_hintLabel.SetX (seekBarPos + xOffset);
 		}
 
 		/// <summary>
