@@ -226,9 +226,9 @@ namespace App.Activities
 
 				// The image is written to a fixed name under the app's folder on external storage,
 				// made if it is not there yet, so each share overwrites the previous one.
-				var strAppFolderSaveFile = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, "Android/data/" + ApplicationContext.PackageName);
-				var appFolderSaveFile = new Java.IO.File(strAppFolderSaveFile, "score.png");
-				Directory.CreateDirectory(strAppFolderSaveFile.AbsolutePath);
+				var appFolder = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, "Android/data/" + ApplicationContext.PackageName);
+				var appFolderSaveFile = new Java.IO.File(appFolder, "score.png");
+				Directory.CreateDirectory(appFolder.AbsolutePath);
 
 				using (var fileStream = new FileStream(appFolderSaveFile.AbsolutePath, FileMode.Create))
 				{
