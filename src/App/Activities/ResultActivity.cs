@@ -235,12 +235,12 @@ namespace App.Activities
 					bitmap.Compress(Bitmap.CompressFormat.Png, 100, fileStream);
 				}
 
-				var sendIntent = new Intent("android.intent.action.SEND");
+				var sendIntent = new Intent(Intent.ActionSend);
 				sendIntent.SetType("image/png");
 				// The stream is given as a file URI, so the receiving app must be able to read
 				// external storage.
-				sendIntent.PutExtra("android.intent.extra.STREAM", Android.Net.Uri.FromFile(appFolderSaveFile));
-				sendIntent.PutExtra("android.intent.extra.TEXT", text);
+				sendIntent.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(appFolderSaveFile));
+				sendIntent.PutExtra(Intent.ExtraText, text);
 				StartActivity(sendIntent);
 			}
 			catch (Exception ex)
