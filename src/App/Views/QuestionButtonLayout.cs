@@ -105,7 +105,7 @@ namespace App.Views
 
             // Elevation exists only on API 21 and later; there it raises the opponent image above
             // the button, which can draw over it.
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 OpponentAnswer.SetZ(10);
             }
