@@ -60,7 +60,7 @@ namespace App
 					// The shrink stage starts only when the grow stage ends, and it always returns
 					// the scale to 1 whatever value was passed in.
 					targetView.Animate()
-						.SetStartDelay((long) 0)	
+						.SetStartDelay(0)	
 						.SetDuration((long) (duration/2))
 						.ScaleX(1)			
 						.ScaleY(1)			

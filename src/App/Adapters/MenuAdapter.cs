@@ -77,7 +77,7 @@ namespace App.Adapters
 				LinearLayout.LayoutParams layoutParams = (LinearLayout.LayoutParams)textView.LayoutParameters;
 				// Places the profile label one button height above the spacer's bottom edge, so it
 				// sits directly over settings.
-				layoutParams.TopMargin = (int)(height - buttonHeight);
+				layoutParams.TopMargin = height - buttonHeight;
 				textView.LayoutParameters = layoutParams;
 
 				// Keeps the spacer's text view so user changes can update the label without a

@@ -168,7 +168,7 @@ namespace App.Views
 			// From the atan of the chord direction, the start angle and sweep of the arc are
 			// worked out. Close then joins the arc's ends with a straight chord, giving the filled
 			// segment.
-			float angleToAdd = (float)RadianToDegree(Math.Atan((double)(dirY / dirX)));
+			float angleToAdd = (float)RadianToDegree(Math.Atan(dirY / dirX));
 			float sweepAngle = 180f - angleToAdd;
 			float sweepAngleToRemove = 2f * angleToAdd - 180f;
 
