@@ -96,7 +96,6 @@ namespace App.Views
 
 			// 1000 / 60 gives a tick of 16 ms.
 			var timer = this._timer = new Timer(1000 / framesPerSecond);
-			var finalValue = value;
 			// The animation always starts from 0, not from the value shown now.
 			var currentValue = 0;
 
@@ -113,7 +112,7 @@ namespace App.Views
 				// currentValue is only increased on the main thread, so the check may run a few
 				// ticks late and values above the final one may be drawn before stopping. The
 				// clamp in AdjustValue caps them at 100.
-				if (currentValue > finalValue)
+				if (currentValue > value)
 					timer.Stop();
 
 				// Timer callbacks run on a pool thread, while paths and Invalidate must run on the

@@ -66,8 +66,7 @@ namespace App.Views
                 // right 5, the other gets left 5 and right 10. An even cell that is also last gets
                 // 10 on the right.
                 linearLayoutParameters.LeftMargin = even ? dp10 : dp5;
-                var _rightMargin = (even && !last) ? dp5 : dp10;
-                linearLayoutParameters.RightMargin = _rightMargin;
+                linearLayoutParameters.RightMargin = (even && !last) ? dp5 : dp10;
             }
            
             linearLayoutParameters.TopMargin = dp10;

@@ -228,8 +228,7 @@ namespace App.Views
 			availableHorizontalRange += _seekBar.ThumbOffset * 2;
 			// The float division keeps fractions of a step. A Max of zero would produce Infinity
 			// or NaN before the cast.
-			int x = (int)(seekbarValue / _seekBar.Max * availableHorizontalRange);
-			return x;
+			return (int)(seekbarValue / _seekBar.Max * availableHorizontalRange);
 		}
 
 		/// <summary>
