@@ -226,21 +226,21 @@ namespace App.Activities
 
 				// The image is written to a fixed name under the app's folder on external storage,
 				// made if it is not there yet, so each share overwrites the previous one.
-				var strAppFolderSaveFile = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, "Android/data/" + ApplicationContext.PackageName);
-				var appFolderSaveFile = new Java.IO.File(strAppFolderSaveFile, "score.png");
-				Directory.CreateDirectory(strAppFolderSaveFile.AbsolutePath);
+				var appFolder = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, "Android/data/" + ApplicationContext.PackageName);
+				var appFolderSaveFile = new Java.IO.File(appFolder, "score.png");
+				Directory.CreateDirectory(appFolder.AbsolutePath);
 
 				using (var fileStream = new FileStream(appFolderSaveFile.AbsolutePath, FileMode.Create))
 				{
 					bitmap.Compress(Bitmap.CompressFormat.Png, 100, fileStream);
 				}
 
-				var sendIntent = new Intent("android.intent.action.SEND");
+				var sendIntent = new Intent(Intent.ActionSend);
 				sendIntent.SetType("image/png");
 				// The stream is given as a file URI, so the receiving app must be able to read
 				// external storage.
-				sendIntent.PutExtra("android.intent.extra.STREAM", Android.Net.Uri.FromFile(appFolderSaveFile));
-				sendIntent.PutExtra("android.intent.extra.TEXT", text);
+				sendIntent.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(appFolderSaveFile));
+				sendIntent.PutExtra(Intent.ExtraText, text);
 				StartActivity(sendIntent);
 			}
 			catch (Exception ex)

@@ -210,9 +210,9 @@ namespace App.Views
 		/// </summary>
 		private void UpdateHintLabelPosition(int position)
 		{
-			int yOffset = (int) TypedValue.ApplyDimension (ComplexUnitType.Dip, 5, _context.Resources.DisplayMetrics);
+			int xOffset = (int) TypedValue.ApplyDimension (ComplexUnitType.Dip, 5, _context.Resources.DisplayMetrics);
 			float seekBarPos = _seekBar.GetX() + GetPos(position) + (_seekBar.Thumb.IntrinsicWidth - _hintLabel.Width) / 2f;
-			_hintLabel.SetX (seekBarPos + yOffset);
+			_hintLabel.SetX (seekBarPos + xOffset);
 		}
 
 		/// <summary>
@@ -228,8 +228,7 @@ namespace App.Views
 			availableHorizontalRange += _seekBar.ThumbOffset * 2;
 			// The float division keeps fractions of a step. A Max of zero would produce Infinity
 			// or NaN before the cast.
-			int x = (int)(seekbarValue / ((float) _seekBar.Max) * availableHorizontalRange);
-			return x;
+			return (int)(seekbarValue / _seekBar.Max * availableHorizontalRange);
 		}
 
 		/// <summary>
