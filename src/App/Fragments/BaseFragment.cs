@@ -78,7 +78,7 @@ namespace App.Fragments
 			// A callback manager exists only while a Facebook login or invite is pending;
 			// otherwise results are ignored.
 			if (_facebookCallbackManager != null)
-				_facebookCallbackManager.OnActivityResult (requestCode, (int)resultCode, data);
+				_facebookCallbackManager.OnActivityResult (requestCode, resultCode, data);
 		}
 
 		public override void OnResume ()
@@ -323,7 +323,7 @@ namespace App.Fragments
 			var content = new AppInviteContent.Builder ()
 				.SetApplinkUrl (url.BaseUrl) 
 				.SetPreviewImageUrl ("https://static.example/images/logos/app_preview.png") 
-				.Build () as AppInviteContent;
+				.Build ();
 
 			var dialog = new AppInviteDialog (this);
 			// Replaces any login callback manager, so a pending login result in the meantime would

@@ -80,7 +80,7 @@ namespace App.Fragments
 
 			var trackingType = this.TopicsViewModel.Mode == TopicsViewModel.TopicsMode.Quiz ? "Quiz" : "Ranking";
 
-			AnalyticsHelper.Instance.SendView(trackingType, (string)null, (string)null);
+			AnalyticsHelper.Instance.SendView(trackingType, null, null);
 			// Data is reloaded on every resume.
 			this.TopicsViewModel.LoadDataCommand.Execute(null);
 		}
