@@ -20,9 +20,7 @@ namespace App.Fragments
 		/// </summary>
 		public override Android.Views.View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
-			View fragmentView = inflater.Inflate (Resource.Layout.fragment_about, container, false);
-
-			return fragmentView;
+			return inflater.Inflate (Resource.Layout.fragment_about, container, false);
 		}
 	}
 }

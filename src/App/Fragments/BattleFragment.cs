@@ -66,8 +66,7 @@ namespace App.Fragments
 		{
 			FragmentCache.Instance.SaveFragmentParameter ("BattleViewModel", viewModel);
 
-			var fragment = new BattleFragment { Arguments = new Bundle() };
-			return fragment;
+			return new BattleFragment { Arguments = new Bundle() };
 		}
 
         public override void OnViewStateRestored(Bundle savedInstanceState)

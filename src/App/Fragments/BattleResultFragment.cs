@@ -60,8 +60,7 @@ namespace App.Fragments
         {
             FragmentCache.Instance.SaveFragmentParameter("BattleResultViewModel", viewModel);
 
-            var fragment = new BattleResultFragment { Arguments = new Bundle() };
-            return fragment;
+            return new BattleResultFragment { Arguments = new Bundle() };
         }
         
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -32,8 +32,7 @@ namespace App.Fragments
         public override Dialog OnCreateDialog(Bundle savedState)
         {
             // Android months are zero based, so a DateTime month of 3 is passed as 2.
-            var dialog = new DatePickerDialog(_context, _listener, _date.Year, _date.Month - 1, _date.Day);
-            return dialog;
+            return new DatePickerDialog(_context, _listener, _date.Year, _date.Month - 1, _date.Day);
         }
     }
 }

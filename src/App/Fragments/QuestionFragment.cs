@@ -60,8 +60,7 @@ namespace App.Fragments {
 		public static QuestionFragment NewInstance(BaseStyles style)
 		{
 			FragmentCache.Instance.SaveFragmentParameter("QuestionViewModelStyle", style);
-			QuestionFragment fragment = new QuestionFragment{Arguments = new Bundle()};
-			return fragment;
+			return new QuestionFragment{Arguments = new Bundle()};
 		}
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -90,8 +89,7 @@ namespace App.Fragments {
 		/// </summary>
 		private void SelectOpinionQuestionImage()
 		{
-			var ci = Locale.Instance.CultureInfo;
-			switch (ci.Name)
+			switch (Locale.Instance.CultureInfo.Name)
 			{
 				case "fr":
 					_opinionQuestionImageView.SetImageResource(Resource.Drawable.question_opinion_title_fr);

@@ -82,8 +82,7 @@ namespace App.Fragments
 			FragmentCache.Instance.SaveFragmentParameter("RankingViewModel", viewModel);
 			// The arguments bundle stays empty because the view model travels through
 			// FragmentCache instead.
-			var fragment = new RankingFragment { Arguments = new Bundle() };
-			return fragment;
+			return new RankingFragment { Arguments = new Bundle() };
 		}
 			
 

@@ -54,9 +54,7 @@ namespace App.Fragments
 			// The view model is stored in a shared cache instead of the bundle, so creating a
 			// second topic fragment overwrites the first one's parameter.
 			FragmentCache.Instance.SaveFragmentParameter ("TopicViewModel", viewModel);
-			var fragment = new TopicFragment { Arguments = new Bundle() };
-
-			return fragment;
+			return new TopicFragment { Arguments = new Bundle() };
 		}
 
 		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
