@@ -318,10 +318,10 @@ namespace App.Fragments
 			// Marks the next Facebook success as an invite result, not a login.
 			_isInvitingFriends = true;
 
-			var url = (Core.Comm.IConfigApi)Ixsavik.Config.Instance<Core.Comm.IConfigApi> ();
+			var config = (Core.Comm.IConfigApi)Ixsavik.Config.Instance<Core.Comm.IConfigApi> ();
 
 			var content = new AppInviteContent.Builder ()
-				.SetApplinkUrl (url.BaseUrl) 
+				.SetApplinkUrl (config.BaseUrl) 
 				.SetPreviewImageUrl ("https://static.example/images/logos/app_preview.png") 
 				.Build ();
 
@@ -372,11 +372,11 @@ namespace App.Fragments
 			_isInvitingFriends = false;
 			if (error != null && error.Message != null) {
 				
-				IDialogService _dialogService = SimpleIoc.Default.GetInstance <IDialogService> ();
+				IDialogService dialogService = SimpleIoc.Default.GetInstance <IDialogService> ();
 				// Waits one second on the main thread before showing the error.
 				MainThreadHelper.Dispatcher.TimedInvoke (1000, () => {
 
-					_dialogService.ShowMessage( error.Message, ElectionStrings.Localize("Error"), ElectionStrings.Localize("Ok"), () => {});
+					dialogService.ShowMessage( error.Message, ElectionStrings.Localize("Error"), ElectionStrings.Localize("Ok"), () => {});
 				});
 			}
 			_viewModelBase.IsBusy = false;
@@ -424,10 +424,10 @@ namespace App.Fragments
 		{
 			_isInvitingFriends = false;
 
-			IDialogService _dialogService = SimpleIoc.Default.GetInstance <IDialogService> ();
+			IDialogService dialogService = SimpleIoc.Default.GetInstance <IDialogService> ();
 			MainThreadHelper.Dispatcher.TimedInvoke (1000, () => {
 				
-				_dialogService.ShowMessage( ElectionStrings.Localize("BattleFacebookInviteHintText"), ElectionStrings.Localize("BattleFacebookInviteHintTitle"), ElectionStrings.Localize("Ok"), () => {});
+				dialogService.ShowMessage( ElectionStrings.Localize("BattleFacebookInviteHintText"), ElectionStrings.Localize("BattleFacebookInviteHintTitle"), ElectionStrings.Localize("Ok"), () => {});
 			});
 		}
 

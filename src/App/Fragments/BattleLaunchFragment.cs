@@ -116,20 +116,20 @@ namespace App.Fragments
 
             _battleIntroAnimationText.SetTextColor(_baseStyles.ColorText.GetValue());
 
-            Drawable d;
+            Drawable checkmark;
             if (_baseStyles.IsDarkText())
             {
-                d = Resources.GetDrawable(Resource.Drawable.CheckmarkGray);
+                checkmark = Resources.GetDrawable(Resource.Drawable.CheckmarkGray);
                 // Alpha 165 of 255 dims the gray checkmark on light backgrounds; the white one
                 // stays fully opaque.
-                d.Alpha = 165;
+                checkmark.Alpha = 165;
             }
             else
             {
-                d = Resources.GetDrawable(Resource.Drawable.CheckmarkWhite);
+                checkmark = Resources.GetDrawable(Resource.Drawable.CheckmarkWhite);
             }
 
-            _battleIntroAnimationImage.SetImageDrawable(d);
+            _battleIntroAnimationImage.SetImageDrawable(checkmark);
         }
 
         private void PerformSecondAnimation()

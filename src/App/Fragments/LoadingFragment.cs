@@ -89,14 +89,14 @@ namespace App.Fragments
 			const double delayBefore = 3;
 			// Slides up until the last screen fills the display: with 3 screens of 1920 px the
 			// target is -3840.
-			var animationVerticalTargetPosX = -(_nbScreens - 1) * _screenHeight;
+			var animationVerticalTargetPosY = -(_nbScreens - 1) * _screenHeight;
 
 			if (Animate) {
 				var animator = new AnimationHelper();
-				animator.MoveVertically (_screenContainer, animationVerticalTargetPosX, animationDidStop, delay: delayBefore);
+				animator.MoveVertically (_screenContainer, animationVerticalTargetPosY, animationDidStop, delay: delayBefore);
 			} else {
 				// Without animation the container jumps straight to the last screen.
-				_screenContainer.TranslationY = animationVerticalTargetPosX;
+				_screenContainer.TranslationY = animationVerticalTargetPosY;
 			}
 		}
 

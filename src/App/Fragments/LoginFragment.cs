@@ -167,9 +167,9 @@ namespace App.Fragments
         /// A complete profile is signed in as with a password; an incomplete one is announced as
         /// not registered, so the registration tab shows its missing-information step.
         /// </summary>
-        void LoginViewModel_FacebookLoggedIn(object sender, bool e)
+        void LoginViewModel_FacebookLoggedIn(object sender, bool profileComplete)
         {
-            if (e)
+            if (profileComplete)
                 _loginViewModel_LoginInSucceed(sender, EventArgs.Empty);
             else
                 GalaSoft.MvvmLight.Messaging.Messenger.Default.Send<RegistrationInfo>(new RegistrationInfo() { IsRegistered = false });

@@ -210,9 +210,9 @@ namespace App.Fragments
 		{
 			// Clearing focus raises FocusChange on the field being edited, so its text reaches the
 			// view model before the account update runs.
-			View v = Activity.CurrentFocus;
-			if (v != null)
-				v.ClearFocus ();
+			View currentFocusView = Activity.CurrentFocus;
+			if (currentFocusView != null)
+				currentFocusView.ClearFocus ();
 
 			Keyboard.HideSoftKeyboard (Activity);
 			// The update command is set as LoadDataCommand as well as run here.
@@ -306,10 +306,10 @@ namespace App.Fragments
 			// A new language needs all text reloaded, so the app restarts at the loading screen
 			// with a cleared task; otherwise this screen just closes.
 			if (AppController.Instance.LanguageHasChanged) {
-				var activity = new Android.Content.Intent(Activity,typeof(Activities.LoadingActivity));
-				activity.PutExtra("HideAnimation","false");
-				activity.AddFlags (Android.Content.ActivityFlags.ClearTask | Android.Content.ActivityFlags.NewTask);
-				StartActivity (activity);
+				var intent = new Android.Content.Intent(Activity,typeof(Activities.LoadingActivity));
+				intent.PutExtra("HideAnimation","false");
+				intent.AddFlags (Android.Content.ActivityFlags.ClearTask | Android.Content.ActivityFlags.NewTask);
+				StartActivity (intent);
 				// The flag is reset after the restart is requested, so later saves close normally.
 				AppController.Instance.LanguageHasChanged = false;
 

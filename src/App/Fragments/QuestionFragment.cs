@@ -317,14 +317,14 @@ namespace App.Fragments {
 					// The chosen button is excluded, so when it is the correct one only its
 					// pressed-correct state shows. When several options are correct, the last one
 					// wins.
-					QuestionButton correctQuestionButtonLayout = GetCorrectAnswerButton(clickedQuestionButtonLayout.Button);
+					QuestionButton correctQuestionButton = GetCorrectAnswerButton(clickedQuestionButtonLayout.Button);
 					QuestionButtonLayout opponentLayout = GetOpponentAnswerLayout();
 
 					ShowAnswer(clickedQuestionButtonLayout.Button);
 
-					if (correctQuestionButtonLayout != null)
+					if (correctQuestionButton != null)
 					{
-						correctQuestionButtonLayout.Background = _correctDrawable;
+						correctQuestionButton.Background = _correctDrawable;
 					}
 
 					if (opponentLayout != null)

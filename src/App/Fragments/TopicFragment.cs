@@ -175,10 +175,10 @@ namespace App.Fragments
 			if(TopicViewModel == null)
 				return;
 
-			var baseSchemae = TopicViewModel.Model.GetSchema ();
+			var styles = TopicViewModel.Model.GetSchema ();
 			// A new adapter is built each time Levels changes, so the gallery always reflects the
 			// current list and schema.
-			_gallery.Adapter = new LevelsAdapter (Activity, TopicViewModel.Levels, baseSchemae);
+			_gallery.Adapter = new LevelsAdapter (Activity, TopicViewModel.Levels, styles);
 
 			// Only scrolls when the highest level is past the first few, and only once per
 			// fragment instance, so later reloads do not pull the user away from where they
