@@ -37,7 +37,7 @@ namespace App.Fragments
 		RelativeLayout				_progressLayout;
 		QuestionFragment			_questionFragment;
 		RelativeLayout				_body;
-        Android.OS.PowerManager.WakeLock _wl;
+        Android.OS.PowerManager.WakeLock _wakeLock;
         bool                       _paused = false;
         bool                       _waitingToStartQuiz = false;
         bool                       _isCountdownAnimationDone = false;
@@ -199,8 +199,8 @@ namespace App.Fragments
             AnalyticsHelper.Instance.SendView("Battle", "Quiz", string.Empty);
             
             var powerManager = (Android.OS.PowerManager)this.Activity.GetSystemService(Context.PowerService);
-            _wl = powerManager.NewWakeLock(Android.OS.WakeLockFlags.ScreenDim, "SyvotixDim");
-            _wl.Acquire();
+            _wakeLock = powerManager.NewWakeLock(Android.OS.WakeLockFlags.ScreenDim, "SyvotixDim");
+            _wakeLock.Acquire();
 
             // Queued notifications are held while the quiz is on screen.
             NotificationManager.Instance.PostponeMessages = true;
@@ -234,7 +234,7 @@ namespace App.Fragments
             }
 
             BattleViewModel.PauseQuiz();
-            _wl.Release();
+            _wakeLock.Release();
         }
 
         protected override void ViewModelToView()
