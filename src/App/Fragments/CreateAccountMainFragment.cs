@@ -127,17 +127,17 @@ namespace App.Fragments
         {
             // Both the account and the missing-details steps raise AccountCreated into the same
             // handler, and both lead to the options step.
-            base.OnResume ();            _createAccountFragment.CreateAccountViewModel.AccountCreated += _createAccountOptionsFragment_CreateAccountViewModel_AccountCreated;            _createAccountFragment.CreateAccountViewModel.FacebookLoggedIn += _createAccountFragment_CreateAccountViewModel_FacebookLoggedIn;            _createAccountMissingInfosFragment.CreateAccountViewModel.AccountCreated += _createAccountOptionsFragment_CreateAccountViewModel_AccountCreated;            _createAccountOptionsFragment.CreateAccountViewModel.OptionalInfosSaved += _createAccountOptionsFragment_CreateAccountViewModel_OptionalInfosSaved;
+            base.OnResume ();            _createAccountFragment.CreateAccountViewModel.AccountCreated += _createAccountFragment_CreateAccountViewModel_AccountCreated;            _createAccountFragment.CreateAccountViewModel.FacebookLoggedIn += _createAccountFragment_CreateAccountViewModel_FacebookLoggedIn;            _createAccountMissingInfosFragment.CreateAccountViewModel.AccountCreated += _createAccountFragment_CreateAccountViewModel_AccountCreated;            _createAccountOptionsFragment.CreateAccountViewModel.OptionalInfosSaved += _createAccountOptionsFragment_CreateAccountViewModel_OptionalInfosSaved;
         }
 
         public override void OnPause ()
         {
             // Detaches every handler added in OnResume so the long-lived view models do not call
             // into a paused fragment.
-            base.OnPause ();            _createAccountFragment.CreateAccountViewModel.AccountCreated -= _createAccountOptionsFragment_CreateAccountViewModel_AccountCreated;            _createAccountFragment.CreateAccountViewModel.FacebookLoggedIn -= _createAccountFragment_CreateAccountViewModel_FacebookLoggedIn;            _createAccountMissingInfosFragment.CreateAccountViewModel.AccountCreated -= _createAccountOptionsFragment_CreateAccountViewModel_AccountCreated;            _createAccountOptionsFragment.CreateAccountViewModel.OptionalInfosSaved -= _createAccountOptionsFragment_CreateAccountViewModel_OptionalInfosSaved;
+            base.OnPause ();            _createAccountFragment.CreateAccountViewModel.AccountCreated -= _createAccountFragment_CreateAccountViewModel_AccountCreated;            _createAccountFragment.CreateAccountViewModel.FacebookLoggedIn -= _createAccountFragment_CreateAccountViewModel_FacebookLoggedIn;            _createAccountMissingInfosFragment.CreateAccountViewModel.AccountCreated -= _createAccountFragment_CreateAccountViewModel_AccountCreated;            _createAccountOptionsFragment.CreateAccountViewModel.OptionalInfosSaved -= _createAccountOptionsFragment_CreateAccountViewModel_OptionalInfosSaved;
         }
 
-        void _createAccountOptionsFragment_CreateAccountViewModel_AccountCreated(object sender, EventArgs e)
+        void _createAccountFragment_CreateAccountViewModel_AccountCreated(object sender, EventArgs e)
         {
             // Email is always read from the account step's view model, even when the
             // missing-details step raised the event.
