@@ -3,7 +3,6 @@ using App.Core.Model;
 using App.Core.Styles;
 using App.Core.ViewModel;
 using System;
-using Android.Content;
 using App.Adapters;
 using System.ComponentModel;
 
