@@ -60,8 +60,7 @@ namespace App.Fragments {
 		public static QuestionFragment NewInstance(BaseStyles style)
 		{
 			FragmentCache.Instance.SaveFragmentParameter("QuestionViewModelStyle", style);
-			QuestionFragment fragment = new QuestionFragment{Arguments = new Bundle()};
-			return fragment;
+			return new QuestionFragment{Arguments = new Bundle()};
 		}
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -90,8 +89,7 @@ namespace App.Fragments {
 		/// </summary>
 		private void SelectOpinionQuestionImage()
 		{
-			var ci = Locale.Instance.CultureInfo;
-			switch (ci.Name)
+			switch (Locale.Instance.CultureInfo.Name)
 			{
 				case "fr":
 					_opinionQuestionImageView.SetImageResource(Resource.Drawable.question_opinion_title_fr);
@@ -319,14 +317,14 @@ namespace App.Fragments {
 					// The chosen button is excluded, so when it is the correct one only its
 					// pressed-correct state shows. When several options are correct, the last one
 					// wins.
-					QuestionButton correctQuestionButtonLayout = GetCorrectAnswerButton(clickedQuestionButtonLayout.Button);
+					QuestionButton correctQuestionButton = GetCorrectAnswerButton(clickedQuestionButtonLayout.Button);
 					QuestionButtonLayout opponentLayout = GetOpponentAnswerLayout();
 
 					ShowAnswer(clickedQuestionButtonLayout.Button);
 
-					if (correctQuestionButtonLayout != null)
+					if (correctQuestionButton != null)
 					{
-						correctQuestionButtonLayout.Background = _correctDrawable;
+						correctQuestionButton.Background = _correctDrawable;
 					}
 
 					if (opponentLayout != null)

@@ -3,7 +3,6 @@ using App.Core.Model;
 using App.Core.Styles;
 using App.Core.ViewModel;
 using System;
-using Android.Content;
 using App.Adapters;
 using System.ComponentModel;
 
@@ -82,8 +81,7 @@ namespace App.Fragments
 			FragmentCache.Instance.SaveFragmentParameter("RankingViewModel", viewModel);
 			// The arguments bundle stays empty because the view model travels through
 			// FragmentCache instead.
-			var fragment = new RankingFragment { Arguments = new Bundle() };
-			return fragment;
+			return new RankingFragment { Arguments = new Bundle() };
 		}
 			
 
